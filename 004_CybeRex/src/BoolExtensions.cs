@@ -1,0 +1,18 @@
+namespace CybeRex 
+{
+	public static class BoolExtensions
+	{
+		/// <summary>
+		/// True maps to -1, all bits set, rather than 1.
+		/// </summary>
+		public static AFBOOL ToAfBool(bool value)
+		{
+			return (AFBOOL)(value ? -1 : 0);
+		}
+
+		public static bool ToBool(AFBOOL value)
+		{
+			return ((int)value == 0) ? false : true;
+		}
+	}
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration.Install;
+using System.Security;
+using System.Security.Permissions;
+using System.IO;
+
+namespace Installer
+{
+    [RunInstaller(true)]
+    public class Installer1 : System.Configuration.Install.Installer
+    {
+        private IContainer components;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+        }
+
+        public Installer1()
+        {
+            InitializeComponent();
+        }
+        [SecurityPermissionAttribute(SecurityAction.Demand)]
+        public override void Uninstall(System.Collections.IDictionary savedData)
+        {
+            // Runs the standard uninstall first, so leftover files are removed only after the
+            // normal removal steps have completed; if base.Uninstall throws, the folder is left in
+            // place.
+            base.Uninstall(savedData);
+            // Any failure here is only printed and swallowed, so an undeletable or locked folder
+            // never aborts the uninstall.
+            try
+            {
+                string dir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles);
+                dir += "\\Fenmenia";
+                if (Directory.Exists(dir + "\\DFS Radar Simulator & Analyzer"))
+                {
+                    // Recursive delete removes the folder with all its contents; the parent folder
+                    // under Program Files is kept.
+                    Directory.Delete(dir + "\\DFS Radar Simulator & Analyzer", true);
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+        }
+    }
+}
