@@ -42,13 +42,13 @@ namespace Installer
             // never aborts the uninstall.
             try
             {
-                string dir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles);
-                dir += "\\Fenmenia";
-                if (Directory.Exists(dir + "\\DFS Radar Simulator & Analyzer"))
+                // The installer sits in the program's own folder, as Load_Settings.ProgramFiles_Location does.
+                string dir = Path.GetDirectoryName(GetType().Assembly.Location);
+                if (Directory.Exists(dir))
                 {
-                    // Recursive delete removes the folder with all its contents; the parent folder
-                    // under Program Files is kept.
-                    Directory.Delete(dir + "\\DFS Radar Simulator & Analyzer", true);
+                    // Recursive delete removes the folder with all its contents; its parent folder
+                    // is kept.
+                    Directory.Delete(dir, true);
                 }
             }
             catch (Exception ex)

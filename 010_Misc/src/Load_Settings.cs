@@ -438,12 +438,12 @@ namespace Misc
             set { pBW_SelectedArbFile = value; }
         }
         /// <summary>
-        /// Built afresh on each read from the Program Files folder; it has no backing field and is
+        /// The install folder, which is the program's own folder; it has no backing field and is
         /// not loaded from the file.
         /// </summary>
         public static string ProgramFiles_Location
         {
-            get { return String.Format(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + @"\Aeroflex\DFS Radar Simulator & Analyzer\"); }
+            get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar; }
         }
         private static string sMB_Marker2;
         public static string SMB_Marker2
@@ -462,9 +462,7 @@ namespace Misc
         /// </summary>
         static Load_Settings()
         {
-            // Under a 32-bit process on 64-bit Windows, SpecialFolder.ProgramFiles resolves to the
-            // x86 Program Files folder. The file is looked up there in that case.
-            string location = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles) + @"\Aeroflex\DFS Radar Simulator & Analyzer\Resources\Settings\Settings.xml";
+            string location = ProgramFiles_Location + @"Resources\Settings\Settings.xml";
 
             ReadSettingsFile(location);
             // Assigned only after a successful read, so SaveSettingsFile always writes back to the
