@@ -16,7 +16,7 @@ build:
 	done
 
 test: build
-	cd $(TESTS_DIR) && xvfb-run -a mono $(XUNIT) Tests.dll -parallel none
+	cd $(TESTS_DIR) && xvfb-run -a mono $(XUNIT) Tests.dll -parallel none -noshadow
 
 run: build
 	cd $(PROGRAM_DIR) && mono SeldaLia.exe

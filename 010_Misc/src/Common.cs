@@ -1,0 +1,20 @@
+using System;
+
+namespace Fenmenia.PXI.Components.Common
+{
+	/// <summary>
+	/// A digitizer driver object that hands out its native handle (001 afDigitizer, 002 afRfDigitizerNET).
+	/// </summary>
+	public interface IDigitizerHandle
+	{
+		IntPtr GetHandle();
+	}
+
+	/// <summary>
+	/// A generator driver object that hands out its native handle (004 afSigSourceNET).
+	/// </summary>
+	public interface ISigGenHandle
+	{
+		IntPtr GetHandle();
+	}
+}

@@ -1,0 +1,132 @@
+/* Shared part of the instrument stand-ins in stubs/ (not a driver of its own): the PXI rack they
+   answer for, a store of the values that the program sets, the samples of a capture and the timing
+   of a playback. Each driver stand-in includes it. */
+#include <math.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+#include <time.h>
+
+/* The one rack: resource, model name, model code. */
+static const struct { const char *resource, *model; int code; } rack[] = {
+    { "PXI1::10::INSTR", "AF3010 PXI Local Oscillator", 0x3010 },
+    { "PXI1::11::INSTR", "AF3020 PXI RF Signal Generator", 0x3020 },
+    { "PXI1::12::INSTR", "AF3030 PXI RF Digitizer", 0x3030 },
+    { "PXI1::13::INSTR", "AF3050 PXI RF Signal Generator", 0x3050 },
+    { "PXI1::14::INSTR", "AF3070 PXI RF Digitizer", 0x3070 },
+};
+#define RACK_SIZE ((int)(sizeof rack / sizeof rack[0]))
+
+/* The rack entry whose resource starts the given text ("PXI1::11::INSTR-AF3020 ..." included), or -1. */
+static int rack_find(const char *text)
+{
+    for (int i = 0; text && i < RACK_SIZE; i++)
+        if (strncmp(text, rack[i].resource, strlen(rack[i].resource)) == 0) return i;
+    return -1;
+}
+
+/* Values set, by name, instrument handle and index. A get returns what was set, else its default. */
+typedef struct entry { char name[96]; long handle, index; double value; char *text; struct entry *next; } entry;
+static entry *store;
+
+static entry *find(const char *name, long handle, long index, int create)
+{
+    for (entry *e = store; e; e = e->next)
+        if (e->handle == handle && e->index == index && strcmp(e->name, name) == 0) return e;
+    if (!create) return NULL;
+    entry *e = calloc(1, sizeof *e);
+    snprintf(e->name, sizeof e->name, "%s", name);
+    e->handle = handle; e->index = index; e->next = store; store = e;
+    return e;
+}
+static void set_num(const char *name, long handle, long index, double value) { find(name, handle, index, 1)->value = value; }
+static double get_num(const char *name, long handle, long index, double fallback)
+{
+    entry *e = find(name, handle, index, 0);
+    return e ? e->value : fallback;
+}
+static void set_text(const char *name, long handle, long index, const char *text)
+{
+    entry *e = find(name, handle, index, 1);
+    free(e->text);
+    e->text = strdup(text ? text : "");
+}
+static const char *get_text(const char *name, long handle, long index, const char *fallback)
+{
+    entry *e = find(name, handle, index, 0);
+    return e && e->text ? e->text : fallback;
+}
+static void copy_text(char *buffer, long length, const char *text)
+{
+    if (buffer && length > 0) snprintf(buffer, (size_t)length, "%s", text);
+}
+
+/* A capture: armed for n samples, it completes at once. The samples are the float32 I,Q pairs of the
+   file that PXI_STANDIN_IQ names, else a low constant level (-100 dB). */
+typedef struct { float *i, *q; unsigned count; } capture;
+
+static void capture_arm(capture *c, unsigned count)
+{
+    free(c->i); free(c->q);
+    c->i = calloc(count ? count : 1, sizeof(float));
+    c->q = calloc(count ? count : 1, sizeof(float));
+    c->count = count;
+    const char *path = getenv("PXI_STANDIN_IQ");
+    FILE *f = path && *path ? fopen(path, "rb") : NULL;
+    unsigned n = 0;
+    float pair[2];
+    while (f && n < count && fread(pair, sizeof(float), 2, f) == 2) { c->i[n] = pair[0]; c->q[n] = pair[1]; n++; }
+    if (f) fclose(f);
+    for (; n < count; n++) c->i[n] = 1e-5f;
+}
+
+static void capture_read(const capture *c, unsigned offset, unsigned count, float *i, float *q)
+{
+    for (unsigned n = 0; n < count; n++) {
+        int in = offset + n < c->count;
+        if (i) i[n] = in ? c->i[offset + n] : 0;
+        if (q) q[n] = in ? c->q[offset + n] : 0;
+    }
+}
+
+/* The list-mode events of a capture: its start, then each rise of the power (dB, plus the level
+   correction) through the trigger threshold. Returns how many, and writes up to max start samples. */
+static unsigned capture_events(const capture *c, double threshold, double correction, unsigned *starts, unsigned max)
+{
+    unsigned found = 0;
+    int above = 1;
+    for (unsigned n = 0; n < c->count; n++) {
+        double power = 10 * log10((double)c->i[n] * c->i[n] + (double)c->q[n] * c->q[n] + 1e-20) + correction;
+        int now = power >= threshold;
+        if (n == 0 || (now && !above)) { if (found < max) starts[found] = n; found++; }
+        above = now;
+    }
+    return found;
+}
+
+/* Playback: a list of entries, each lasting a time, started at a moment; it is active until the sum
+   of the times has passed, and the current entry is the one that time falls in. */
+static double now_seconds(void)
+{
+    struct timespec t;
+    clock_gettime(CLOCK_MONOTONIC, &t);
+    return t.tv_sec + t.tv_nsec / 1e9;
+}
+
+/* The length in seconds of one play of a waveform file: "Samples=" over "SampleRate=" in its text
+   header (backslashes read as slashes), else 1 ms. */
+static double waveform_seconds(const char *file)
+{
+    char path[1024], line[256];
+    double samples = 0, rate = 0;
+    snprintf(path, sizeof path, "%s", file ? file : "");
+    for (char *p = path; *p; p++) if (*p == '\\') *p = '/';
+    FILE *f = fopen(path, "rb");
+    for (int n = 0; f && n < 64 && fgets(line, sizeof line, f); n++) {
+        char *key;
+        if (!rate && (key = strstr(line, "SampleRate="))) rate = atof(key + 11);
+        if (!samples && (key = strstr(line, "Samples="))) samples = atof(key + 8);
+    }
+    if (f) fclose(f);
+    return samples > 0 && rate > 0 ? samples / rate : 1e-3;
+}
