@@ -26,7 +26,7 @@ static int rack_find(const char *text)
 }
 
 /* Values set, by name, instrument handle and index. A get returns what was set, else its default. */
-typedef struct entry { char name[96]; long handle, index; double value; char *text; struct entry *next; } entry;
+typedef struct entry { char *name; long handle, index; double value; char *text; struct entry *next; } entry;
 static entry *store;
 
 static entry *find(const char *name, long handle, long index, int create)
@@ -35,7 +35,7 @@ static entry *find(const char *name, long handle, long index, int create)
         if (e->handle == handle && e->index == index && strcmp(e->name, name) == 0) return e;
     if (!create) return NULL;
     entry *e = calloc(1, sizeof *e);
-    snprintf(e->name, sizeof e->name, "%s", name);
+    e->name = strdup(name);
     e->handle = handle; e->index = index; e->next = store; store = e;
     return e;
 }
@@ -113,15 +113,28 @@ static double now_seconds(void)
     return t.tv_sec + t.tv_nsec / 1e9;
 }
 
+/* A file's path with backslashes read as slashes; whether that file exists. */
+static const char *unix_path(const char *file)
+{
+    static char path[1024];
+    snprintf(path, sizeof path, "%s", file ? file : "");
+    for (char *p = path; *p; p++) if (*p == '\\') *p = '/';
+    return path;
+}
+static int file_exists(const char *file)
+{
+    FILE *f = fopen(unix_path(file), "rb");
+    if (f) fclose(f);
+    return f != NULL;
+}
+
 /* The length in seconds of one play of a waveform file: "Samples=" over "SampleRate=" in its text
    header (backslashes read as slashes), else 1 ms. */
 static double waveform_seconds(const char *file)
 {
-    char path[1024], line[256];
+    char line[256];
     double samples = 0, rate = 0;
-    snprintf(path, sizeof path, "%s", file ? file : "");
-    for (char *p = path; *p; p++) if (*p == '\\') *p = '/';
-    FILE *f = fopen(path, "rb");
+    FILE *f = fopen(unix_path(file), "rb");
     for (int n = 0; f && n < 64 && fgets(line, sizeof line, f); n++) {
         char *key;
         if (!rate && (key = strstr(line, "SampleRate="))) rate = atof(key + 11);
@@ -129,4 +142,20 @@ static double waveform_seconds(const char *file)
     }
     if (f) fclose(f);
     return samples > 0 && rate > 0 ? samples / rate : 1e-3;
+}
+
+/* A playing sequence of addresses start..stop, each lasting seconds(id, address), played repeats
+   times (0: for ever) from the moment started. Tells whether it is still active, and the address
+   playing now (the stop address once it has ended). */
+static int sequence_address(long id, int start, int stop, int repeats, double started,
+                            double (*seconds)(long, int), int *active)
+{
+    double total = 0, elapsed = now_seconds() - started;
+    for (int a = start; a <= stop; a++) total += seconds(id, a);
+    if (total <= 0) total = 1e-3;
+    *active = started > 0 && (repeats <= 0 || elapsed < total * repeats);
+    if (!*active) return stop;
+    double t = fmod(elapsed, total);
+    for (int a = start; a <= stop; a++) if ((t -= seconds(id, a)) < 0) return a;
+    return stop;
 }

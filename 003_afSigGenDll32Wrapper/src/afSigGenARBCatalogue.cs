@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Runtime.InteropServices;
-using Aeroflex.PXI.Components.Interface;
 
 namespace afSigGenDll_32Wrapper
 {

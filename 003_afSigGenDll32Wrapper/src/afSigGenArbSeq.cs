@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Aeroflex.PXI.Components.Interface;
 
 namespace afSigGenDll_32Wrapper
 {

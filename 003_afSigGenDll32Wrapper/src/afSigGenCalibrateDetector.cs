@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 
-using Fenmenia.PXI.Components.Interface;
 
 
 namespace afSigGenDll_32Wrapper
