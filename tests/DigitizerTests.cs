@@ -48,3 +48,46 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    using AfRfDigitizerNET;
+
+    public class RfDigitizerTests
+    {
+        [Fact]
+        public void InitialisesSetsUpAndCapturesTheStandInSamples()
+        {
+            using (var capture = new StandInCapture(new float[] { 0.1f, 0.2f, 0.3f }, new float[] { -0.1f, -0.2f, -0.3f }))
+            {
+                var dig = new afRfDigitizerNET();
+                Assert.Equal(0, dig.InitializeAssembly("PXI1::14::INSTR"));
+                dig.FreqStd.Source = afRfDigitizerNETEnum.fsSource_t.fssExternal;
+                dig.Channels[0].CentreFrequency = 5.6e9;
+                dig.Channels[0].InputLevel = -5;
+                Assert.Equal(afRfDigitizerNETEnum.fsSource_t.fssExternal, dig.FreqStd.Source);
+                Assert.Equal(5.6e9, dig.Channels[0].CentreFrequency);
+                Assert.Equal(-5, dig.Channels[0].InputLevel);
+
+                dig.Trigger.Arm(3);
+                Assert.True(dig.Capture.CaptComplete);
+                Assert.Equal(3u, dig.Capture.CapturedSampleCount);
+                float[] i = new float[3], q = new float[3];
+                double tag = 0, key = 0;
+                dig.Capture.GetCaptMem(0, 3, i, q, ref tag, ref key);
+                Assert.Equal(new float[] { 0.1f, 0.2f, 0.3f }, i);
+                Assert.Equal(new float[] { -0.1f, -0.2f, -0.3f }, q);
+                dig.CloseAssembly();
+            }
+        }
+
+        [Fact]
+        public void ANegativeDriverStatusSurfacesAsLibExceptionWithTheDriversMessage()
+        {
+            var dig = new afRfDigitizerNET();
+            var e = Assert.Throws<afRfDigitizerNET.LibException>(() => dig.InitializeAssembly("PXI9::99::INSTR"));
+            Assert.True(e.errCode < 0);
+            Assert.Contains("Resource not found", e.Message);
+        }
+    }
+}

@@ -1,5 +1,4 @@
 using System;
-using Aeroflex.PXI.Components.Interface;
 
 namespace AfRfDigitizerNET
     {

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text;
 
 using AfRfDigitizerNET;
-using afRfDigitizerNETEnum;
+using static AfRfDigitizerNET.afRfDigitizerNETEnum;
 
 namespace AfRfDigitizerNET
 {

@@ -16,7 +16,7 @@ namespace AfRfDigitizerNET
         /// </summary>
         /// <param name="value"></param>
         /// <returns>Windows Boolean - either True or False</returns>
-        public static AFBOOL ToAfBool(bool value)
+        public static AFBOOL ToAfBool(this bool value)
         {
             // Only two values are ever produced, so a driver always receives exactly AFBOOL.True
             // or AFBOOL.False.
@@ -28,7 +28,7 @@ namespace AfRfDigitizerNET
         /// </summary>
         /// <param name="value"></param>
         /// <returns>Windows Boolean value, which can be any non zero integer</returns>
-        public static bool ToBool(AFBOOL value)
+        public static bool ToBool(this AFBOOL value)
         {
             // Any value other than False maps to true, so a driver that reports a nonzero value
             // other than AFBOOL.True still reads as true.

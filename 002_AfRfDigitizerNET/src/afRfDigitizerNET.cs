@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Resources;
 using AfRfDigitizerNET;
-using Aeroflex.PXI.Components.Common;
+using Fenmenia.PXI.Components.Common;
 
 namespace AfRfDigitizerNET
 {
