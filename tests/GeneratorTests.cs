@@ -68,3 +68,67 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    using CybeRex;
+
+    public class SigSourceTests
+    {
+        [Fact]
+        public void InitialisesSetsAChannelAndPlaysACataloguedSequenceToItsEnd()
+        {
+            var sigSource = new afSigSourceNET();
+            Assert.Equal(0, sigSource.InitializeAssembly("PXI1::13::INSTR"));
+            sigSource.Manual.Channels[0].RF.Frequency = 5.5e9;
+            sigSource.Manual.Channels[0].RF.Level = -15;
+            Assert.Equal(5.5e9, sigSource.Manual.Channels[0].RF.Frequency);
+            Assert.Equal(-15, sigSource.Manual.Channels[0].RF.Level);
+
+            int fileId = 0;
+            sigSource.Instrument.MarbCatalogue.LoadFileFromFileSystem(GeneratorTests.Waveform(300000, 1e6), ref fileId);
+            Assert.Equal(1, sigSource.Instrument.MarbCatalogue.EntryCount);
+            sigSource.Instrument.OperatingMode = afSigSourceNETEnum.omOperatingMode_t.omArbSeq;
+            for (int address = 0; address < 2; address++)
+            {
+                sigSource.ArbSeq.Channels[address].Arbs[0].File = fileId;
+                sigSource.ArbSeq.Channels[address].Arbs[0].PlayCount = 1;
+            }
+            sigSource.ArbSeq.StartAddress = 0;
+            sigSource.ArbSeq.StopAddress = 1;
+            sigSource.ArbSeq.RepeatMode = afSigSourceNETEnum.rmRepeatMode_t.rmSingle;
+            sigSource.ArbSeq.Arm();
+            sigSource.ArbSeq.TriggerNow();
+
+            Assert.True(sigSource.ArbSeq.IsActive);
+            Assert.Equal(0, sigSource.ArbSeq.CurrentAddress);
+            Thread.Sleep(450);
+            Assert.Equal(1, sigSource.ArbSeq.CurrentAddress);
+            Thread.Sleep(300);
+            Assert.False(sigSource.ArbSeq.IsActive);
+            sigSource.CloseAssembly();
+        }
+
+        [Fact]
+        public void TheDfsLicenceOptionIsNotEnabled()
+        {
+            var sigSource = new afSigSourceNET();
+            sigSource.InitializeAssembly("PXI1::13::INSTR");
+            bool enabled = true;
+            sigSource.Resources[1].Options.IsEnabled_Get(114, ref enabled);
+            Assert.False(enabled);
+            sigSource.CloseAssembly();
+        }
+
+        [Fact]
+        public void ANegativeDriverStatusSurfacesAsLibException()
+        {
+            var sigSource = new afSigSourceNET();
+            sigSource.InitializeAssembly("PXI1::13::INSTR");
+            int fileId = 0;
+            var e = Assert.Throws<afSigSourceNET.LibException>(() => sigSource.Instrument.MarbCatalogue.LoadFileFromFileSystem("no such file.aiq", ref fileId));
+            Assert.Contains("File not found", e.Message);
+            sigSource.CloseAssembly();
+        }
+    }
+}

@@ -820,8 +820,8 @@ namespace CybeRex
             {
                 string classNameString = GetClassPath();
 
-                // atsArbSoftwareTrigger is returned if the path check fails.
-                afSigSourceNETEnum.atsArbTriggerSource_t returnValue = afSigSourceNETEnum.atsArbTriggerSource_t.atsArbSoftwareTrigger; 
+                // atsMarb_Software is returned if the path check fails.
+                afSigSourceNETEnum.atsArbTriggerSource_t returnValue = afSigSourceNETEnum.atsArbTriggerSource_t.atsMarb_Software; 
                 if ("afSigSourceLib_ArbSeq_TriggerSource".Contains(classNameString))
 {                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_ArbSeq_TriggerSource_Get(instrumentID, ref returnValue));
 }

@@ -6,13 +6,13 @@ namespace CybeRex
     /// One sequence channel, owning its arb list, markers and RF children, which are registered as
     /// child classes.
     /// </summary>
-    public class ArbSeqChannel :CybeRexBase
+    public class ArbSeqChannel :AfSigSourceNETBase
     {
           private ArbSeqChannelArbs m_Arbs = null;
           private Markers m_Markers = null;
           private RF m_RF = null;
 
-          internal ArbSeqChannel(int instrumentId, CybeRexBase parent)
+          internal ArbSeqChannel(int instrumentId, AfSigSourceNETBase parent)
 			: base(instrumentId, parent)
 		{
 			m_Arbs = new ArbSeqChannelArbs(instrumentID, this);
@@ -47,7 +47,7 @@ namespace CybeRex
                 // part of the function name, otherwise the default of zero is returned.
                 if (("afSigSourceLib_ArbSeq_Channels_RelativeRms").Contains (classPath))
                 {
-                    cybeRex.HandleError(ExternalMethods.afSigSourceLib_ArbSeq_Channels_RelativeRms_Get(instrumentID, ArbSeqChannelId,ref pRelativeRms));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_ArbSeq_Channels_RelativeRms_Get(instrumentID, ArbSeqChannelId,ref pRelativeRms));
                 }
                 return pRelativeRms;
             }

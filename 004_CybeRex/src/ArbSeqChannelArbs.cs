@@ -6,13 +6,13 @@ namespace CybeRex
     /// Indexed collection of arb entries on one sequence channel; each index maps to one cached
     /// ArbSeqChannelArb.
     /// </summary>
-    public class ArbSeqChannelArbs : CybeRexBase
+    public class ArbSeqChannelArbs : AfSigSourceNETBase
     {
         private System.Collections.Hashtable m_classHT = new System.Collections.Hashtable();				
 
 
 
-        internal ArbSeqChannelArbs(int instrumentId, CybeRexBase parent)
+        internal ArbSeqChannelArbs(int instrumentId, AfSigSourceNETBase parent)
 			: base(instrumentId, parent)
 		{
 		   m_className = "Arbs";

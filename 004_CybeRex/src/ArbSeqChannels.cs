@@ -5,11 +5,11 @@ namespace CybeRex
     /// <summary>
     /// Indexed collection of sequence channels, creating and caching one ArbSeqChannel per index.
     /// </summary>
-    public class ArbSeqChannels :CybeRexBase
+    public class ArbSeqChannels :AfSigSourceNETBase
     {
           private System.Collections.Hashtable m_classHT = new System.Collections.Hashtable();				
 
-          internal ArbSeqChannels(int instrumentId, CybeRexBase parent)
+          internal ArbSeqChannels(int instrumentId, AfSigSourceNETBase parent)
 			: base(instrumentId, parent)
 		{
            m_className = "Channels";

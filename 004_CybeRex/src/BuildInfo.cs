@@ -6,9 +6,9 @@ namespace CybeRex
     /// <summary>
     /// Build information for a resource subsystem, read by resource and subsystem id.
     /// </summary>
-    public class BuildInfo :CybeRexBase
+    public class BuildInfo :AfSigSourceNETBase
     {
-          internal BuildInfo(int instrumentId, CybeRexBase parent)
+          internal BuildInfo(int instrumentId, AfSigSourceNETBase parent)
 			: base(instrumentId, parent)
 		{
             m_className = "BuildInfo";
@@ -27,7 +27,7 @@ namespace CybeRex
             }
             // Nonzero native codes go to the error handler and are still returned to the caller.
             if (retVal != 0)
-    			cybeRex.HandleError(retVal);
+    			afSigSourceNET.HandleError(retVal);
 
     		return retVal;
 		}
@@ -40,7 +40,7 @@ namespace CybeRex
                 int pDataLenMax = 0;
                 if (("afSigSourceLib_Resources_SubSystems_BuildInfo_DataLength").Contains (classPath))
                 {
-                    cybeRex.HandleError(ExternalMethods.afSigSourceLib_Resources_SubSystems_BuildInfo_DataLength_Get(instrumentID, ResourceId, SubSystemId,ref pDataLenMax));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Resources_SubSystems_BuildInfo_DataLength_Get(instrumentID, ResourceId, SubSystemId,ref pDataLenMax));
                 }
                 return pDataLenMax;
             }

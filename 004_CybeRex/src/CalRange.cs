@@ -2,9 +2,9 @@ using System;
 
 namespace CybeRex
 {
-    public class CalRange :CybeRexBase
+    public class CalRange :AfSigSourceNETBase
     {
-          internal CalRange(int instrumentId, CybeRexBase parent)
+          internal CalRange(int instrumentId, AfSigSourceNETBase parent)
 			: base(instrumentId, parent)
 		{
             m_className = "CalRange";
@@ -21,7 +21,7 @@ namespace CybeRex
                 AFBOOL pAvailable = AFBOOL.False;
                 if (("afSigSourceLib_Resources_SubSystems_Temperature_CalRange_IsAvailable").Contains (classPath))
                 {
-                    cybeRex.HandleError(ExternalMethods.afSigSourceLib_Resources_SubSystems_Temperature_CalRange_IsAvailable_Get(instrumentID, ResourceId, SubSystemId,ref pAvailable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Resources_SubSystems_Temperature_CalRange_IsAvailable_Get(instrumentID, ResourceId, SubSystemId,ref pAvailable));
                 }
                 // Any nonzero native value counts as true.
                 return BoolExtensions.ToBool(pAvailable);
@@ -39,7 +39,7 @@ namespace CybeRex
                 double pMax = 0;
                 if (("afSigSourceLib_Resources_SubSystems_Temperature_CalRange_Max").Contains (classPath))
                 {
-                    cybeRex.HandleError(ExternalMethods.afSigSourceLib_Resources_SubSystems_Temperature_CalRange_Max_Get(instrumentID, ResourceId, SubSystemId,ref pMax));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Resources_SubSystems_Temperature_CalRange_Max_Get(instrumentID, ResourceId, SubSystemId,ref pMax));
                 }
                 return pMax;
             }
@@ -55,7 +55,7 @@ namespace CybeRex
                 double pMin = 0;
                 if (("afSigSourceLib_Resources_SubSystems_Temperature_CalRange_Min").Contains (classPath))
                 {
-                    cybeRex.HandleError(ExternalMethods.afSigSourceLib_Resources_SubSystems_Temperature_CalRange_Min_Get(instrumentID, ResourceId, SubSystemId,ref pMin));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Resources_SubSystems_Temperature_CalRange_Min_Get(instrumentID, ResourceId, SubSystemId,ref pMin));
                 }
                 return pMin;
             }

@@ -7,10 +7,10 @@ namespace CybeRex
     /// native status, passes nonzero codes to the error handler, and returns zero without a call
     /// when the class path does not match.
     /// </summary>
-    public class DynamicMarker :CybeRexBase
+    public class DynamicMarker :AfSigSourceNETBase
     {
 
-          internal DynamicMarker(int instrumentId, CybeRexBase parent)
+          internal DynamicMarker(int instrumentId, AfSigSourceNETBase parent)
 			: base(instrumentId, parent)
 		{
             m_className = "DynamicMarker";
@@ -27,7 +27,7 @@ namespace CybeRex
                 retVal = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_DynamicMarker_Add(instrumentID, fileId,markerId,start,duration);
             }
             if (retVal != 0)
-    			cybeRex.HandleError(retVal);
+    			afSigSourceNET.HandleError(retVal);
 
     		return retVal;
         }
@@ -44,7 +44,7 @@ namespace CybeRex
                 retVal = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_DynamicMarker_GetCount(instrumentID, fileId,ref pCount);
             }
             if (retVal != 0)
-    			cybeRex.HandleError(retVal);
+    			afSigSourceNET.HandleError(retVal);
 
     		return retVal;
         }
@@ -61,7 +61,7 @@ namespace CybeRex
                 retVal = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_DynamicMarker_GetInfo(instrumentID, fileId,index,ref markerId,ref start,ref duration);
             }
             if (retVal != 0)
-    			cybeRex.HandleError(retVal);
+    			afSigSourceNET.HandleError(retVal);
 
     		return retVal;
         }
@@ -77,7 +77,7 @@ namespace CybeRex
                 retVal = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_DynamicMarker_Remove(instrumentID, fileId,markerId,start);
             }
             if (retVal != 0)
-    			cybeRex.HandleError(retVal);
+    			afSigSourceNET.HandleError(retVal);
 
     		return retVal;
         }
@@ -93,7 +93,7 @@ namespace CybeRex
                 retVal = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_DynamicMarker_RemoveAll(instrumentID, fileId,markerId);
             }
             if (retVal != 0)
-    			cybeRex.HandleError(retVal);
+    			afSigSourceNET.HandleError(retVal);
 
     		return retVal;
         }
@@ -109,7 +109,7 @@ namespace CybeRex
                 retVal = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_DynamicMarker_Reset(instrumentID, fileId);
             }
             if (retVal != 0)
-    			cybeRex.HandleError(retVal);
+    			afSigSourceNET.HandleError(retVal);
 
     		return retVal;
         }
@@ -125,7 +125,7 @@ namespace CybeRex
                int pBitCount = 0;
                if (("afSigSourceLib_Instrument_MarbCatalogue_DynamicMarker_BitCount").Contains (classPath))
                {
-                   cybeRex.HandleError(ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_DynamicMarker_BitCount_Get(instrumentID,ref pBitCount ));
+                   afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_DynamicMarker_BitCount_Get(instrumentID,ref pBitCount ));
                }
                return pBitCount;
             }
@@ -141,7 +141,7 @@ namespace CybeRex
                int pCount = 0;
                if (("afSigSourceLib_Instrument_MarbCatalogue_DynamicMarker_MaximumEventCount").Contains (classPath))
                {
-                   cybeRex.HandleError(ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_DynamicMarker_MaximumEventCount_Get(instrumentID,ref pCount ));
+                   afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_DynamicMarker_MaximumEventCount_Get(instrumentID,ref pCount ));
                }
                return pCount;
             }

@@ -1,6 +1,4 @@
 using System;
-using Aeroflex.PXI.Components.Interface;
-using afSigSourceDotNet;
 
 namespace CybeRex
 {

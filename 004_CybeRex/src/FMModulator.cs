@@ -1,6 +1,4 @@
 using System;
-using Aeroflex.PXI.Components.IviDriverLib;
-using afSigSourceLib;
 
 namespace CybeRex
 {

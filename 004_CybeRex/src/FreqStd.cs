@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using CybeRex;
-using afSigSourceNETEnum;
+using static CybeRex.afSigSourceNETEnum;
 
 namespace CybeRex
 {

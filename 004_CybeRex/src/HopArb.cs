@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using afSigSourceNETEnum;
+using static CybeRex.afSigSourceNETEnum;
 
 
 

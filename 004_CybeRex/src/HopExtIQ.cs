@@ -6,13 +6,13 @@ namespace CybeRex
 	/// <summary>
 	/// EXTIQ class provides control of EXTIQ properties.
 	/// </summary>
-	public  class HopExtIQ : CybeRexBase
+	public  class HopExtIQ : AfSigSourceNETBase
 	{				
 		/// <summary>
 		/// The class name becomes part of the path from GetClassPath, and that path decides which
 		/// native exports each member may call.
 		/// </summary>
-		internal HopExtIQ(int instrumentId, CybeRexBase parent)
+		internal HopExtIQ(int instrumentId, AfSigSourceNETBase parent)
             : base(instrumentId, parent)
 		{
 			m_className = @"ExtIQ";
@@ -22,7 +22,7 @@ namespace CybeRex
         /// Registers an unmanaged callback for max-level changes. The caller must keep the delegate
         /// alive while it stays registered, because this method does not store it.
         /// </summary>
-        internal int RelativeRMS_Max_EventCb_Set(cybeRexEnum.vcValueChangedType_t maxCb ,Int32 handlerId )
+        internal int RelativeRMS_Max_EventCb_Set(afSigSourceNETEnum.vcValueChangedType_t maxCb ,Int32 handlerId )
 		{
 			string classPath = GetClassPath();
 			int returnCode = 0;
@@ -30,41 +30,41 @@ namespace CybeRex
 			// otherwise nothing is sent and returnCode stays 0, so no error is reported.
 			if (@"solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Max_EventCb_Set".Contains(classPath))
 			{
-				returnCode = ExternalMethods.solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Max_EventCb_Set(instrumentID , maxCb,  handlerId ); 
+				returnCode = ExternalMethods.afSigSourceLib_Hopping_Mod_ExtIQ_RelativeRMS_Max_EventCb_Set(instrumentID , maxCb,  handlerId ); 
 			}
 			// A nonzero native code goes to HandleError, and the same code is still returned to
 			// the caller.
-			if (returnCode != 0) cybeRex.HandleError(returnCode);
+			if (returnCode != 0) afSigSourceNET.HandleError(returnCode);
 			return returnCode;
 		}
 
         /// <summary>
         /// Same contract as the max registration, but for the lowest level.
         /// </summary>
-        internal int RelativeRMS_Min_EventCb_Set(cybeRexEnum.vcValueChangedType_t minCb ,Int32 handlerId )
+        internal int RelativeRMS_Min_EventCb_Set(afSigSourceNETEnum.vcValueChangedType_t minCb ,Int32 handlerId )
 		{
 			string classPath = GetClassPath();
 			int returnCode = 0;
 			if (@"solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Min_EventCb_Set".Contains(classPath))
 			{
-				returnCode = ExternalMethods.solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Min_EventCb_Set(instrumentID , minCb,  handlerId ); 
+				returnCode = ExternalMethods.afSigSourceLib_Hopping_Mod_ExtIQ_RelativeRMS_Min_EventCb_Set(instrumentID , minCb,  handlerId ); 
 			}
-			if (returnCode != 0) cybeRex.HandleError(returnCode);
+			if (returnCode != 0) afSigSourceNET.HandleError(returnCode);
 			return returnCode;
 		}
 
         /// <summary>
         /// Same contract as the max registration, but for the current level.
         /// </summary>
-        internal int RelativeRMS_Value_EventCb_Set(cybeRexEnum.vcValueChangedType_t valueCb ,Int32 handlerId )
+        internal int RelativeRMS_Value_EventCb_Set(afSigSourceNETEnum.vcValueChangedType_t valueCb ,Int32 handlerId )
 		{
 			string classPath = GetClassPath();
 			int returnCode = 0;			
 			if (@"solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Value_EventCb_Set".Contains(classPath))
 			{
-				returnCode = ExternalMethods.solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Value_EventCb_Set(instrumentID , valueCb,  handlerId ); 
+				returnCode = ExternalMethods.afSigSourceLib_Hopping_Mod_ExtIQ_RelativeRMS_Value_EventCb_Set(instrumentID , valueCb,  handlerId ); 
 			}
-			if (returnCode != 0) cybeRex.HandleError(returnCode);
+			if (returnCode != 0) afSigSourceNET.HandleError(returnCode);
 			return returnCode;
 		}
 
@@ -82,7 +82,7 @@ namespace CybeRex
 				// instrument.
 				if (@"solbeTorLib_Hopping_Mod_ExtIQ_IsAvailable".Contains(classPath))
 				{
-				  cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_ExtIQ_IsAvailable_Get(instrumentID ,ref value ));
+				  afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_ExtIQ_IsAvailable_Get(instrumentID ,ref value ));
 				}
 				return value.ToBool();;
 		    }
@@ -101,7 +101,7 @@ namespace CybeRex
 				// queried.
 				if (@"solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS".Contains(classPath))
 				{
-				  cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Get(instrumentID ,ref value ));
+				  afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_ExtIQ_RelativeRMS_Get(instrumentID ,ref value ));
 				}
 				return value;;
 		    }
@@ -111,7 +111,7 @@ namespace CybeRex
 				string classPath = GetClassPath();
 				if (@"solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS".Contains(classPath))
 				{
-				  cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Set(instrumentID , value));
+				  afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_ExtIQ_RelativeRMS_Set(instrumentID , value));
 				}
 			}
 		}
@@ -129,7 +129,7 @@ namespace CybeRex
 				AFBOOL value = AFBOOL.False;
 				if (@"solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_EnableEvents".Contains(classPath))
 				{
-				  cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_EnableEvents_Get(instrumentID ,ref value ));
+				  afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_ExtIQ_RelativeRMS_EnableEvents_Get(instrumentID ,ref value ));
 				}
 				return value.ToBool();;
 		    }
@@ -141,7 +141,7 @@ namespace CybeRex
 				AFBOOL newValue = value.ToAfBool();
 				if (@"solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_EnableEvents".Contains(classPath))
 				{
-				  cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_EnableEvents_Set(instrumentID , newValue));
+				  afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_ExtIQ_RelativeRMS_EnableEvents_Set(instrumentID , newValue));
 				}
 			}
 		}
@@ -159,7 +159,7 @@ namespace CybeRex
 				// describes, so every read consumes the value.
 				if (@"solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Max".Contains(classPath))
 				{
-				  cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Max_Get(instrumentID ,ref value ));
+				  afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_ExtIQ_RelativeRMS_Max_Get(instrumentID ,ref value ));
 				}
 				return value;;
 		    }
@@ -178,7 +178,7 @@ namespace CybeRex
 				// repeated reads are not idempotent.
 				if (@"solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Min".Contains(classPath))
 				{
-				  cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Min_Get(instrumentID ,ref value ));
+				  afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_ExtIQ_RelativeRMS_Min_Get(instrumentID ,ref value ));
 				}
 				return value;;
 		    }
@@ -195,7 +195,7 @@ namespace CybeRex
 				AFBOOL value = AFBOOL.False;
 				if (@"solbeTorLib_Hopping_Mod_ExtIQ_State".Contains(classPath))
 				{
-				  cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_ExtIQ_State_Get(instrumentID ,ref value ));
+				  afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_ExtIQ_State_Get(instrumentID ,ref value ));
 				}
 				return value.ToBool();;
 		    }
@@ -205,7 +205,7 @@ namespace CybeRex
 				AFBOOL newValue = value.ToAfBool();
 				if (@"solbeTorLib_Hopping_Mod_ExtIQ_State".Contains(classPath))
 				{
-				  cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_ExtIQ_State_Set(instrumentID , newValue));
+				  afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_ExtIQ_State_Set(instrumentID , newValue));
 				}
 			}
 		}
@@ -215,7 +215,7 @@ namespace CybeRex
         /// registration.
         /// </summary>
         public event ExternalMethods.RangedPropertyChangedHandler RelativeRMS_MaxChanged;
-        private cybeRexEnum.vcValueChangedType_t mCbRelativeRMS_Max_EventCb_Set = null;
+        private afSigSourceNETEnum.vcValueChangedType_t mCbRelativeRMS_Max_EventCb_Set = null;
 
         /// <summary>
         /// Each call overwrites the stored delegate and registers it again with the new handler id.
@@ -235,7 +235,7 @@ namespace CybeRex
             string classPath = GetClassPath();
             if (@"solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Max_EventCb_Set".Contains(classPath))
             {
-                returnCode = ExternalMethods.solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Max_EventCb_Set(instrumentID, mCbRelativeRMS_Max_EventCb_Set, handlerId);
+                returnCode = ExternalMethods.afSigSourceLib_Hopping_Mod_ExtIQ_RelativeRMS_Max_EventCb_Set(instrumentID, mCbRelativeRMS_Max_EventCb_Set, handlerId);
             }
             return returnCode;
         }
@@ -263,7 +263,7 @@ namespace CybeRex
         }
 
         public event ExternalMethods.RangedPropertyChangedHandler RelativeRMS_MinChanged;
-        private cybeRexEnum.vcValueChangedType_t mCbRelativeRMS_Min_EventCb_Set = null;
+        private afSigSourceNETEnum.vcValueChangedType_t mCbRelativeRMS_Min_EventCb_Set = null;
 
         /// <summary>
         /// Same rules as the max initializer: the delegate is kept in a field, and the code is
@@ -282,7 +282,7 @@ namespace CybeRex
             string classPath = GetClassPath();
             if (@"solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Min_EventCb_Set".Contains(classPath))
             {
-                returnCode = ExternalMethods.solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Min_EventCb_Set(instrumentID, mCbRelativeRMS_Min_EventCb_Set, handlerId);
+                returnCode = ExternalMethods.afSigSourceLib_Hopping_Mod_ExtIQ_RelativeRMS_Min_EventCb_Set(instrumentID, mCbRelativeRMS_Min_EventCb_Set, handlerId);
             }
             return returnCode;
         }
@@ -306,7 +306,7 @@ namespace CybeRex
         }
 
         public event ExternalMethods.RangedPropertyChangedHandler RelativeRMS_ValueChanged;
-        private cybeRexEnum.vcValueChangedType_t mCbRelativeRMS_Value_EventCb_Set = null;
+        private afSigSourceNETEnum.vcValueChangedType_t mCbRelativeRMS_Value_EventCb_Set = null;
 
         /// <summary>
         /// Same rules as the max initializer: the delegate is kept in a field, and the code is
@@ -325,7 +325,7 @@ namespace CybeRex
             string classPath = GetClassPath();
             if (@"solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Value_EventCb_Set".Contains(classPath))
             {
-                returnCode = ExternalMethods.solbeTorLib_Hopping_Mod_ExtIQ_RelativeRMS_Value_EventCb_Set(instrumentID, mCbRelativeRMS_Value_EventCb_Set, handlerId);
+                returnCode = ExternalMethods.afSigSourceLib_Hopping_Mod_ExtIQ_RelativeRMS_Value_EventCb_Set(instrumentID, mCbRelativeRMS_Value_EventCb_Set, handlerId);
             }
             return returnCode;
         }

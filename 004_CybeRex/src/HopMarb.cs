@@ -5,14 +5,14 @@ namespace CybeRex
 	/// <summary>
 	/// MARB class provides control of MARB properties.
 	/// </summary>
-	public  class HopMarb : CybeRexBase
+	public  class HopMarb : AfSigSourceNETBase
 	{
 		HopArbs m_Arbs = null;
 		/// <summary>
 		/// The child must be created after base construction, so that instrumentID and this parent
 		/// are already set.
 		/// </summary>
-		internal HopMarb(int instrumentId, CybeRexBase parent)
+		internal HopMarb(int instrumentId, AfSigSourceNETBase parent)
             : base(instrumentId, parent)
 		{
 			m_className = @"Marb";
@@ -39,7 +39,7 @@ namespace CybeRex
 				// asked.
 				if (@"solbeTorLib_Hopping_Mod_Marb_IsAvailable".Contains(classPath))
 				{
-				  cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_Marb_IsAvailable_Get(instrumentID ,ref value ));
+				  afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_Marb_IsAvailable_Get(instrumentID ,ref value ));
 				}
 				return value.ToBool();;
 		    }
@@ -57,7 +57,7 @@ namespace CybeRex
 				// When the path does not match, the getter returns 0.0 without a native call.
 				if (@"solbeTorLib_Hopping_Mod_Marb_RelativeRms".Contains(classPath))
 				{
-				  cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_Marb_RelativeRms_Get(instrumentID ,ref value ));
+				  afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_Marb_RelativeRms_Get(instrumentID ,ref value ));
 				}
 				return value;;
 		    }
@@ -74,7 +74,7 @@ namespace CybeRex
 				AFBOOL value = AFBOOL.False;
 				if (@"solbeTorLib_Hopping_Mod_Marb_State".Contains(classPath))
 				{
-				  cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_Marb_State_Get(instrumentID ,ref value ));
+				  afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_Marb_State_Get(instrumentID ,ref value ));
 				}
 				return value.ToBool();;
 		    }
@@ -85,7 +85,7 @@ namespace CybeRex
 				// When the path does not match, the assignment is silently dropped.
 				if (@"solbeTorLib_Hopping_Mod_Marb_State".Contains(classPath))
 				{
-				  cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_Marb_State_Set(instrumentID , newValue));
+				  afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_Marb_State_Set(instrumentID , newValue));
 				}
 			}
 		}

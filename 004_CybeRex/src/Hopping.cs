@@ -8,7 +8,7 @@ namespace CybeRex
     /// forwards to ExternalMethods using instrumentID. Native calls are made only when the class
     /// path passes the name-containment gate.
     /// </summary>
-    public class Hopping : CybeRexBase
+    public class Hopping : AfSigSourceNETBase
     {
         private HoppingChannels m_Channels = null;
         public HoppingChannels Channels
@@ -43,7 +43,7 @@ namespace CybeRex
         /// is added to m_childClasses right after it is created, so every child in that list is
         /// already constructed.
         /// </summary>
-        internal Hopping(int instrumentId, CybeRexBase parent) : base(instrumentId, parent)
+        internal Hopping(int instrumentId, AfSigSourceNETBase parent) : base(instrumentId, parent)
         {
             m_className = "Hopping";
             m_Channels = new HoppingChannels(this.instrumentID, this);
@@ -63,7 +63,7 @@ namespace CybeRex
         public int Abort()
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             // The native call runs only when this object's class path is a substring of the native
             // function name. Otherwise nothing is sent, results keeps its OK value, and the method
@@ -71,13 +71,13 @@ namespace CybeRex
             // of this class.
             if ("solbeTorLib_Hopping_Abort".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_Abort(this.instrumentID);
+                results = ExternalMethods.afSigSourceLib_Hopping_Abort(this.instrumentID);
             }
 
             // Only failing codes reach HandleError here. The code is returned either way, so
             // callers still get the status.
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -94,15 +94,15 @@ namespace CybeRex
         public int ApplySettings()
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             if ("solbeTorLib_Hopping_ApplySettings".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_ApplySettings(this.instrumentID);
+                results = ExternalMethods.afSigSourceLib_Hopping_ApplySettings(this.instrumentID);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -115,15 +115,15 @@ namespace CybeRex
         public int Arm()
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             if ("solbeTorLib_Hopping_Arm".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_Arm(this.instrumentID);
+                results = ExternalMethods.afSigSourceLib_Hopping_Arm(this.instrumentID);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -133,21 +133,21 @@ namespace CybeRex
 		/// <param name="maxCb">function to be called when the event has occured</param>
         /// <param name="handlerId">unique ID to ensure functions are only added once</param>
 		/// </summary>
-        internal int ChannelIndex_Max_EventCb_Set(cybeRexEnum.vcValueChangedType_t maxCb, int handlerId)
+        internal int ChannelIndex_Max_EventCb_Set(afSigSourceNETEnum.vcValueChangedType_t maxCb, int handlerId)
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             // This internal variant takes a caller-supplied delegate. The caller must keep that
             // delegate reachable for as long as the driver may invoke it, because no field here
             // holds it.
             if ("solbeTorLib_Hopping_ChannelIndex_Max_EventCb_Set".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_ChannelIndex_Max_EventCb_Set(this.instrumentID, maxCb, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_ChannelIndex_Max_EventCb_Set(this.instrumentID, maxCb, handlerId);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -157,20 +157,20 @@ namespace CybeRex
 		/// <param name="minCb">function to be called when the event has occured</param>
         /// <param name="handlerId">unique ID to ensure functions are only added once</param>
 		/// </summary>
-        internal int ChannelIndex_Min_EventCb_Set(cybeRexEnum.vcValueChangedType_t minCb, int handlerId)
+        internal int ChannelIndex_Min_EventCb_Set(afSigSourceNETEnum.vcValueChangedType_t minCb, int handlerId)
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             // As with the Max variant, keeping the passed delegate alive is the caller's
             // responsibility.
             if ("solbeTorLib_Hopping_ChannelIndex_Min_EventCb_Set".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_ChannelIndex_Min_EventCb_Set(this.instrumentID, minCb, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_ChannelIndex_Min_EventCb_Set(this.instrumentID, minCb, handlerId);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -180,19 +180,19 @@ namespace CybeRex
 		/// <param name="valueCb">function to be called when the event has occured</param>
         /// <param name="handlerId">unique ID to ensure functions are only added once</param>
 		/// </summary>
-        internal int ChannelIndex_Value_EventCb_Set(cybeRexEnum.vcValueChangedType_t valueCb, int handlerId)
+        internal int ChannelIndex_Value_EventCb_Set(afSigSourceNETEnum.vcValueChangedType_t valueCb, int handlerId)
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             // The passed delegate is not stored here, so the caller has to keep it referenced.
             if ("solbeTorLib_Hopping_ChannelIndex_Value_EventCb_Set".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_ChannelIndex_Value_EventCb_Set(this.instrumentID, valueCb, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_ChannelIndex_Value_EventCb_Set(this.instrumentID, valueCb, handlerId);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -208,10 +208,10 @@ namespace CybeRex
             add { ChannelIndex_MaxChangedEvent += value; }
             remove { ChannelIndex_MaxChangedEvent -= value; }
         }
-        private cybeRexEnum.vcValueChangedType_t mCbChannelIndex_Max_EventCb_Set;
+        private afSigSourceNETEnum.vcValueChangedType_t mCbChannelIndex_Max_EventCb_Set;
         /// <summary>
         /// Unlike the internal ChannelIndex_Max_EventCb_Set, this does not pass a failing code to
-        /// cybeRex.HandleError. The raw driver status is returned to the caller, so a failed
+        /// afSigSourceNET.HandleError. The raw driver status is returned to the caller, so a failed
         /// registration is visible only through the return value.
         /// </summary>
         private int InitializeChannelIndex_Max_EventCb_Set(int handlerId)
@@ -221,11 +221,11 @@ namespace CybeRex
             // collection, and a later native callback would then hit a collected delegate. Assign
             // the field before passing it and never reuse a local in its place.
             mCbChannelIndex_Max_EventCb_Set = ChannelIndex_Max_EventCb_SetFunc;
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
             string fullName = this.GetClassPath();
             if ("solbeTorLib_Hopping_ChannelIndex_Max_EventCb_Set".Contains(fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_ChannelIndex_Max_EventCb_Set(this.instrumentID, mCbChannelIndex_Max_EventCb_Set, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_ChannelIndex_Max_EventCb_Set(this.instrumentID, mCbChannelIndex_Max_EventCb_Set, handlerId);
             }
             return results;
         }
@@ -263,9 +263,9 @@ namespace CybeRex
             add { ChannelIndex_MinChangedEvent += value; }
             remove { ChannelIndex_MinChangedEvent -= value; }
         }
-        private cybeRexEnum.vcValueChangedType_t mCbChannelIndex_Min_EventCb_Set;
+        private afSigSourceNETEnum.vcValueChangedType_t mCbChannelIndex_Min_EventCb_Set;
         /// <summary>
-        /// The status is returned without going through cybeRex.HandleError, so callers must check
+        /// The status is returned without going through afSigSourceNET.HandleError, so callers must check
         /// it themselves.
         /// </summary>
         private int InitializeChannelIndex_Min_EventCb_Set(int handlerId)
@@ -274,11 +274,11 @@ namespace CybeRex
             // long as this object lives. The driver calls back through it after the method has
             // returned.
             mCbChannelIndex_Min_EventCb_Set = ChannelIndex_Min_EventCb_SetFunc;
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
             string fullName = this.GetClassPath();
             if ("solbeTorLib_Hopping_ChannelIndex_Min_EventCb_Set".Contains(fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_ChannelIndex_Min_EventCb_Set(this.instrumentID, mCbChannelIndex_Min_EventCb_Set, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_ChannelIndex_Min_EventCb_Set(this.instrumentID, mCbChannelIndex_Min_EventCb_Set, handlerId);
             }
             return results;
         }
@@ -314,9 +314,9 @@ namespace CybeRex
             add { ChannelIndex_ValueChangedEvent += value; }
             remove { ChannelIndex_ValueChangedEvent -= value; }
         }
-        private cybeRexEnum.vcValueChangedType_t mCbChannelIndex_Value_EventCb_Set;
+        private afSigSourceNETEnum.vcValueChangedType_t mCbChannelIndex_Value_EventCb_Set;
         /// <summary>
-        /// A failing status here is returned but not passed to cybeRex.HandleError.
+        /// A failing status here is returned but not passed to afSigSourceNET.HandleError.
         /// </summary>
         private int InitializeChannelIndex_Value_EventCb_Set(int handlerId)
         {
@@ -324,11 +324,11 @@ namespace CybeRex
             // Passing a temporary delegate instead would let it be collected while native code
             // still calls it.
             mCbChannelIndex_Value_EventCb_Set = ChannelIndex_Value_EventCb_SetFunc;
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
             string fullName = this.GetClassPath();
             if ("solbeTorLib_Hopping_ChannelIndex_Value_EventCb_Set".Contains(fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_ChannelIndex_Value_EventCb_Set(this.instrumentID, mCbChannelIndex_Value_EventCb_Set, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_ChannelIndex_Value_EventCb_Set(this.instrumentID, mCbChannelIndex_Value_EventCb_Set, handlerId);
             }
             return results;
         }
@@ -364,15 +364,15 @@ namespace CybeRex
         public int Pause()
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             if ("solbeTorLib_Hopping_Pause".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_Pause(this.instrumentID);
+                results = ExternalMethods.afSigSourceLib_Hopping_Pause(this.instrumentID);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -382,20 +382,20 @@ namespace CybeRex
 		/// <param name="maxCb">function to be called when the event has occured</param>
         /// <param name="handlerId">unique ID to ensure functions are only added once</param>
 		/// </summary>
-        internal int RepeatCount_Max_EventCb_Set(cybeRexEnum.vcValueChangedType_t maxCb, int handlerId)
+        internal int RepeatCount_Max_EventCb_Set(afSigSourceNETEnum.vcValueChangedType_t maxCb, int handlerId)
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             // The caller-supplied delegate is not stored, so the caller must keep it alive while
             // it is registered.
             if ("solbeTorLib_Hopping_RepeatCount_Max_EventCb_Set".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_RepeatCount_Max_EventCb_Set(this.instrumentID, maxCb, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_RepeatCount_Max_EventCb_Set(this.instrumentID, maxCb, handlerId);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -405,19 +405,19 @@ namespace CybeRex
 		/// <param name="minCb">function to be called when the event has occured</param>
         /// <param name="handlerId">unique ID to ensure functions are only added once</param>
 		/// </summary>
-        internal int RepeatCount_Min_EventCb_Set(cybeRexEnum.vcValueChangedType_t minCb, int handlerId)
+        internal int RepeatCount_Min_EventCb_Set(afSigSourceNETEnum.vcValueChangedType_t minCb, int handlerId)
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             // Keeping the passed delegate alive is up to the caller.
             if ("solbeTorLib_Hopping_RepeatCount_Min_EventCb_Set".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_RepeatCount_Min_EventCb_Set(this.instrumentID, minCb, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_RepeatCount_Min_EventCb_Set(this.instrumentID, minCb, handlerId);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -427,19 +427,19 @@ namespace CybeRex
 		/// <param name="valueCb">function to be called when the event has occured</param>
         /// <param name="handlerId">unique ID to ensure functions are only added once</param>
 		/// </summary>
-        internal int RepeatCount_Value_EventCb_Set(cybeRexEnum.vcValueChangedType_t valueCb, int handlerId)
+        internal int RepeatCount_Value_EventCb_Set(afSigSourceNETEnum.vcValueChangedType_t valueCb, int handlerId)
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             // The delegate passed in is not stored here, so the caller has to keep it referenced.
             if ("solbeTorLib_Hopping_RepeatCount_Value_EventCb_Set".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_RepeatCount_Value_EventCb_Set(this.instrumentID, valueCb, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_RepeatCount_Value_EventCb_Set(this.instrumentID, valueCb, handlerId);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -452,7 +452,7 @@ namespace CybeRex
             add { RepeatCount_MaxChangedEvent += value; }
             remove { RepeatCount_MaxChangedEvent -= value; }
         }
-        private cybeRexEnum.vcValueChangedType_t mCbRepeatCount_Max_EventCb_Set;
+        private afSigSourceNETEnum.vcValueChangedType_t mCbRepeatCount_Max_EventCb_Set;
         /// <summary>
         /// The driver status is returned as is, and no error handling is applied here.
         /// </summary>
@@ -461,11 +461,11 @@ namespace CybeRex
             // The field holds the callback delegate for the lifetime of this object, since the
             // driver calls it after this method returns.
             mCbRepeatCount_Max_EventCb_Set = RepeatCount_Max_EventCb_SetFunc;
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
             string fullName = this.GetClassPath();
             if ("solbeTorLib_Hopping_RepeatCount_Max_EventCb_Set".Contains(fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_RepeatCount_Max_EventCb_Set(this.instrumentID, mCbRepeatCount_Max_EventCb_Set, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_RepeatCount_Max_EventCb_Set(this.instrumentID, mCbRepeatCount_Max_EventCb_Set, handlerId);
             }
             return results;
         }
@@ -502,20 +502,20 @@ namespace CybeRex
             add { RepeatCount_MinChangedEvent += value; }
             remove { RepeatCount_MinChangedEvent -= value; }
         }
-        private cybeRexEnum.vcValueChangedType_t mCbRepeatCount_Min_EventCb_Set;
+        private afSigSourceNETEnum.vcValueChangedType_t mCbRepeatCount_Min_EventCb_Set;
         /// <summary>
-        /// This returns the raw status and does not call cybeRex.HandleError on failure.
+        /// This returns the raw status and does not call afSigSourceNET.HandleError on failure.
         /// </summary>
         private int InitializeRepeatCount_Min_EventCb_Set(int handlerId)
         {
             // This stores the delegate in a field so the garbage collector cannot reclaim it while
             // the native side still references it.
             mCbRepeatCount_Min_EventCb_Set = RepeatCount_Min_EventCb_SetFunc;
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
             string fullName = this.GetClassPath();
             if ("solbeTorLib_Hopping_RepeatCount_Min_EventCb_Set".Contains(fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_RepeatCount_Min_EventCb_Set(this.instrumentID, mCbRepeatCount_Min_EventCb_Set, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_RepeatCount_Min_EventCb_Set(this.instrumentID, mCbRepeatCount_Min_EventCb_Set, handlerId);
             }
             return results;
         }
@@ -550,7 +550,7 @@ namespace CybeRex
             add { RepeatCount_ValueChangedEvent += value; }
             remove { RepeatCount_ValueChangedEvent -= value; }
         }
-        private cybeRexEnum.vcValueChangedType_t mCbRepeatCount_Value_EventCb_Set;
+        private afSigSourceNETEnum.vcValueChangedType_t mCbRepeatCount_Value_EventCb_Set;
         /// <summary>
         /// The status is returned unchecked, so the caller decides what a failure means.
         /// </summary>
@@ -559,11 +559,11 @@ namespace CybeRex
             // The field keeps the marshalled callback alive. Without it, a callback arriving after
             // a collection would target a freed delegate.
             mCbRepeatCount_Value_EventCb_Set = RepeatCount_Value_EventCb_SetFunc;
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
             string fullName = this.GetClassPath();
             if ("solbeTorLib_Hopping_RepeatCount_Value_EventCb_Set".Contains(fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_RepeatCount_Value_EventCb_Set(this.instrumentID, mCbRepeatCount_Value_EventCb_Set, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_RepeatCount_Value_EventCb_Set(this.instrumentID, mCbRepeatCount_Value_EventCb_Set, handlerId);
             }
             return results;
         }
@@ -596,15 +596,15 @@ namespace CybeRex
         public int Reset()
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             if ("solbeTorLib_Hopping_Reset".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_Reset(this.instrumentID);
+                results = ExternalMethods.afSigSourceLib_Hopping_Reset(this.instrumentID);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -617,15 +617,15 @@ namespace CybeRex
         public int Resume()
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             if ("solbeTorLib_Hopping_Resume".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_Resume(this.instrumentID);
+                results = ExternalMethods.afSigSourceLib_Hopping_Resume(this.instrumentID);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -635,20 +635,20 @@ namespace CybeRex
 		/// <param name="maxCb">function to be called when the event has occured</param>
         /// <param name="handlerId">unique ID to ensure functions are only added once</param>
 		/// </summary>
-        internal int StartAddress_Max_EventCb_Set(cybeRexEnum.vcValueChangedType_t maxCb, int handlerId)
+        internal int StartAddress_Max_EventCb_Set(afSigSourceNETEnum.vcValueChangedType_t maxCb, int handlerId)
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             // The caller-supplied delegate must stay referenced by the caller while it is
             // registered.
             if ("solbeTorLib_Hopping_StartAddress_Max_EventCb_Set".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_StartAddress_Max_EventCb_Set(this.instrumentID, maxCb, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_StartAddress_Max_EventCb_Set(this.instrumentID, maxCb, handlerId);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -658,19 +658,19 @@ namespace CybeRex
 		/// <param name="minCb">function to be called when the event has occured</param>
         /// <param name="handlerId">unique ID to ensure functions are only added once</param>
 		/// </summary>
-        internal int StartAddress_Min_EventCb_Set(cybeRexEnum.vcValueChangedType_t minCb, int handlerId)
+        internal int StartAddress_Min_EventCb_Set(afSigSourceNETEnum.vcValueChangedType_t minCb, int handlerId)
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             // The passed delegate is not kept alive by this class.
             if ("solbeTorLib_Hopping_StartAddress_Min_EventCb_Set".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_StartAddress_Min_EventCb_Set(this.instrumentID, minCb, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_StartAddress_Min_EventCb_Set(this.instrumentID, minCb, handlerId);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -680,19 +680,19 @@ namespace CybeRex
 		/// <param name="valueCb">function to be called when the event has occured</param>
         /// <param name="handlerId">unique ID to ensure functions are only added once</param>
 		/// </summary>
-        internal int StartAddress_Value_EventCb_Set(cybeRexEnum.vcValueChangedType_t valueCb, int handlerId)
+        internal int StartAddress_Value_EventCb_Set(afSigSourceNETEnum.vcValueChangedType_t valueCb, int handlerId)
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             // The caller must keep the passed delegate alive.
             if ("solbeTorLib_Hopping_StartAddress_Value_EventCb_Set".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_StartAddress_Value_EventCb_Set(this.instrumentID, valueCb, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_StartAddress_Value_EventCb_Set(this.instrumentID, valueCb, handlerId);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -705,20 +705,20 @@ namespace CybeRex
             add { StartAddress_MaxChangedEvent += value; }
             remove { StartAddress_MaxChangedEvent -= value; }
         }
-        private cybeRexEnum.vcValueChangedType_t mCbStartAddress_Max_EventCb_Set;
+        private afSigSourceNETEnum.vcValueChangedType_t mCbStartAddress_Max_EventCb_Set;
         /// <summary>
-        /// The raw driver status is returned and cybeRex.HandleError is not called here.
+        /// The raw driver status is returned and afSigSourceNET.HandleError is not called here.
         /// </summary>
         private int InitializeStartAddress_Max_EventCb_Set(int handlerId)
         {
             // The field keeps the delegate handed to native code reachable, because the driver
             // invokes it long after registration.
             mCbStartAddress_Max_EventCb_Set = StartAddress_Max_EventCb_SetFunc;
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
             string fullName = this.GetClassPath();
             if ("solbeTorLib_Hopping_StartAddress_Max_EventCb_Set".Contains(fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_StartAddress_Max_EventCb_Set(this.instrumentID, mCbStartAddress_Max_EventCb_Set, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_StartAddress_Max_EventCb_Set(this.instrumentID, mCbStartAddress_Max_EventCb_Set, handlerId);
             }
             return results;
         }
@@ -754,20 +754,20 @@ namespace CybeRex
             add { StartAddress_MinChangedEvent += value; }
             remove { StartAddress_MinChangedEvent -= value; }
         }
-        private cybeRexEnum.vcValueChangedType_t mCbStartAddress_Min_EventCb_Set;
+        private afSigSourceNETEnum.vcValueChangedType_t mCbStartAddress_Min_EventCb_Set;
         /// <summary>
-        /// This returns the driver status without calling cybeRex.HandleError.
+        /// This returns the driver status without calling afSigSourceNET.HandleError.
         /// </summary>
         private int InitializeStartAddress_Min_EventCb_Set(int handlerId)
         {
             // This delegate is stored in a field so it outlives the call. The driver keeps the
             // pointer and invokes it later.
             mCbStartAddress_Min_EventCb_Set = StartAddress_Min_EventCb_SetFunc;
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
             string fullName = this.GetClassPath();
             if ("solbeTorLib_Hopping_StartAddress_Min_EventCb_Set".Contains(fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_StartAddress_Min_EventCb_Set(this.instrumentID, mCbStartAddress_Min_EventCb_Set, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_StartAddress_Min_EventCb_Set(this.instrumentID, mCbStartAddress_Min_EventCb_Set, handlerId);
             }
             return results;
         }
@@ -802,7 +802,7 @@ namespace CybeRex
             add { StartAddress_ValueChangedEvent += value; }
             remove { StartAddress_ValueChangedEvent -= value; }
         }
-        private cybeRexEnum.vcValueChangedType_t mCbStartAddress_Value_EventCb_Set;
+        private afSigSourceNETEnum.vcValueChangedType_t mCbStartAddress_Value_EventCb_Set;
         /// <summary>
         /// A failing code is returned to the caller and not handled here.
         /// </summary>
@@ -811,11 +811,11 @@ namespace CybeRex
             // The field keeps the callback delegate reachable for as long as the driver may call
             // it.
             mCbStartAddress_Value_EventCb_Set = StartAddress_Value_EventCb_SetFunc;
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
             string fullName = this.GetClassPath();
             if ("solbeTorLib_Hopping_StartAddress_Value_EventCb_Set".Contains(fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_StartAddress_Value_EventCb_Set(this.instrumentID, mCbStartAddress_Value_EventCb_Set, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_StartAddress_Value_EventCb_Set(this.instrumentID, mCbStartAddress_Value_EventCb_Set, handlerId);
             }
             return results;
         }
@@ -844,19 +844,19 @@ namespace CybeRex
 		/// <summary>
 		/// Steps the signal generator to the specified direction.
 		/// </summary>
-        public int Step(cybeRexEnum.sdStepDirection_t stepDirection)
+        public int Step(afSigSourceNETEnum.sdStepDirection_t stepDirection)
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             if ("solbeTorLib_Hopping_Step".Contains( fullName))
             {
                 // The direction is passed through unchecked.
-                results = ExternalMethods.solbeTorLib_Hopping_Step(this.instrumentID, stepDirection);
+                results = ExternalMethods.afSigSourceLib_Hopping_Step(this.instrumentID, stepDirection);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -866,19 +866,19 @@ namespace CybeRex
 		/// <param name="maxCb">function to be called when the event has occured</param>
         /// <param name="handlerId">unique ID to ensure functions are only added once</param>
 		/// </summary>
-        internal int StopAddress_Max_EventCb_Set(cybeRexEnum.vcValueChangedType_t maxCb, int handlerId)
+        internal int StopAddress_Max_EventCb_Set(afSigSourceNETEnum.vcValueChangedType_t maxCb, int handlerId)
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             // The passed delegate is not stored here, so the caller has to keep it referenced.
             if ("solbeTorLib_Hopping_StopAddress_Max_EventCb_Set".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_StopAddress_Max_EventCb_Set(this.instrumentID, maxCb, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_StopAddress_Max_EventCb_Set(this.instrumentID, maxCb, handlerId);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -888,19 +888,19 @@ namespace CybeRex
 		/// <param name="minCb">function to be called when the event has occured</param>
         /// <param name="handlerId">unique ID to ensure functions are only added once</param>
 		/// </summary>
-        internal int StopAddress_Min_EventCb_Set(cybeRexEnum.vcValueChangedType_t minCb, int handlerId)
+        internal int StopAddress_Min_EventCb_Set(afSigSourceNETEnum.vcValueChangedType_t minCb, int handlerId)
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             // The passed delegate is not kept alive by this class.
             if ("solbeTorLib_Hopping_StopAddress_Min_EventCb_Set".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_StopAddress_Min_EventCb_Set(this.instrumentID, minCb, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_StopAddress_Min_EventCb_Set(this.instrumentID, minCb, handlerId);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -910,19 +910,19 @@ namespace CybeRex
 		/// <param name="valueCb">function to be called when the event has occured</param>
         /// <param name="handlerId">unique ID to ensure functions are only added once</param>
 		/// </summary>
-        internal int StopAddress_Value_EventCb_Set(cybeRexEnum.vcValueChangedType_t valueCb, int handlerId)
+        internal int StopAddress_Value_EventCb_Set(afSigSourceNETEnum.vcValueChangedType_t valueCb, int handlerId)
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             // The caller must keep the passed delegate alive.
             if ("solbeTorLib_Hopping_StopAddress_Value_EventCb_Set".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_StopAddress_Value_EventCb_Set(this.instrumentID, valueCb, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_StopAddress_Value_EventCb_Set(this.instrumentID, valueCb, handlerId);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -935,7 +935,7 @@ namespace CybeRex
             add { StopAddress_MaxChangedEvent += value; }
             remove { StopAddress_MaxChangedEvent -= value; }
         }
-        private cybeRexEnum.vcValueChangedType_t mCbStopAddress_Max_EventCb_Set;
+        private afSigSourceNETEnum.vcValueChangedType_t mCbStopAddress_Max_EventCb_Set;
         /// <summary>
         /// The status is returned as is, and no error handling is applied.
         /// </summary>
@@ -943,11 +943,11 @@ namespace CybeRex
         {
             // The field stores the delegate so native code never calls into a collected delegate.
             mCbStopAddress_Max_EventCb_Set = StopAddress_Max_EventCb_SetFunc;
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
             string fullName = this.GetClassPath();
             if ("solbeTorLib_Hopping_StopAddress_Max_EventCb_Set".Contains(fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_StopAddress_Max_EventCb_Set(this.instrumentID, mCbStopAddress_Max_EventCb_Set, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_StopAddress_Max_EventCb_Set(this.instrumentID, mCbStopAddress_Max_EventCb_Set, handlerId);
             }
             return results;
         }
@@ -983,19 +983,19 @@ namespace CybeRex
             add { StopAddress_MinChangedEvent += value; }
             remove { StopAddress_MinChangedEvent -= value; }
         }
-        private cybeRexEnum.vcValueChangedType_t mCbStopAddress_Min_EventCb_Set;
+        private afSigSourceNETEnum.vcValueChangedType_t mCbStopAddress_Min_EventCb_Set;
         /// <summary>
-        /// This returns the raw status and skips cybeRex.HandleError.
+        /// This returns the raw status and skips afSigSourceNET.HandleError.
         /// </summary>
         private int InitializeStopAddress_Min_EventCb_Set(int handlerId)
         {
             // The field keeps the registered callback reachable after this method returns.
             mCbStopAddress_Min_EventCb_Set = StopAddress_Min_EventCb_SetFunc;
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
             string fullName = this.GetClassPath();
             if ("solbeTorLib_Hopping_StopAddress_Min_EventCb_Set".Contains(fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_StopAddress_Min_EventCb_Set(this.instrumentID, mCbStopAddress_Min_EventCb_Set, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_StopAddress_Min_EventCb_Set(this.instrumentID, mCbStopAddress_Min_EventCb_Set, handlerId);
             }
             return results;
         }
@@ -1030,7 +1030,7 @@ namespace CybeRex
             add { StopAddress_ValueChangedEvent += value; }
             remove { StopAddress_ValueChangedEvent -= value; }
         }
-        private cybeRexEnum.vcValueChangedType_t mCbStopAddress_Value_EventCb_Set;
+        private afSigSourceNETEnum.vcValueChangedType_t mCbStopAddress_Value_EventCb_Set;
         /// <summary>
         /// The driver status is returned unchecked to the caller.
         /// </summary>
@@ -1038,11 +1038,11 @@ namespace CybeRex
         {
             // The field keeps the delegate alive while the native driver keeps its pointer.
             mCbStopAddress_Value_EventCb_Set = StopAddress_Value_EventCb_SetFunc;
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
             string fullName = this.GetClassPath();
             if ("solbeTorLib_Hopping_StopAddress_Value_EventCb_Set".Contains(fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_StopAddress_Value_EventCb_Set(this.instrumentID, mCbStopAddress_Value_EventCb_Set, handlerId);
+                results = ExternalMethods.afSigSourceLib_Hopping_StopAddress_Value_EventCb_Set(this.instrumentID, mCbStopAddress_Value_EventCb_Set, handlerId);
             }
             return results;
         }
@@ -1076,17 +1076,17 @@ namespace CybeRex
         public int TrainRFChannelRange(int startChannel, int endChannel)
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             if ("solbeTorLib_Hopping_TrainRFChannelRange".Contains( fullName))
             {
                 // The start and end channels are passed to the driver unchecked. Range rules are
                 // enforced natively.
-                results = ExternalMethods.solbeTorLib_Hopping_TrainRFChannelRange(this.instrumentID,  startChannel, endChannel);
+                results = ExternalMethods.afSigSourceLib_Hopping_TrainRFChannelRange(this.instrumentID,  startChannel, endChannel);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
@@ -1098,31 +1098,31 @@ namespace CybeRex
         public int TriggerNow()
         {
             string fullName = this.GetClassPath();
-            int results = (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK;
+            int results = (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK;
 
             if ("solbeTorLib_Hopping_TriggerNow".Contains( fullName))
             {
-                results = ExternalMethods.solbeTorLib_Hopping_TriggerNow(this.instrumentID);
+                results = ExternalMethods.afSigSourceLib_Hopping_TriggerNow(this.instrumentID);
             }
 
-            if (results != (int)cybeRexEnum.NULL_CONST.NULL_CONST_AF_OK) 
-                cybeRex.HandleError(results);
+            if (results != (int)afSigSourceNETEnum.NULL_CONST.NULL_CONST_AF_OK) 
+                afSigSourceNET.HandleError(results);
 
             return results;
         }
 
-		public cybeRexEnum.asAddressSource_t AddressSource
+		public afSigSourceNETEnum.asAddressSource_t AddressSource
         {
             get
             {
                 string fullName = this.GetClassPath();
-                cybeRexEnum.asAddressSource_t tempVariable = cybeRexEnum.asAddressSource_t.asManual;
+                afSigSourceNETEnum.asAddressSource_t tempVariable = afSigSourceNETEnum.asAddressSource_t.asManual;
                 if ("solbeTorLib_Hopping_AddressSource".Contains(fullName))
                 {
-                    // Getters pass every status to cybeRex.HandleError, OK included, unlike the
+                    // Getters pass every status to afSigSourceNET.HandleError, OK included, unlike the
                     // methods, which call it only on failure. If the gate skips the call, asManual
                     // is returned as the value.
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_AddressSource_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_AddressSource_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             }
@@ -1131,7 +1131,7 @@ namespace CybeRex
                 string fullName = this.GetClassPath();
                 if ("solbeTorLib_Hopping_AddressSource".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_AddressSource_Set(this.instrumentID, value));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_AddressSource_Set(this.instrumentID, value));
                 }
             }
         }
@@ -1149,7 +1149,7 @@ namespace CybeRex
                 {
                     // If the gate skips the native call, the getter returns 0 rather than the real
                     // channel index.
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_ChannelIndex_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_ChannelIndex_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1160,7 +1160,7 @@ namespace CybeRex
                 {
                     // The value goes to the driver without a range check. ChannelIndex_Min and
                     // ChannelIndex_Max give the bounds.
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_ChannelIndex_Set(this.instrumentID, value));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_ChannelIndex_Set(this.instrumentID, value));
                 }
             }
         }
@@ -1177,7 +1177,7 @@ namespace CybeRex
                 AFBOOL tempVariable = AFBOOL.False;
                 if ("solbeTorLib_Hopping_ChannelIndex_EnableEvents".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_ChannelIndex_EnableEvents_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_ChannelIndex_EnableEvents_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable.ToBool();
             }
@@ -1187,7 +1187,7 @@ namespace CybeRex
                 AFBOOL val = value.ToAfBool();
                 if ("solbeTorLib_Hopping_ChannelIndex_EnableEvents".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_ChannelIndex_EnableEvents_Set(this.instrumentID, val));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_ChannelIndex_EnableEvents_Set(this.instrumentID, val));
                 }
             }
         }
@@ -1202,7 +1202,7 @@ namespace CybeRex
                 int tempVariable = 0;
                 if ("solbeTorLib_Hopping_ChannelIndex_Max".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_ChannelIndex_Max_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_ChannelIndex_Max_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1215,7 +1215,7 @@ namespace CybeRex
                 int tempVariable = 0;
                 if ("solbeTorLib_Hopping_ChannelIndex_Min".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_ChannelIndex_Min_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_ChannelIndex_Min_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1232,15 +1232,15 @@ namespace CybeRex
                     // The candidates are tried in order: the Hopping, then Manual, then ArbSeq
                     // function names. Only the first one whose name contains the class path is
                     // called. If none matches, 0 is returned.
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_ChannelMarkerCount_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_ChannelMarkerCount_Get(this.instrumentID, ref tempVariable));
                 }
                 else if ("solbeTorLib_Manual_ChannelMarkerCount".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Manual_ChannelMarkerCount_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Manual_ChannelMarkerCount_Get(this.instrumentID, ref tempVariable));
                 }
                 else if ("solbeTorLib_ArbSeq_ChannelMarkerCount".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_ArbSeq_ChannelMarkerCount_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_ArbSeq_ChannelMarkerCount_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             }
@@ -1256,15 +1256,15 @@ namespace CybeRex
                 {
                     // The same Hopping, Manual, ArbSeq order applies as in ChannelMarkerCount.
                     // False is returned if no name matches.
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_ChannelMarkerEnable_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_ChannelMarkerEnable_Get(this.instrumentID, ref tempVariable));
                 }
                 else if ("solbeTorLib_Manual_ChannelMarkerEnable".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Manual_ChannelMarkerEnable_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Manual_ChannelMarkerEnable_Get(this.instrumentID, ref tempVariable));
                 }
                 else if ("solbeTorLib_ArbSeq_ChannelMarkerEnable".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_ArbSeq_ChannelMarkerEnable_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_ArbSeq_ChannelMarkerEnable_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable.ToBool();
             }
@@ -1277,15 +1277,15 @@ namespace CybeRex
                     // The setter uses the same three-way fallback as the getter, so both reach the
                     // same native variant for a given class path. If no name matches, the value is
                     // dropped silently.
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_ChannelMarkerEnable_Set(this.instrumentID, val));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_ChannelMarkerEnable_Set(this.instrumentID, val));
                 }
                 else if ("solbeTorLib_Manual_ChannelMarkerEnable".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Manual_ChannelMarkerEnable_Set(this.instrumentID, val));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Manual_ChannelMarkerEnable_Set(this.instrumentID, val));
                 }
                 else if ("solbeTorLib_ArbSeq_ChannelMarkerEnable".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_ArbSeq_ChannelMarkerEnable_Set(this.instrumentID, val));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_ArbSeq_ChannelMarkerEnable_Set(this.instrumentID, val));
                 }
             }
         }
@@ -1300,7 +1300,7 @@ namespace CybeRex
                 int tempVariable = 0;
                 if ("solbeTorLib_Hopping_CurrentRepeatCount".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_CurrentRepeatCount_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_CurrentRepeatCount_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1308,16 +1308,16 @@ namespace CybeRex
 		/// <summary>
 		///  Get/set the external trigger polarity.
 		/// </summary>
-        public cybeRexEnum.tpTriggerPolarity_t ExtTriggerPolarity
+        public afSigSourceNETEnum.tpTriggerPolarity_t ExtTriggerPolarity
         {
             get 
             { 
                 string fullName = this.GetClassPath();
                 // tpNegative is returned only when the native call is skipped.
-                cybeRexEnum.tpTriggerPolarity_t tempVariable = cybeRexEnum.tpTriggerPolarity_t.tpNegative;
+                afSigSourceNETEnum.tpTriggerPolarity_t tempVariable = afSigSourceNETEnum.tpTriggerPolarity_t.tpNegative;
                 if ("solbeTorLib_Hopping_ExtTriggerPolarity".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_ExtTriggerPolarity_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_ExtTriggerPolarity_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1326,7 +1326,7 @@ namespace CybeRex
                 string fullName = this.GetClassPath();
                 if ("solbeTorLib_Hopping_ExtTriggerPolarity".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_ExtTriggerPolarity_Set(this.instrumentID, value));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_ExtTriggerPolarity_Set(this.instrumentID, value));
                 }
             }
         }
@@ -1342,7 +1342,7 @@ namespace CybeRex
                 AFBOOL tempVariable = AFBOOL.False;
                 if ("solbeTorLib_Hopping_IsActive".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_IsActive_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_IsActive_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable.ToBool();
             } 
@@ -1357,7 +1357,7 @@ namespace CybeRex
                 AFBOOL tempVariable = AFBOOL.False;
                 if ("solbeTorLib_Hopping_IsArmed".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_IsArmed_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_IsArmed_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable.ToBool();
             }
@@ -1374,7 +1374,7 @@ namespace CybeRex
                 // A skipped call reads as not completed.
                 if ("solbeTorLib_Hopping_IsCompleted".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_IsCompleted_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_IsCompleted_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable.ToBool();
             } 
@@ -1391,7 +1391,7 @@ namespace CybeRex
                 // A skipped call reads as not paused.
                 if ("solbeTorLib_Hopping_IsPaused".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_IsPaused_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_IsPaused_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable.ToBool();
             } 
@@ -1404,7 +1404,7 @@ namespace CybeRex
                 int tempVariable = 0;
                 if ("solbeTorLib_Hopping_RepeatCount".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_RepeatCount_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_RepeatCount_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1415,7 +1415,7 @@ namespace CybeRex
                 {
                     // The value is sent without a range check. RepeatCount_Min and RepeatCount_Max
                     // read the driver's limits.
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_RepeatCount_Set(this.instrumentID, value));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_RepeatCount_Set(this.instrumentID, value));
                 }
             }
         }
@@ -1431,7 +1431,7 @@ namespace CybeRex
                 AFBOOL tempVariable = AFBOOL.False;
                 if ("solbeTorLib_Hopping_RepeatCount_EnableEvents".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_RepeatCount_EnableEvents_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_RepeatCount_EnableEvents_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable.ToBool();
             }
@@ -1441,7 +1441,7 @@ namespace CybeRex
                 AFBOOL val = value.ToAfBool();
                 if ("solbeTorLib_Hopping_RepeatCount_EnableEvents".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_RepeatCount_EnableEvents_Set(this.instrumentID, val));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_RepeatCount_EnableEvents_Set(this.instrumentID, val));
                 }
             }
         }
@@ -1453,7 +1453,7 @@ namespace CybeRex
                 int tempVariable = 0;
                 if ("solbeTorLib_Hopping_RepeatCount_Max".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_RepeatCount_Max_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_RepeatCount_Max_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1466,7 +1466,7 @@ namespace CybeRex
                 int tempVariable = 0;
                 if ("solbeTorLib_Hopping_RepeatCount_Min".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_RepeatCount_Min_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_RepeatCount_Min_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1474,16 +1474,16 @@ namespace CybeRex
 		/// <summary>
 		/// Set repeat mode to either single play or continuous play, allows for MARB or ABRD command overload modes.
 		/// </summary>
-        public cybeRexEnum.rmRepeatMode_t RepeatMode
+        public afSigSourceNETEnum.rmRepeatMode_t RepeatMode
         {
             get 
             { 
                 string fullName = this.GetClassPath();
                 // rmContinuous is returned only when the native call is skipped.
-                cybeRexEnum.rmRepeatMode_t tempVariable = cybeRexEnum.rmRepeatMode_t.rmContinuous;
+                afSigSourceNETEnum.rmRepeatMode_t tempVariable = afSigSourceNETEnum.rmRepeatMode_t.rmContinuous;
                 if ("solbeTorLib_Hopping_RepeatMode".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_RepeatMode_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_RepeatMode_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1492,7 +1492,7 @@ namespace CybeRex
                 string fullName = this.GetClassPath();
                 if ("solbeTorLib_Hopping_RepeatMode".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_RepeatMode_Set(this.instrumentID, value));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_RepeatMode_Set(this.instrumentID, value));
                 }
             }
         }
@@ -1500,21 +1500,21 @@ namespace CybeRex
 		/// Gets/sets RF training  mode.
 		/// When training, TrainSynth functions should be called before TrainRFChannelRange.
 		/// </summary>
-        public cybeRexEnum.rftmRFTrainingMode_t RFTrainingMode
+        public afSigSourceNETEnum.rftmRFTrainingMode_t RFTrainingMode
         {
             get 
             { 
                 string fullName = this.GetClassPath();
-                cybeRexEnum.rftmRFTrainingMode_t tempVariable = cybeRexEnum.rftmRFTrainingMode_t.rftmNone;
+                afSigSourceNETEnum.rftmRFTrainingMode_t tempVariable = afSigSourceNETEnum.rftmRFTrainingMode_t.rftmNone;
                 if ("solbeTorLib_Hopping_RFTrainingMode".Contains( fullName))
                 {
                     // The Hopping variant is tried first, then Manual. rftmNone is returned if
                     // neither name matches.
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_RFTrainingMode_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_RFTrainingMode_Get(this.instrumentID, ref tempVariable));
                 }
                 else if ("solbeTorLib_Manual_RFTrainingMode".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Manual_RFTrainingMode_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Manual_RFTrainingMode_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1525,24 +1525,24 @@ namespace CybeRex
                 {
                     // The setter falls back to Manual in the same order as the getter. With no
                     // match, the value is not sent anywhere.
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_RFTrainingMode_Set(this.instrumentID, value));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_RFTrainingMode_Set(this.instrumentID, value));
                 }
                 else if ("solbeTorLib_Manual_RFTrainingMode".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Manual_RFTrainingMode_Set(this.instrumentID, value));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Manual_RFTrainingMode_Set(this.instrumentID, value));
                 }
             }
         }
-        public cybeRexEnum.smSettingsMode_t SettingsMode
+        public afSigSourceNETEnum.smSettingsMode_t SettingsMode
         {
             get 
             { 
                 string fullName = this.GetClassPath();
                 // smImmediate is returned only when the native call is skipped.
-                cybeRexEnum.smSettingsMode_t tempVariable = cybeRexEnum.smSettingsMode_t.smImmediate;
+                afSigSourceNETEnum.smSettingsMode_t tempVariable = afSigSourceNETEnum.smSettingsMode_t.smImmediate;
                 if ("solbeTorLib_Hopping_SettingsMode".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_SettingsMode_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_SettingsMode_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1551,7 +1551,7 @@ namespace CybeRex
                 string fullName = this.GetClassPath();
                 if ("solbeTorLib_Hopping_SettingsMode".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_SettingsMode_Set(this.instrumentID, value));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_SettingsMode_Set(this.instrumentID, value));
                 }
             }
         }
@@ -1567,7 +1567,7 @@ namespace CybeRex
                 int tempVariable = 0;
                 if ("solbeTorLib_Hopping_StartAddress".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_StartAddress_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_StartAddress_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1578,7 +1578,7 @@ namespace CybeRex
                 {
                     // This is not range-checked here. StartAddress_Min and StartAddress_Max expose
                     // the limits.
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_StartAddress_Set(this.instrumentID, value));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_StartAddress_Set(this.instrumentID, value));
                 }
             }
         }
@@ -1594,7 +1594,7 @@ namespace CybeRex
                 AFBOOL tempVariable = AFBOOL.False;
                 if ("solbeTorLib_Hopping_StartAddress_EnableEvents".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_StartAddress_EnableEvents_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_StartAddress_EnableEvents_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable.ToBool();
             }
@@ -1604,7 +1604,7 @@ namespace CybeRex
                 AFBOOL val = value.ToAfBool();
                 if ("solbeTorLib_Hopping_StartAddress_EnableEvents".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_StartAddress_EnableEvents_Set(this.instrumentID, val));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_StartAddress_EnableEvents_Set(this.instrumentID, val));
                 }
             }
         }
@@ -1616,7 +1616,7 @@ namespace CybeRex
                 int tempVariable = 0;
                 if ("solbeTorLib_Hopping_StartAddress_Max".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_StartAddress_Max_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_StartAddress_Max_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1629,7 +1629,7 @@ namespace CybeRex
                 int tempVariable = 0;
                 if ("solbeTorLib_Hopping_StartAddress_Min".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_StartAddress_Min_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_StartAddress_Min_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1642,7 +1642,7 @@ namespace CybeRex
                 int tempVariable = 0;
                 if ("solbeTorLib_Hopping_StopAddress".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_StopAddress_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_StopAddress_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1653,7 +1653,7 @@ namespace CybeRex
                 {
                     // This is not range-checked here. StopAddress_Min and StopAddress_Max expose
                     // the limits.
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_StopAddress_Set(this.instrumentID, value));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_StopAddress_Set(this.instrumentID, value));
                 }
             }
         }
@@ -1669,7 +1669,7 @@ namespace CybeRex
                 AFBOOL tempVariable = AFBOOL.False;
                 if ("solbeTorLib_Hopping_StopAddress_EnableEvents".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_StopAddress_EnableEvents_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_StopAddress_EnableEvents_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable.ToBool();
             }
@@ -1679,7 +1679,7 @@ namespace CybeRex
                 AFBOOL val = value.ToAfBool();
                 if ("solbeTorLib_Hopping_StopAddress_EnableEvents".Contains(fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_StopAddress_EnableEvents_Set(this.instrumentID, val));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_StopAddress_EnableEvents_Set(this.instrumentID, val));
                 }
             }
         }
@@ -1691,7 +1691,7 @@ namespace CybeRex
                 int tempVariable = 0;
                 if ("solbeTorLib_Hopping_StopAddress_Max".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_StopAddress_Max_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_StopAddress_Max_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1704,7 +1704,7 @@ namespace CybeRex
                 int tempVariable = 0;
                 if ("solbeTorLib_Hopping_StopAddress_Min".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_StopAddress_Min_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_StopAddress_Min_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1716,17 +1716,17 @@ namespace CybeRex
 		/// command to trigger the trigger systems
 		/// END_PULSE event action.
 		/// </summary>
-        public cybeRexEnum.tmTriggerMode_t TriggerMode
+        public afSigSourceNETEnum.tmTriggerMode_t TriggerMode
         {
             get 
             { 
                 string fullName = this.GetClassPath();
                 // This starts from the enum default, unlike the other enum getters, which use a
                 // named member. That default is returned when the gate skips the call.
-                cybeRexEnum.tmTriggerMode_t tempVariable = default(cybeRexEnum.tmTriggerMode_t);
+                afSigSourceNETEnum.tmTriggerMode_t tempVariable = default(afSigSourceNETEnum.tmTriggerMode_t);
                 if ("solbeTorLib_Hopping_TriggerMode".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_TriggerMode_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_TriggerMode_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1735,23 +1735,23 @@ namespace CybeRex
                 string fullName = this.GetClassPath();
                 if ("solbeTorLib_Hopping_TriggerMode".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_TriggerMode_Set(this.instrumentID, value));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_TriggerMode_Set(this.instrumentID, value));
                 }
             }
         }
 		/// <summary>
 		/// Trigger source for hopping starting and stepping.
 		/// </summary>
-        public cybeRexEnum.tsTriggerSource_t TriggerSource
+        public afSigSourceNETEnum.tsTriggerSource_t TriggerSource
         {
             get 
             { 
                 string fullName = this.GetClassPath();
                 // tsPXI_TRIG_0 is returned when the native call is skipped.
-                cybeRexEnum.tsTriggerSource_t tempVariable = cybeRexEnum.tsTriggerSource_t.tsPXI_TRIG_0;
+                afSigSourceNETEnum.tsTriggerSource_t tempVariable = afSigSourceNETEnum.tsTriggerSource_t.tsPXI_TRIG_0;
                 if ("solbeTorLib_Hopping_TriggerSource".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_TriggerSource_Get(this.instrumentID, ref tempVariable));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_TriggerSource_Get(this.instrumentID, ref tempVariable));
                 }
                 return tempVariable;
             } 
@@ -1760,7 +1760,7 @@ namespace CybeRex
                 string fullName = this.GetClassPath();
                 if ("solbeTorLib_Hopping_TriggerSource".Contains( fullName))
                 {
-                    cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_TriggerSource_Set(this.instrumentID, value));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_TriggerSource_Set(this.instrumentID, value));
                 }
             }
         }

@@ -5,13 +5,13 @@ namespace CybeRex
     /// <summary>
     /// IQ Calibration Adjustment driver implementation class
     /// </summary>
-    public class IQCal: CybeRexBase
+    public class IQCal: AfSigSourceNETBase
     {
         /// <summary>
         /// The class path set up by the base constructor from m_className is what every member
         /// below tests against its native entry name.
         /// </summary>
-        internal IQCal(int instrumentId, CybeRexBase parent) : base(instrumentId, parent) { m_className = "IQCal"; }
+        internal IQCal(int instrumentId, AfSigSourceNETBase parent) : base(instrumentId, parent) { m_className = "IQCal"; }
         #region Methods
         /// <summary>
         /// Initiates an Adjustment routine on all uncalibrated ARB playback bands for the current modulation type.
@@ -32,7 +32,7 @@ namespace CybeRex
             // Only a non-zero status reaches HandleError; the same status is still returned, so
             // callers see the code whatever HandleError does with it.
             if (status != 0) // If failed, handle error
-                cybeRex.HandleError(status);
+                afSigSourceNET.HandleError(status);
             return status;
         }
         /// <summary>
@@ -53,7 +53,7 @@ namespace CybeRex
                 status = ExternalMethods.afSigSourceLib_Instrument_RfUtilities_IQCal_FrequencyBandAdjust(instrumentID, band);
             }			
             if (status != 0) // If failed, handle error
-                cybeRex.HandleError(status);
+                afSigSourceNET.HandleError(status);
             return status;
         }
         /// <summary>
@@ -73,7 +73,7 @@ namespace CybeRex
                 status = ExternalMethods.afSigSourceLib_Instrument_RfUtilities_IQCal_GetFrequencyBandCount(instrumentID, ref pBandCount);
             }			
             if (status != 0) // If failed, handle error
-                cybeRex.HandleError(status);
+                afSigSourceNET.HandleError(status);
             return status;
         }
         /// <summary>
@@ -95,7 +95,7 @@ namespace CybeRex
                 status = ExternalMethods.afSigSourceLib_Instrument_RfUtilities_IQCal_GetFrequencyBandInfo(instrumentID, band, ref pStartFreq, ref pStopFreq);
             }			
             if (status != 0) // If failed, handle error
-                cybeRex.HandleError(status);
+                afSigSourceNET.HandleError(status);
             return status;
         }
         /// <summary>
@@ -104,7 +104,7 @@ namespace CybeRex
         /// <param name="progressCb">Input: Callback to fire with the current adjustment progress.</param>
         /// <param name="handlerId">Input: An optional, user defined, 32-bit integer ID that will be passed into your callback.</param>
         /// <returns>Return an integer status value. See man page for details</returns>
-        public int Progress_EventCb_Set(cybeRexEnum.IqCalProgressCb_t progressCb, int handlerId)
+        public int Progress_EventCb_Set(afSigSourceNETEnum.IqCalProgressCb_t progressCb, int handlerId)
         {
             // The delegate is handed to native code; nothing here keeps a reference to it, so the
             // caller must keep it alive while progress events can fire.
@@ -117,7 +117,7 @@ namespace CybeRex
             }			
             // A failed registration is reported but not undone here.
             if (status != 0) // If failed, handle error
-                cybeRex.HandleError(status);
+                afSigSourceNET.HandleError(status);
             return status;
         }
         /// <summary>
@@ -135,7 +135,7 @@ namespace CybeRex
                 status = ExternalMethods.afSigSourceLib_Instrument_RfUtilities_IQCal_RestoreBandedCalFromFile(instrumentID, pFileName);
             }			
             if (status != 0) // If failed, handle error
-                cybeRex.HandleError(status);
+                afSigSourceNET.HandleError(status);
             return status;
         }
         /// <summary>
@@ -154,7 +154,7 @@ namespace CybeRex
                 status = ExternalMethods.afSigSourceLib_Instrument_RfUtilities_IQCal_RestoreSingleFreqCalFromFile(instrumentID, pFileName);
             }			
             if (status != 0) // If failed, handle error
-                cybeRex.HandleError(status);
+                afSigSourceNET.HandleError(status);
             return status;
         }
         /// <summary>
@@ -171,7 +171,7 @@ namespace CybeRex
                 status = ExternalMethods.afSigSourceLib_Instrument_RfUtilities_IQCal_SingleFrequencyAdjust(instrumentID);
             }			
             if (status != 0) // If failed, handle error
-                cybeRex.HandleError(status);
+                afSigSourceNET.HandleError(status);
             return status;
         }
         /// <summary>
@@ -190,7 +190,7 @@ namespace CybeRex
                 status = ExternalMethods.afSigSourceLib_Instrument_RfUtilities_IQCal_StoreBandedCalToFile(instrumentID, pFileName);
             }			
             if (status != 0) // If failed, handle error
-                cybeRex.HandleError(status);
+                afSigSourceNET.HandleError(status);
             return status;
         }
         /// <summary>
@@ -209,7 +209,7 @@ namespace CybeRex
                 status = ExternalMethods.afSigSourceLib_Instrument_RfUtilities_IQCal_StoreSingleFreqCalToFile(instrumentID, pFileName);
             }			
             if (status != 0) // If failed, handle error
-                cybeRex.HandleError(status);
+                afSigSourceNET.HandleError(status);
             return status;
         }
         #endregion
@@ -229,7 +229,7 @@ namespace CybeRex
                 {
                     // The status is passed to HandleError even when it is 0, unlike the methods,
                     // which only pass non-zero codes.
-                    cybeRex.HandleError(ExternalMethods.afSigSourceLib_Instrument_RfUtilities_IQCal_IsAvailable_Get(instrumentID, ref val));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Instrument_RfUtilities_IQCal_IsAvailable_Get(instrumentID, ref val));
                 }
 		        return val.ToBool();
             }
@@ -248,7 +248,7 @@ namespace CybeRex
                 // Getter and setter test the same entry name, so both are supported or neither is.
                 if ("afSigSourceLib_Instrument_RfUtilities_IQCal_Progress_EnableEvents".Contains(className)) // Check the presence of signature only if it is supported
                 {
-                    cybeRex.HandleError(ExternalMethods.afSigSourceLib_Instrument_RfUtilities_IQCal_Progress_EnableEvents_Get(instrumentID, ref val));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Instrument_RfUtilities_IQCal_Progress_EnableEvents_Get(instrumentID, ref val));
                 }
 		        return val.ToBool();
             }
@@ -260,7 +260,7 @@ namespace CybeRex
                 AFBOOL afValue = value.ToAfBool();
                 if ("afSigSourceLib_Instrument_RfUtilities_IQCal_Progress_EnableEvents".Contains(className)) // Check the presence of signature only if it is supported
                 {
-                    cybeRex.HandleError(ExternalMethods.afSigSourceLib_Instrument_RfUtilities_IQCal_Progress_EnableEvents_Set(instrumentID, afValue));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Instrument_RfUtilities_IQCal_Progress_EnableEvents_Set(instrumentID, afValue));
                 }
             }
         }

@@ -5,12 +5,12 @@ namespace CybeRex
     /// <summary>
     /// Low Frequency Analog Channel Gain Adjust implementation class
     /// </summary>
-    public class LFACGain: CybeRexBase
+    public class LFACGain: AfSigSourceNETBase
     {
         /// <summary>
         /// The class path from m_className decides whether Adjust reaches the driver.
         /// </summary>
-        internal LFACGain(int instrumentId, CybeRexBase parent) : base(instrumentId, parent) { m_className = "LFACGain"; }
+        internal LFACGain(int instrumentId, AfSigSourceNETBase parent) : base(instrumentId, parent) { m_className = "LFACGain"; }
         #region Methods
         /// <summary>
         /// Initiates the Low Frequency Analog Channel Gain Adjustment routine.
@@ -27,7 +27,7 @@ namespace CybeRex
                 status = ExternalMethods.afSigSourceLib_Instrument_RfUtilities_LFACGain_Adjust(instrumentID);
             }			
             if (status != 0) // If failed, handle error
-                cybeRex.HandleError(status);
+                afSigSourceNET.HandleError(status);
             return status;
         }
         #endregion

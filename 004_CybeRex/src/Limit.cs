@@ -5,13 +5,13 @@ namespace CybeRex
     /// <summary>
     /// Temperature Limit implementation class
     /// </summary>
-    public class Limit: CybeRexBase
+    public class Limit: AfSigSourceNETBase
     {
         /// <summary>
         /// The temperature readouts below also pass ResourceId and SubSystemId, which come from the
         /// base class.
         /// </summary>
-        internal Limit(int instrumentId, CybeRexBase parent) : base(instrumentId, parent) { m_className = "Limit"; }
+        internal Limit(int instrumentId, AfSigSourceNETBase parent) : base(instrumentId, parent) { m_className = "Limit"; }
         #region Properties
         /// <summary>
         /// Read-only boolean indicating whether the temperature limits are currently available for the current SigSource driver state.
@@ -28,7 +28,7 @@ namespace CybeRex
                 {
                     // Unlike the IQCal calls, these calls also pass the resource and subsystem ids
                     // to select which temperature sensor is read.
-                    cybeRex.HandleError(ExternalMethods.afSigSourceLib_Resources_SubSystems_Temperature_Limit_IsAvailable_Get(instrumentID, this.ResourceId, this.SubSystemId, ref val));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Resources_SubSystems_Temperature_Limit_IsAvailable_Get(instrumentID, this.ResourceId, this.SubSystemId, ref val));
                 }
 		        return val.ToBool();
             }
@@ -47,7 +47,7 @@ namespace CybeRex
                 double val = 0.0;
                 if ("afSigSourceLib_Resources_SubSystems_Temperature_Limit_Max".Contains(className)) // Check the presence of signature only if it is supported
                 {
-                    cybeRex.HandleError(ExternalMethods.afSigSourceLib_Resources_SubSystems_Temperature_Limit_Max_Get(instrumentID, this.ResourceId, this.SubSystemId, ref val));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Resources_SubSystems_Temperature_Limit_Max_Get(instrumentID, this.ResourceId, this.SubSystemId, ref val));
                 }
 		        // The driver status has gone to HandleError, but only the value is returned, so a
 		        // failed read may still yield 0.0.
@@ -67,7 +67,7 @@ namespace CybeRex
                 double val = 0.0;
                 if ("afSigSourceLib_Resources_SubSystems_Temperature_Limit_Min".Contains(className)) // Check the presence of signature only if it is supported
                 {
-                    cybeRex.HandleError(ExternalMethods.afSigSourceLib_Resources_SubSystems_Temperature_Limit_Min_Get(instrumentID, this.ResourceId, this.SubSystemId, ref val));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Resources_SubSystems_Temperature_Limit_Min_Get(instrumentID, this.ResourceId, this.SubSystemId, ref val));
                 }
 		        return val;
             }

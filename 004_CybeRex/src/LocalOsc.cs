@@ -5,12 +5,12 @@ namespace CybeRex
     /// <summary>
     /// Local Oscillator Enabled state implementation class
     /// </summary>
-    public class LocalOsc: CybeRexBase
+    public class LocalOsc: AfSigSourceNETBase
     {
         /// <summary>
         /// Both switches below read and write through the class path set from m_className.
         /// </summary>
-        internal LocalOsc(int instrumentId, CybeRexBase parent) : base(instrumentId, parent) { m_className = "LocalOsc"; }
+        internal LocalOsc(int instrumentId, AfSigSourceNETBase parent) : base(instrumentId, parent) { m_className = "LocalOsc"; }
         #region Properties
         /// <summary>
         /// Boolean indicating whether the local oscillator input is enabled.
@@ -26,7 +26,7 @@ namespace CybeRex
                 if ("afSigSourceLib_Instrument_RfUtilities_LocalOsc_InputEnable".Contains(className)) // Check the presence of signature only if it is supported
                 {
                     // Every status, including 0, is passed to HandleError.
-                    cybeRex.HandleError(ExternalMethods.afSigSourceLib_Instrument_RfUtilities_LocalOsc_InputEnable_Get(instrumentID, ref val));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Instrument_RfUtilities_LocalOsc_InputEnable_Get(instrumentID, ref val));
                 }
 		        return val.ToBool();
             }
@@ -38,7 +38,7 @@ namespace CybeRex
                 AFBOOL afValue = value.ToAfBool();
                 if ("afSigSourceLib_Instrument_RfUtilities_LocalOsc_InputEnable".Contains(className)) // Check the presence of signature only if it is supported
                 {
-                    cybeRex.HandleError(ExternalMethods.afSigSourceLib_Instrument_RfUtilities_LocalOsc_InputEnable_Set(instrumentID, afValue));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Instrument_RfUtilities_LocalOsc_InputEnable_Set(instrumentID, afValue));
                 }
             }
         }
@@ -56,7 +56,7 @@ namespace CybeRex
                 AFBOOL val = AFBOOL.False;
                 if ("afSigSourceLib_Instrument_RfUtilities_LocalOsc_OutputEnable".Contains(className)) // Check the presence of signature only if it is supported
                 {
-                    cybeRex.HandleError(ExternalMethods.afSigSourceLib_Instrument_RfUtilities_LocalOsc_OutputEnable_Get(instrumentID, ref val));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Instrument_RfUtilities_LocalOsc_OutputEnable_Get(instrumentID, ref val));
                 }
 		        return val.ToBool();
             }
@@ -69,7 +69,7 @@ namespace CybeRex
                 if ("afSigSourceLib_Instrument_RfUtilities_LocalOsc_OutputEnable".Contains(className)) // Check the presence of signature only if it is supported
                 {
                     // The setter has no return value, so errors surface only through HandleError.
-                    cybeRex.HandleError(ExternalMethods.afSigSourceLib_Instrument_RfUtilities_LocalOsc_OutputEnable_Set(instrumentID, afValue));
+                    afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Instrument_RfUtilities_LocalOsc_OutputEnable_Set(instrumentID, afValue));
                 }
             }
         }

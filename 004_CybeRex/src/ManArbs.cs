@@ -7,12 +7,12 @@ namespace CybeRex
     /// Collection of arbitrary-waveform entries, one cached ManArb per index, each created with the
     /// collection's current selection ids.
     /// </summary>
-    public class ManArbs : CybeRexBase
+    public class ManArbs : AfSigSourceNETBase
     {
 
         private readonly Hashtable m_classHT = new Hashtable();
 
-        internal ManArbs(int instrumentId, CybeRexBase parent) : base(instrumentId, parent)
+        internal ManArbs(int instrumentId, AfSigSourceNETBase parent) : base(instrumentId, parent)
         {
             m_className = "Arbs";
         }

@@ -1,7 +1,5 @@
 using System;
-using AfComLibNET;
 using System.Runtime.CompilerServices;
-using afSigSourceLogDB;
 using CybeRex;
 
 namespace CybeRex

@@ -1,6 +1,4 @@
 using System;
-using afSigSourceLogDB;
-using AfComLibNET;
 
 namespace CybeRex
 {

@@ -8,13 +8,13 @@ namespace CybeRex
 	/// Class: MarbCatalogue
 	/// 
 	/// </summary>
-	public class MarbCatalogue : CybeRexBase
+	public class MarbCatalogue : AfSigSourceNETBase
 	{
 		/// <summary>
 		/// Builds the DynamicMarker child once and registers it in m_childClasses with this
 		/// catalogue as its parent.
 		/// </summary>
-		internal MarbCatalogue(int instrumentId, CybeRexBase parent) : 
+		internal MarbCatalogue(int instrumentId, AfSigSourceNETBase parent) : 
 				base(instrumentId, parent)
 		{
 			m_className = "MarbCatalogue";
@@ -50,13 +50,13 @@ namespace CybeRex
 			if ("solbeTorLib_Instrument_MarbCatalogue_DeleteAllFiles".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_DeleteAllFiles(instrumentID);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_DeleteAllFiles(instrumentID);
 			}
 
 			// HandleError runs only for a nonzero code; the same code is still returned to the
 			// caller.
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -72,11 +72,11 @@ namespace CybeRex
 			if ("solbeTorLib_Instrument_MarbCatalogue_DeleteFile".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_DeleteFile(instrumentID, fileId);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_DeleteFile(instrumentID, fileId);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -94,11 +94,11 @@ namespace CybeRex
 
 				// pValue is written only by the driver; if the call is skipped it keeps whatever
 				// the caller passed in.
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetAlcBandWidth(instrumentID, fileId, ref pValue);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetAlcBandWidth(instrumentID, fileId, ref pValue);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -114,11 +114,11 @@ namespace CybeRex
 			if ("solbeTorLib_Instrument_MarbCatalogue_GetCrestFactor".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetCrestFactor(instrumentID, fileId, ref pValue);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetCrestFactor(instrumentID, fileId, ref pValue);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -136,11 +136,11 @@ namespace CybeRex
 
 				// numChars is passed to the driver with pValue, so it should not exceed the
 				// StringBuilder's capacity.
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetDate(instrumentID, fileId, pValue, numChars);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetDate(instrumentID, fileId, pValue, numChars);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -156,11 +156,11 @@ namespace CybeRex
 			if ("solbeTorLib_Instrument_MarbCatalogue_GetDescription".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetDescription(instrumentID, fileId, pValue, numChars);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetDescription(instrumentID, fileId, pValue, numChars);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -178,11 +178,11 @@ namespace CybeRex
 
 				// bufferSize is passed with pFileName; GetFileNameLength reports the length a
 				// caller can use to size the builder first.
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetFileName(instrumentID, fileId, pFileName, bufferSize);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetFileName(instrumentID, fileId, pFileName, bufferSize);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -200,11 +200,11 @@ namespace CybeRex
 
 				// Pairs with GetFileName: query the length, size pFileName from it, then fetch the
 				// name.
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetFileNameLength(instrumentID, fileId, ref pFileNameLength);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetFileNameLength(instrumentID, fileId, ref pFileNameLength);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -220,11 +220,11 @@ namespace CybeRex
 			if ("solbeTorLib_Instrument_MarbCatalogue_GetFileVersion".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetFileVersion(instrumentID, fileId, pValue, numChars);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetFileVersion(instrumentID, fileId, pValue, numChars);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -242,11 +242,11 @@ namespace CybeRex
 
 				// catalogueIndex selects a position in the catalogue, and the fileId written back
 				// is what the per-file getters take.
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetIndexedFileId(instrumentID, catalogueIndex, ref pFileId);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetIndexedFileId(instrumentID, catalogueIndex, ref pFileId);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -262,11 +262,11 @@ namespace CybeRex
 			if ("solbeTorLib_Instrument_MarbCatalogue_GetLevelMode".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetLevelMode(instrumentID, fileId, pValue, numChars);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetLevelMode(instrumentID, fileId, pValue, numChars);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -282,11 +282,11 @@ namespace CybeRex
 			if ("solbeTorLib_Instrument_MarbCatalogue_GetMarkerFile".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetMarkerFile(instrumentID, fileId, pValue, numChars);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetMarkerFile(instrumentID, fileId, pValue, numChars);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -304,11 +304,11 @@ namespace CybeRex
 
 				// pFileName is handed to the driver as given, and the fileId comes back through
 				// the ref argument.
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetNamedFileId(instrumentID, pFileName, ref pFileId);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetNamedFileId(instrumentID, pFileName, ref pFileId);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -324,11 +324,11 @@ namespace CybeRex
 			if ("solbeTorLib_Instrument_MarbCatalogue_GetNumSamples".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetNumSamples(instrumentID, fileId, ref pValue);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetNumSamples(instrumentID, fileId, ref pValue);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -344,11 +344,11 @@ namespace CybeRex
 			if ("solbeTorLib_Instrument_MarbCatalogue_GetPackagerVersion".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetPackagerVersion(instrumentID, fileId, ref pValue);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetPackagerVersion(instrumentID, fileId, ref pValue);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -364,11 +364,11 @@ namespace CybeRex
 			if ("solbeTorLib_Instrument_MarbCatalogue_GetRelRMS".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetRelRMS(instrumentID, fileId, ref pValue);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetRelRMS(instrumentID, fileId, ref pValue);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -384,11 +384,11 @@ namespace CybeRex
 			if ("solbeTorLib_Instrument_MarbCatalogue_GetRms".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetRms(instrumentID, fileId, ref pValue);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetRms(instrumentID, fileId, ref pValue);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -404,11 +404,11 @@ namespace CybeRex
 			if ("solbeTorLib_Instrument_MarbCatalogue_GetSampleRate".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetSampleRate(instrumentID, fileId, ref pValue);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetSampleRate(instrumentID, fileId, ref pValue);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -424,11 +424,11 @@ namespace CybeRex
 			if ("solbeTorLib_Instrument_MarbCatalogue_GetSymbolRate".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetSymbolRate(instrumentID, fileId, ref pValue);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetSymbolRate(instrumentID, fileId, ref pValue);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -444,11 +444,11 @@ namespace CybeRex
 			if ("solbeTorLib_Instrument_MarbCatalogue_GetTime".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetTime(instrumentID, fileId, pValue, numChars);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetTime(instrumentID, fileId, pValue, numChars);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -464,11 +464,11 @@ namespace CybeRex
 			if ("solbeTorLib_Instrument_MarbCatalogue_GetTitle".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_GetTitle(instrumentID, fileId, pValue, numChars);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_GetTitle(instrumentID, fileId, pValue, numChars);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -486,11 +486,11 @@ namespace CybeRex
 
 				// The summary marks this as retained for backwards compatibility; it still
 				// forwards to the driver.
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_LoadFileFromFileSystem(instrumentID, fileName, ref pFileId);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_LoadFileFromFileSystem(instrumentID, fileName, ref pFileId);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -514,7 +514,7 @@ namespace CybeRex
 				{
 					// Unlike the methods, the getter passes every code to HandleError, including
 					// 0, and returns only the value.
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_EntryCount_Get(instrumentID, ref value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_EntryCount_Get(instrumentID, ref value));
 				}
 				return value;
 			}
@@ -536,7 +536,7 @@ namespace CybeRex
 				// Same pattern as EntryCount: 0 is returned when the driver call is skipped.
 				if ("solbeTorLib_Instrument_MarbCatalogue_FreeSamples".Contains(classPath))
 				{
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_FreeSamples_Get(instrumentID, ref value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_FreeSamples_Get(instrumentID, ref value));
 				}
 				return value;
 			}
@@ -559,7 +559,7 @@ namespace CybeRex
 				// to check before loading one large file.
 				if ("solbeTorLib_Instrument_MarbCatalogue_LargestFreeSamples".Contains(classPath))
 				{
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Instrument_MarbCatalogue_LargestFreeSamples_Get(instrumentID, ref value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Instrument_MarbCatalogue_LargestFreeSamples_Get(instrumentID, ref value));
 				}
 				return value;
 			}

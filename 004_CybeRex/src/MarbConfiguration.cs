@@ -7,9 +7,9 @@ namespace CybeRex
 	/// Class: MarbConfiguration
 	/// 
 	/// </summary>
-	public class MarbConfiguration : CybeRexBase
+	public class MarbConfiguration : AfSigSourceNETBase
 	{
-		internal MarbConfiguration(int instrumentId, CybeRexBase parent) : 
+		internal MarbConfiguration(int instrumentId, AfSigSourceNETBase parent) : 
 				base(instrumentId, parent)
 		{
 			m_className = "MarbConfiguration";
@@ -25,19 +25,19 @@ namespace CybeRex
 			int errorCode = 0;
 			// The bool is converted to AFBOOL before the call and back afterwards, because the
 			// driver takes AFBOOL by reference.
-			cybeRexEnum.AFBOOL localpOutputAvail = pOutputAvail.ToAfBool();
+			AFBOOL localpOutputAvail = pOutputAvail.ToAfBool();
 
 			if ("solbeTorLib_Instrument_MarbConfiguration_GetOutputAvail".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Instrument_MarbConfiguration_GetOutputAvail(instrumentID, outputId, ref localpOutputAvail);
+				errorCode = ExternalMethods.afSigSourceLib_Instrument_MarbConfiguration_GetOutputAvail(instrumentID, outputId, ref localpOutputAvail);
 			}
 
 			// Copied back even when the driver reports an error, so after a failed call
 			// pOutputAvail holds the driver's value or the caller's original.
 			pOutputAvail = localpOutputAvail.ToBool();
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -59,7 +59,7 @@ namespace CybeRex
 				// Stays 0 when the class path does not match, as the driver is not called.
 				if ("solbeTorLib_Instrument_MarbConfiguration_ArbCount".Contains(classPath))
 				{
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Instrument_MarbConfiguration_ArbCount_Get(instrumentID, ref value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Instrument_MarbConfiguration_ArbCount_Get(instrumentID, ref value));
 				}
 				return value;
 			}
@@ -80,7 +80,7 @@ namespace CybeRex
 				int value = 0;
 				if ("solbeTorLib_Instrument_MarbConfiguration_OutputCount".Contains(classPath))
 				{
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Instrument_MarbConfiguration_OutputCount_Get(instrumentID, ref value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Instrument_MarbConfiguration_OutputCount_Get(instrumentID, ref value));
 				}
 				return value;
 			}

@@ -6,9 +6,9 @@ namespace CybeRex
 	/// Class: Markers
 	/// 
 	/// </summary>
-	public class Markers : CybeRexBase
+	public class Markers : AfSigSourceNETBase
 	{
-		internal Markers(int instrumentId, CybeRexBase parent) : 
+		internal Markers(int instrumentId, AfSigSourceNETBase parent) : 
 				base(instrumentId, parent)
 		{
 			m_className = "Markers";

@@ -7,9 +7,9 @@ namespace CybeRex
 	/// Class: ModConfig
 	/// 
 	/// </summary>
-	public class ModConfig : CybeRexBase
+	public class ModConfig : AfSigSourceNETBase
 	{
-		internal ModConfig(int instrumentId, CybeRexBase parent) : 
+		internal ModConfig(int instrumentId, AfSigSourceNETBase parent) : 
 				base(instrumentId, parent)
 		{
 			m_className = "ModConfig";
@@ -29,16 +29,16 @@ namespace CybeRex
 			if ("solbeTorLib_Hopping_ModConfig_ExtDcNull".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Hopping_ModConfig_ExtDcNull(instrumentID);
+				errorCode = ExternalMethods.afSigSourceLib_Hopping_ModConfig_ExtDcNull(instrumentID);
 			}
 			else if ("solbeTorLib_Manual_ModConfig_ExtDcNull".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Manual_ModConfig_ExtDcNull(instrumentID);
+				errorCode = ExternalMethods.afSigSourceLib_Manual_ModConfig_ExtDcNull(instrumentID);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -48,7 +48,7 @@ namespace CybeRex
 		/// <summary>
 		/// Specifies the external modulation coupling when the instrument is in External Source mode.
 		/// </summary>
-		public cybeRexEnum.emcExtModCoupling_t ExtCoupling
+		public afSigSourceNETEnum.emcExtModCoupling_t ExtCoupling
 		{
 			//Initialisation
 			[MethodImplAttribute(MethodImplOptions.NoInlining)]
@@ -56,14 +56,14 @@ namespace CybeRex
 			{ 
 				string classPath = GetClassPath();
 				 // The enum's default value is returned if neither path matches.
-				 cybeRexEnum.emcExtModCoupling_t value = new cybeRexEnum.emcExtModCoupling_t();
+				 afSigSourceNETEnum.emcExtModCoupling_t value = new afSigSourceNETEnum.emcExtModCoupling_t();
 				if ("solbeTorLib_Hopping_ModConfig_ExtCoupling".Contains(classPath))
 				{
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_ModConfig_ExtCoupling_Get(instrumentID, ref value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_ModConfig_ExtCoupling_Get(instrumentID, ref value));
 				}
 				else if ("solbeTorLib_Manual_ModConfig_ExtCoupling".Contains(classPath))
 				{
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Manual_ModConfig_ExtCoupling_Get(instrumentID, ref value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Manual_ModConfig_ExtCoupling_Get(instrumentID, ref value));
 				}
 				return value; 
 			} 
@@ -74,11 +74,11 @@ namespace CybeRex
 				// If neither path matches, the assignment does nothing and raises no error.
 				if ("solbeTorLib_Hopping_ModConfig_ExtCoupling".Contains(classPath))
 				{
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_ModConfig_ExtCoupling_Set(instrumentID, value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_ModConfig_ExtCoupling_Set(instrumentID, value));
 				}
 				else if ("solbeTorLib_Manual_ModConfig_ExtCoupling".Contains(classPath))
 				{
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Manual_ModConfig_ExtCoupling_Set(instrumentID, value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Manual_ModConfig_ExtCoupling_Set(instrumentID, value));
 				}
 			}
 		}

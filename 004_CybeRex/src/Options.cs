@@ -8,9 +8,9 @@ namespace CybeRex
 	/// Class: Options
 	/// 
 	/// </summary>
-	public class Options : CybeRexBase
+	public class Options : AfSigSourceNETBase
 	{
-		internal Options(int instrumentId, CybeRexBase parent) : 
+		internal Options(int instrumentId, AfSigSourceNETBase parent) : 
 				base(instrumentId, parent)
 		{
 			m_className = "Options";
@@ -32,11 +32,11 @@ namespace CybeRex
 
 				// ResourceId comes from this object's context, so it selects the resource the
 				// option belongs to.
-				errorCode = ExternalMethods.solbeTorLib_Resources_Options_Disable(instrumentID, ResourceId, password);
+				errorCode = ExternalMethods.afSigSourceLib_Resources_Options_Disable(instrumentID, ResourceId, password);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -56,11 +56,11 @@ namespace CybeRex
 
 				// The summary says enabling stays in effect across power cycles, so a successful
 				// call changes state on the instrument itself.
-				errorCode = ExternalMethods.solbeTorLib_Resources_Options_Enable(instrumentID, ResourceId, password);
+				errorCode = ExternalMethods.afSigSourceLib_Resources_Options_Enable(instrumentID, ResourceId, password);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -78,11 +78,11 @@ namespace CybeRex
 
 				// buffLen should come from GetAvailableInfoLength for the same index, and
 				// pInfoBuff should have at least that capacity.
-				errorCode = ExternalMethods.solbeTorLib_Resources_Options_GetAvailableInfo(instrumentID, ResourceId, index, ref pOptionId, pInfoBuff, buffLen);
+				errorCode = ExternalMethods.afSigSourceLib_Resources_Options_GetAvailableInfo(instrumentID, ResourceId, index, ref pOptionId, pInfoBuff, buffLen);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -100,11 +100,11 @@ namespace CybeRex
 
 				// Call this first to learn the buffer length needed by GetAvailableInfo for the
 				// same index.
-				errorCode = ExternalMethods.solbeTorLib_Resources_Options_GetAvailableInfoLength(instrumentID, ResourceId, index, ref pOptionId, ref buffLen);
+				errorCode = ExternalMethods.afSigSourceLib_Resources_Options_GetAvailableInfoLength(instrumentID, ResourceId, index, ref pOptionId, ref buffLen);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -120,11 +120,11 @@ namespace CybeRex
 			if ("solbeTorLib_Resources_Options_GetEnabledInfo".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Resources_Options_GetEnabledInfo(instrumentID, ResourceId, index, ref pOptionId, pInfoBuff, buffLen);
+				errorCode = ExternalMethods.afSigSourceLib_Resources_Options_GetEnabledInfo(instrumentID, ResourceId, index, ref pOptionId, pInfoBuff, buffLen);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -142,11 +142,11 @@ namespace CybeRex
 
 				// Sizes the buffer for GetEnabledInfo in the same way its Available counterpart
 				// does.
-				errorCode = ExternalMethods.solbeTorLib_Resources_Options_GetEnabledInfoLength(instrumentID, ResourceId, index, ref pOptionId, ref buffLen);
+				errorCode = ExternalMethods.afSigSourceLib_Resources_Options_GetEnabledInfoLength(instrumentID, ResourceId, index, ref pOptionId, ref buffLen);
 			}
 
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -159,18 +159,18 @@ namespace CybeRex
 			string classPath = GetClassPath();
 			int errorCode = 0;
 			// The caller's bool is passed in as AFBOOL and converted back after the call.
-			cybeRexEnum.AFBOOL localpAvailable = pAvailable.ToAfBool();
+			AFBOOL localpAvailable = pAvailable.ToAfBool();
 
 			if ("solbeTorLib_Resources_Options_IsEnabled_Get".Contains(classPath))
 			{
 
-				errorCode = ExternalMethods.solbeTorLib_Resources_Options_IsEnabled_Get(instrumentID, ResourceId, optionId, ref localpAvailable);
+				errorCode = ExternalMethods.afSigSourceLib_Resources_Options_IsEnabled_Get(instrumentID, ResourceId, optionId, ref localpAvailable);
 			}
 
 			// Written back even when errorCode is nonzero.
 			pAvailable = localpAvailable.ToBool();
 			if (errorCode != 0)
-				cybeRex.HandleError(errorCode);
+				afSigSourceNET.HandleError(errorCode);
 			return errorCode;
 		}
 
@@ -193,7 +193,7 @@ namespace CybeRex
 				{
 					// Every count depends on ResourceId, so a count read under one resource does
 					// not apply to another.
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Resources_Options_NumAvailable_Get(instrumentID, ResourceId, ref value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Resources_Options_NumAvailable_Get(instrumentID, ResourceId, ref value));
 				}
 				return value;
 			}
@@ -214,7 +214,7 @@ namespace CybeRex
 				int value = 0;
 				if ("solbeTorLib_Resources_Options_NumEnabled".Contains(classPath))
 				{
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Resources_Options_NumEnabled_Get(instrumentID, ResourceId, ref value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Resources_Options_NumEnabled_Get(instrumentID, ResourceId, ref value));
 				}
 				return value;
 			}

@@ -6,9 +6,9 @@ namespace CybeRex
 	/// Class: Outputs
 	/// 
 	/// </summary>
-	public class Outputs : CybeRexBase
+	public class Outputs : AfSigSourceNETBase
 	{
-		internal Outputs(int instrumentId, CybeRexBase parent) : 
+		internal Outputs(int instrumentId, AfSigSourceNETBase parent) : 
 				base(instrumentId, parent)
 		{
 			m_className = "Outputs";

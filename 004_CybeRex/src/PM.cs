@@ -7,9 +7,9 @@ namespace CybeRex
 	/// Class: PM
 	/// Each TX channel of the IQ Modulator has the ability to produce either optimized wideband RF or optimized noise performance RF
 	/// </summary>
-	public class PM : CybeRexBase
+	public class PM : AfSigSourceNETBase
 	{
-		internal PM(int instrumentId, CybeRexBase parent) : 
+		internal PM(int instrumentId, AfSigSourceNETBase parent) : 
 				base(instrumentId, parent)
 		{
 			m_className = "PM";
@@ -33,23 +33,23 @@ namespace CybeRex
 		/// <summary>
 		/// Read-only. It reports the mode that is active, which the NoiseMode setter chooses.
 		/// </summary>
-		public cybeRexEnum.anmActiveNoiseMode_t ActiveNoiseMode
+		public afSigSourceNETEnum.anmActiveNoiseMode_t ActiveNoiseMode
 		{
 			//Initialisation
 			[MethodImplAttribute(MethodImplOptions.NoInlining)]
 			get 
 			{ 
 				string classPath = GetClassPath();
-				 cybeRexEnum.anmActiveNoiseMode_t value = new cybeRexEnum.anmActiveNoiseMode_t();
+				 afSigSourceNETEnum.anmActiveNoiseMode_t value = new afSigSourceNETEnum.anmActiveNoiseMode_t();
 				if ("solbeTorLib_Hopping_Mod_PM_ActiveNoiseMode".Contains(classPath))
 				{
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_PM_ActiveNoiseMode_Get(instrumentID, ref value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_PM_ActiveNoiseMode_Get(instrumentID, ref value));
 				}
 				else if ("solbeTorLib_Manual_Channels_Mod_PM_ActiveNoiseMode".Contains(classPath))
 				{
 					// The Manual path also needs ManualChannelId, while the Hopping path is keyed
 					// by instrumentID alone.
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Manual_Channels_Mod_PM_ActiveNoiseMode_Get(instrumentID, ManualChannelId, ref value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Manual_Channels_Mod_PM_ActiveNoiseMode_Get(instrumentID, ManualChannelId, ref value));
 				}
 				return value; 
 			} 
@@ -59,7 +59,7 @@ namespace CybeRex
 		/// <summary>
 		/// Reconfigures the PM path and re-optimises the settings for either wideband or noise mode
 		/// </summary>
-		public cybeRexEnum.nmNoiseMode_t NoiseMode
+		public afSigSourceNETEnum.nmNoiseMode_t NoiseMode
 		{
 			//Initialisation
 			[MethodImplAttribute(MethodImplOptions.NoInlining)]
@@ -67,14 +67,14 @@ namespace CybeRex
 			{ 
 				string classPath = GetClassPath();
 				 // The enum's default value is returned if neither path matches the class path.
-				 cybeRexEnum.nmNoiseMode_t value = new cybeRexEnum.nmNoiseMode_t();
+				 afSigSourceNETEnum.nmNoiseMode_t value = new afSigSourceNETEnum.nmNoiseMode_t();
 				if ("solbeTorLib_Hopping_Mod_PM_NoiseMode".Contains(classPath))
 				{
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_PM_NoiseMode_Get(instrumentID, ref value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_PM_NoiseMode_Get(instrumentID, ref value));
 				}
 				else if ("solbeTorLib_Manual_Channels_Mod_PM_NoiseMode".Contains(classPath))
 				{
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Manual_Channels_Mod_PM_NoiseMode_Get(instrumentID, ManualChannelId, ref value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Manual_Channels_Mod_PM_NoiseMode_Get(instrumentID, ManualChannelId, ref value));
 				}
 				return value; 
 			} 
@@ -85,13 +85,13 @@ namespace CybeRex
 				// Hopping is checked first; an unmatched path makes this setter do nothing.
 				if ("solbeTorLib_Hopping_Mod_PM_NoiseMode".Contains(classPath))
 				{
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Hopping_Mod_PM_NoiseMode_Set(instrumentID, value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Hopping_Mod_PM_NoiseMode_Set(instrumentID, value));
 				}
 				else if ("solbeTorLib_Manual_Channels_Mod_PM_NoiseMode".Contains(classPath))
 				{
 					// The channel is taken from ManualChannelId at the time of the call, so it
 					// must be set before assigning.
-					cybeRex.HandleError(ExternalMethods.solbeTorLib_Manual_Channels_Mod_PM_NoiseMode_Set(instrumentID, ManualChannelId, value));
+					afSigSourceNET.HandleError(ExternalMethods.afSigSourceLib_Manual_Channels_Mod_PM_NoiseMode_Set(instrumentID, ManualChannelId, value));
 				}
 			}
 		}

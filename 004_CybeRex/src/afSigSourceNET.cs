@@ -9,7 +9,7 @@ namespace CybeRex
     /// <summary>
     /// afSigSourceNET Class
     /// </summary>
-    public class afSigSourceNET : AfSigSourceNETBase, IDisposable, Aeroflex.PXI.Components.Common.ISigGenHandle
+    public class afSigSourceNET : AfSigSourceNETBase, IDisposable, Fenmenia.PXI.Components.Common.ISigGenHandle
     {
 
         private afSigSourceNETEnum.afSigSourceErrorWarningEventHandler_t myErrorDelegate; // Prevents delegate being garbage collected

@@ -64,7 +64,8 @@ namespace CybeRex
 		/// Values are sparse, with no member for 0 or 2, so a default-initialised field of this
 		/// type holds an undefined value.
 		/// </summary>
-		public enum tmTriggerMode_t {tmTriggerStep = 1, tmTriggerStart = 3, tmTriggerStartStop = 4};
+		public enum tmTriggerMode_t {tmContinous = 0, tmTriggerStep = 1, tmTriggerStart = 3, tmTriggerStartStop = 4};
+		public enum NULL_CONST {NULL_CONST_AF_OK = 0};
 		public enum tpTriggerPolarity_t {tpNegative, tpPositive};
 		public enum tsTriggerSource_t {tsPXI_TRIG_0, tsPXI_TRIG_1, tsPXI_TRIG_2, tsPXI_TRIG_3, tsPXI_TRIG_4, tsPXI_TRIG_5, tsPXI_TRIG_6, tsPXI_TRIG_7, tsPXI_STAR, tsLBR6, tsFrontPanelSSMB_A, tsFrontPanelSSMB_B, 
 			tsSoftware};
