@@ -382,7 +382,11 @@ namespace afDigitizerDll_32Wrapper
           /// <summary>Routing matrix signal. 
         /// TRIG_BUSY
         /// </summary>
-        afDigitizerDll_rm_TRIG_BUSY		    =  77
+        afDigitizerDll_rm_TRIG_BUSY		    =  77,
+        rmBandPassFilter = 78,
+        rmED1 = 79,
+        rmFrontPanelGateTrigger_AddressSource = 80,
+        rmMidpoint = 81
     
     }
     
@@ -421,7 +425,8 @@ namespace afDigitizerDll_32Wrapper
     
           /// <summary>Use externally defined TriggerSourceType
         /// </summary>
-        afDigitizerDll_rsmUser			=	1
+        afDigitizerDll_rsmUser			=	1,
+        rsmTrigAxbTrigSource = 2
     }
     /// <summary>
     /// Sample data type
@@ -614,7 +619,10 @@ namespace afDigitizerDll_32Wrapper
     
           /// <summary>Front panel SMB
         /// </summary>
-        afDigitizerDll_tsFRONT_SMB		    =  36
+        afDigitizerDll_tsFRONT_SMB		    =  36,
+        afDigitizerDll_tsTrigSource_MDS_AI = 37,
+        tsExternalInternalEdgeGate = 38,
+        tsExternalInternalLevelGate = 39
     }
     
     /// <summary>
@@ -647,7 +655,8 @@ namespace afDigitizerDll_32Wrapper
         /// the front SMB of a remote P9418A Echo/Controller. The sourceIndex determines
         /// the source instrument or controller.
         /// </summary>
-        afDigitizerDll_tsaSER			=	3
+        afDigitizerDll_tsaSER			=	3,
+        tsaFrontPanel = 4
     }
     /// <summary>
     /// Signal source single

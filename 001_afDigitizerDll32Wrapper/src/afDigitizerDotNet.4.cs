@@ -100,7 +100,8 @@ namespace afDigitizerDll_32Wrapper
         afDigitizerDll_liasExternal = 1,
         afDigitizerDll_liasInternal = 2,
         afDigitizerDll_liasExtSerial = 3,
-        liWfmInternal = 4
+        liWfmInternal = 4,
+        liAddressSource_ListMode = 5
     }
 
     [Serializable]

@@ -45,6 +45,8 @@ public class afRfDigitizerNETEnum
 		femAuto			=  0,
 		femAutoIF			=  1,
 		femManual			=  2,
+		femLfIzOff			=  3,
+		fem_LOW_PHASE_NOISE			=  4,
 	
 	}
 
@@ -81,6 +83,7 @@ public class afRfDigitizerNETEnum
 	{
 		itmAbsolute			=  0,
 		itmRelative			=  1,
+		itmLTAT			=  2,
 	
 	}
 
@@ -88,6 +91,7 @@ public class afRfDigitizerNETEnum
 	{
 		itsIF			=  0,
 		itsIQ			=  1,
+		itsTriggerSourceMidpoint			=  2,
 	
 	}
 
@@ -97,6 +101,8 @@ public class afRfDigitizerNETEnum
 		liasExternal			=  1,
 		liasInternal			=  2,
 		liasExtSerial			=  3,
+		liAddressSource_ListMode			=  4,
+		liWfmInternal			=  5,
 	
 	}
 
@@ -104,6 +110,7 @@ public class afRfDigitizerNETEnum
 	{
 		liisExternal			=  0,
 		liisTimer			=  1,
+		liConstant			=  2,
 	
 	}
 
@@ -120,6 +127,7 @@ public class afRfDigitizerNETEnum
 		liswRx8Tx16			=  1,
 		liswRx16Tx8			=  2,
 		liswRx16Tx16			=  3,
+		liLvLrvLs1			=  4,
 	
 	}
 
@@ -257,6 +265,10 @@ public class afRfDigitizerNETEnum
 		/// </summary>
 		rmFRONT_SMB1			=  14,
 		rmFRONT_SMB2			=  15,
+		rmBP_FILTER			=  76,
+		rmTrigOut			=  77,
+		rmTriggerIn			=  78,
+		rmTrigger_AddressSource			=  79,
 	
 	}
 
@@ -317,6 +329,9 @@ public class afRfDigitizerNETEnum
 		tsFRONT_SMB1			=  36,
 		tsFRONT_SMB2			=  38,
 		tsTEST			=  999,
+		tsExternalInternalEdgeGate			=  40,
+		tsExternalInternalLevelGate			=  41,
+		tsMDSAI			=  42,
 	
 	}
 

@@ -32,10 +32,10 @@ namespace afSigGenDll_32Wrapper
     public enum afSigGenDll_liStrobeMode_t { afSigGenDll_lismManual, afSigGenDll_lismAuto };
 
     /// corresponds to TafSigGenDll_lmLevelMode_t in afSigGenDll_32Wrapper.pas
-    public enum afSigGenDll_lmLevelMode_t { afSigGenDll_lmAuto, afSigGenDll_lmFrozen, afSigGenDll_lmPeak, afSigGenDll_lmRms };
+    public enum afSigGenDll_lmLevelMode_t { afSigGenDll_lmAuto, afSigGenDll_lmFrozen, afSigGenDll_lmPeak, afSigGenDll_lmRms, afSigGenDll_lmLevelMode_MODULATION, afSigGenDll_lmLevelMode_STANDARD };
 
     /// corresponds to TafSigGenDll_lmTrainLevellingMode_t in afSigGenDll_32Wrapper.pas
-    public enum afSigGenDll_lmTrainLevellingMode_t { afSigGenDll_lmtmPeak, afSigGenDll_lmtmRMS };
+    public enum afSigGenDll_lmTrainLevellingMode_t { afSigGenDll_lmtmPeak, afSigGenDll_lmtmRMS, lmDeterministic };
 
     /// corresponds to TafSigGenDll_lolbLoopBandwidth_t in afSigGenDll_32Wrapper.pas
     public enum afSigGenDll_lolbLoopBandwidth_t { afSigGenDll_lolbNormal, afSigGenDll_lolbNarrow, afSigGenDll_lolbUnspecified };
@@ -50,7 +50,7 @@ namespace afSigGenDll_32Wrapper
     public enum afSigGenDll_ltLevelType_t { afSigGenDll_ltPeak = 2, afSigGenDll_ltRMS = 3 };
 
     /// corresponds to TafSigGenDll_mMode_t in afSigGenDll_32Wrapper.pas
-    public enum afSigGenDll_mMode_t { afSigGenDll_mManual, afSigGenDll_mArbSeq, afSigGenDll_mHopping, afSigGenDll_mFull, afSigGenDll_mGroupSeq };
+    public enum afSigGenDll_mMode_t { afSigGenDll_mManual, afSigGenDll_mArbSeq, afSigGenDll_mHopping, afSigGenDll_mFull, afSigGenDll_mGroupSeq, afSigGenDll_mMode_STANDBY, mModeOff, mModeUndefined };
 
     /// corresponds to TafSigGenDll_msModulationSource_t in afSigGenDll_32Wrapper.pas
     public enum afSigGenDll_msModulationSource_t { afSigGenDll_msLVDS = 0, afSigGenDll_msARB = 1, afSigGenDll_msCW = 3, afSigGenDll_msAM = 4, afSigGenDll_msFM = 5, afSigGenDll_msExtAnalog = 6 };
@@ -113,7 +113,9 @@ namespace afSigGenDll_32Wrapper
         /// SeqStart is 60 and LA_SERIAL, the last member, is 65. Add new members only after it so
         /// the existing values keep their positions.
         /// </summary>
-        afSigGenDll_rmSeqStart, afSigGenDll_rmRfBlank, afSigGenDll_rmLSTB_IN, afSigGenDll_rmFRONT_SMB, afSigGenDll_rmSW, afSigGenDll_rmLA_SERIAL
+        afSigGenDll_rmSeqStart, afSigGenDll_rmRfBlank, afSigGenDll_rmLSTB_IN, afSigGenDll_rmFRONT_SMB, afSigGenDll_rmSW, afSigGenDll_rmLA_SERIAL,
+        rmAmStopTriggerIn, rmArb1TriggerToWorldOut, rmArb2TriggerToWorldOut, rmArb3TriggerToWorldIn, rmArbTriggerArmOut, rmAux_OutputSw1, rmExtTriggerIn,
+        rmFmStopTriggerIn, rmMultiPurposeOut, rmNormalPath_OutputSw2, rmRFIn, rmSaDigitalIn, rmTriggerArm2
     };
 
     /// corresponds to TafSigGenDll_roRoutingOutput_t in afSigGenDll_32Wrapper.pas

@@ -30,9 +30,9 @@ namespace CybeRex
 		/// </summary>
 		public enum mtModuleType_t {mtAF3050 = 0x3050, mtAF3050A = 0x3a50, mtAF3320 = 0x3320};
 		public enum nmNoiseMode_t {nmWideband, nmLowNoise, nmAuto};
-		public enum omOperatingMode_t {omManual, omHopping, omArbSeq};
+		public enum omOperatingMode_t {omManual, omHopping, omArbSeq, omMarb, omOperatingMode_Local};
 		public enum rcResetCondition_t {rcNormal, rcExcludeFreqStd};
-		public enum rflmRFLevelingMode_t {rflmClosedLoop, rflmOpenLoop};
+		public enum rflmRFLevelingMode_t {rflmClosedLoop, rflmOpenLoop, rflmAbsoluteLeveling};
 		public enum rftmRFTrainingMode_t {rftmNone, rftmAlways};
 		public enum rmRepeatMode_t {rmContinuous, rmSingle, rmNTimes};
 		/// <summary>
@@ -44,6 +44,8 @@ namespace CybeRex
 		public enum rmRoutingMatrix_t {rmNotAssigned = -999, rm3050_GND = 20, rm3050_PXI_TRIG_0 = 0, rm3050_PXI_TRIG_1, rm3050_PXI_TRIG_2, rm3050_PXI_TRIG_3, rm3050_PXI_TRIG_4, rm3050_PXI_TRIG_5, rm3050_PXI_TRIG_6, rm3050_PXI_TRIG_7, rm3050_PXI_STAR, rm3050_PXI_LBL_6, rm3050_FrontPanelTRIG_A, rm3050_FrontPanelTRIG_B, rm3050_SerialListAddrOut = 15, rm3050_SerialListAddrIn = 66, rm3050_LA_OUT_0 = 21, rm3050_LA_OUT_1, rm3050_LA_OUT_2, rm3050_LA_OUT_3, rm3050_LA_OUT_4, rm3050_LA_OUT_5, rm3050_LA_OUT_6, rm3050_LA_OUT_7, rm3050_LA_OUT_8, rm3050_LA_OUT_9, rm3050_LA_OUT_10, rm3050_LA_OUT_11, rm3050_LA_OUT_12, rm3050_LA_OUT_13, rm3050_LA_OUT_14, rm3050_LA_OUT_15, 
 					rm3050_PXI_HW_UPD = 65, rm3050_PXI_HW_ADDR_0 = 68, rm3050_PXI_HW_ADDR_1, rm3050_PXI_HW_ADDR_2, rm3050_PXI_HW_ADDR_3, rm3050_PXI_HW_ADDR_4, rm3050_PXI_HW_ADDR_5, rm3050_PXI_HW_ADDR_6, rm3050_PXI_HW_ADDR_7, rm3050_PXI_HW_ADDR_8, rm3050_PXI_HW_ADDR_9, rm3050_PXI_HW_ADDR_10, rm3050_PXI_HW_ADDR_11, rm3050_PXI_HW_ADDR_12, rm3050_PXI_HW_ADDR_13, rm3050_PXI_HW_ADDR_14, rm3050_PXI_HW_ADDR_15, rm3050_SoftwareTrig = 12, rm3050_PXI_SEQ_UPDATE = 17, rm3050_PXI_SEQ_COMPLETE = 84, rm3050_PXI_SEQ_STEP = 63, rm3050_PXI_SEQ_INIT, rm3050_RF_Marker_0 = 86, rm3050_RF_Marker_1, 
 					rm3050_RF_Marker_2, rm3050_RF_Marker_3, rm3050_RF_Marker_4, rm3050_RF_Marker_5, rm3050_PXI_OR_OUT = 13, rm3050_PXI_OR_IN_0 = 53, rm3050_PXI_OR_IN_1, rm3050_PXI_OR_IN_2, rm3050_PXI_OR_IN_3, rm3050_PXI_AND_OUT = 14, rm3050_PXI_AND_IN_0 = 57, rm3050_PXI_AND_IN_1, rm3050_PXI_AND_IN_2, rm3050_PXI_AND_IN_3, rm3050_CHAN_UPD = 93, 
+					rmAmStopTriggerIn = 3001, rmArb1TriggerToWorldOut, rmArb2Pause, rmArb2TriggerToWorldOut, rmArbTriggerArmOut, rmExtTriggerIn, rmFmStopTriggerIn, rmMultiPurposeOut, rmRFIn, rmSaDigitalIn,
+					rmSig68UpgradePath_OutputSw1, rmSig68UpgradePath_ToAux_OutputSw2, rmTriggerArm2, 
 					/// <summary>
 					/// rm3320 values start at 0x07D0, which is 2000 decimal, so rm3320_PXI_TRIG_0
 					/// to rm3320_PXI_TRIG_7 are 2001 to 2008. These match atsPXI_TRIG_0 to
@@ -64,7 +66,7 @@ namespace CybeRex
 		/// Values are sparse, with no member for 0 or 2, so a default-initialised field of this
 		/// type holds an undefined value.
 		/// </summary>
-		public enum tmTriggerMode_t {tmContinous = 0, tmTriggerStep = 1, tmTriggerStart = 3, tmTriggerStartStop = 4};
+		public enum tmTriggerMode_t {tmContinous = 0, tmTriggerStep = 1, tmTriggerStart = 3, tmTriggerStartStop = 4, tmArbmTriggerArmOut = 5};
 		public enum NULL_CONST {NULL_CONST_AF_OK = 0};
 		public enum tpTriggerPolarity_t {tpNegative, tpPositive};
 		public enum tsTriggerSource_t {tsPXI_TRIG_0, tsPXI_TRIG_1, tsPXI_TRIG_2, tsPXI_TRIG_3, tsPXI_TRIG_4, tsPXI_TRIG_5, tsPXI_TRIG_6, tsPXI_TRIG_7, tsPXI_STAR, tsLBR6, tsFrontPanelSSMB_A, tsFrontPanelSSMB_B, 

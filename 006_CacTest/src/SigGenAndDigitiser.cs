@@ -8,7 +8,7 @@ using afDigitizerDll_32Wrapper;
 using AfRfDigitizerNET;
 using Misc;
 using System.Threading;
-using AfSigSourceNETEnum = AfSigSourceNET.afSigSourceNETEnum;
+using AfSigSourceNETEnum = CybeRex.afSigSourceNETEnum;
 using AfRfDigitizerNETEnum = AfRfDigitizerNET.afRfDigitizerNETEnum;
 
 
@@ -279,19 +279,19 @@ namespace CacTest
         /// </summary>
         private void OutputPowerChange()
         {
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
-                if (SigSource.Instrument.OperatingMode == AfSigSourceNETEnum.omOperatingMode_t.omCWMode)
+                if (SigSource.Instrument.OperatingMode == AfSigSourceNETEnum.omOperatingMode_t.omManual)
                 {
                     SigSource.Manual.ChannelIndex = 0;
-                    SigSource.Manual.Channels.get_Channel(0).RF.Level = outputPower + OutputPathLoss;
+                    SigSource.Manual.Channels[0].RF.Level = outputPower + OutputPathLoss;
                 }
             }
             else
             {
                 afSigGenDll_mMode_t mode = afSigGenDll_mMode_t.mModeUndefined;
                 this.sigGen.Mode_Get(ref mode);
-                if (mode == afSigGenDll_mMode_t.mModeManual)
+                if (mode == afSigGenDll_mMode_t.afSigGenDll_mManual)
                 {
                     this.sigGen.Manual.Level_Set(outputPower + OutputPathLoss);
                 }
@@ -580,12 +580,12 @@ namespace CacTest
             get
             {
                 double result=0;
-                if (Load_Settings.DigitizerType == digType_t.RF5400)
+                if (Load_Settings.DigitizerType == digType_t.af3070)
                 {
                     // Only RF5400 and RF7800 digitisers are queried. Any other type returns 0.
                     result = AfRfDig.Modulation.SamplingFrequency_Max;
                 }
-                else if (Load_Settings.DigitizerType == digType_t.RF7800)
+                else if (Load_Settings.DigitizerType == digType_t.af3030)
                 {
                     dig.Modulation.GenericSamplingFrequencyMax_Get(ref result);
                 }
@@ -598,11 +598,11 @@ namespace CacTest
             get
             {
                 double result = 0;
-                if (Load_Settings.DigitizerType == digType_t.RF5400)
+                if (Load_Settings.DigitizerType == digType_t.af3070)
                 {
                     result = AfRfDig.Modulation.SamplingFrequency_Min;
                 }
-                else if (Load_Settings.DigitizerType == digType_t.RF7800)
+                else if (Load_Settings.DigitizerType == digType_t.af3030)
                 {
                     dig.Modulation.GenericSamplingFrequencyMin_Get(ref result);
                 }
@@ -617,11 +617,11 @@ namespace CacTest
                 // -130 is only a placeholder before the digitiser query. Unknown digitiser types
                 // return 0 dBm.
                 double result = -130;
-                if (Load_Settings.DigitizerType == digType_t.RF5400)
+                if (Load_Settings.DigitizerType == digType_t.af3070)
                 {
-                    result = AfRfDig.Channels.get_Channel(0).InputLevel_Max;
+                    result = AfRfDig.Channels[0].InputLevel_Max;
                 }
-                else if (Load_Settings.DigitizerType == digType_t.RF7800)
+                else if (Load_Settings.DigitizerType == digType_t.af3030)
                 {
                     dig.RF.RFInputLevelMax_Get(ref result);
                 }
@@ -638,27 +638,27 @@ namespace CacTest
                 double result = -100;
                 double oldF = 0;
                 int oldChan;
-                if (Load_Settings.GeneratorType == genType_t.sigSource)
+                if (Load_Settings.GeneratorType == genType_t.af3050)
                 {
                     switch (sigSource.Instrument.OperatingMode)
                     {
                         //ARB seq mode
-                        case AfSigSourceNETEnum.omOperatingMode_t.omArbSeqMode:
+                        case AfSigSourceNETEnum.omOperatingMode_t.omArbSeq:
                             // ARB channel 127 is retargeted to the centre frequency so the
                             // instrument reports the maximum level there. The old frequency is
                             // restored afterwards.
-                            oldF = sigSource.ArbSeq.Channels.get_Channel(127).RF.Frequency;
-                            sigSource.ArbSeq.Channels.get_Channel(127).RF.Frequency = this.CentreFrequency;
-                            result = SigSource.ArbSeq.Channels.get_Channel(127).RF.Level_Max;
-                            SigSource.ArbSeq.Channels.get_Channel(127).RF.Frequency = oldF;
+                            oldF = sigSource.ArbSeq.Channels[127].RF.Frequency;
+                            sigSource.ArbSeq.Channels[127].RF.Frequency = this.CentreFrequency;
+                            result = SigSource.ArbSeq.Channels[127].RF.Level_Max;
+                            SigSource.ArbSeq.Channels[127].RF.Frequency = oldF;
                             break;
                         // CW Mode
-                        case AfSigSourceNETEnum.omOperatingMode_t.omCWMode:
+                        case AfSigSourceNETEnum.omOperatingMode_t.omManual:
                             oldChan = SigSource.Manual.ChannelIndex;
-                            oldF = SigSource.Manual.Channels.get_Channel(oldChan).RF.Frequency;
-                            sigSource.Manual.Channels.get_Channel(oldChan).RF.Frequency = this.CentreFrequency;
-                            result = SigSource.Manual.Channels.get_Channel(oldChan).RF.Level_Max;
-                            SigSource.Manual.Channels.get_Channel(oldChan).RF.Frequency = oldF;
+                            oldF = SigSource.Manual.Channels[oldChan].RF.Frequency;
+                            sigSource.Manual.Channels[oldChan].RF.Frequency = this.CentreFrequency;
+                            result = SigSource.Manual.Channels[oldChan].RF.Level_Max;
+                            SigSource.Manual.Channels[oldChan].RF.Frequency = oldF;
                             break;
                         default:
                             result = 1;
@@ -671,13 +671,13 @@ namespace CacTest
                     sigGen.Mode_Get(ref mode);
                     switch (mode)
                     {
-                        case afSigGenDll_mMode_t.mModeArb:
+                        case afSigGenDll_mMode_t.afSigGenDll_mArbSeq:
                             sigGen.ArbSeq.Channel.Frequency_Get(127, ref oldF);
                             sigGen.ArbSeq.Channel.Frequency_Set(127, this.centreFrequency);
                             sigGen.ArbSeq.Channel.LevelMax_Get(127, ref result);
                             sigGen.ArbSeq.Channel.Frequency_Set(127, oldF);
                             break;
-                        case afSigGenDll_mMode_t.mModeManual:
+                        case afSigGenDll_mMode_t.afSigGenDll_mManual:
                             sigGen.Manual.Frequency_Get(ref oldF);
                             sigGen.Manual.Frequency_Set(this.CentreFrequency);
                             sigGen.Manual.LevelMax_Get(ref result);
@@ -729,29 +729,29 @@ namespace CacTest
                 if (this.smbOut != value)
                 {
                     this.smbOut = value;
-                    if (Load_Settings.GeneratorType == genType_t.sigSource)
+                    if (Load_Settings.GeneratorType == genType_t.af3050)
                     {
                         switch (smbOut)
                         {
                             case SmbMode_t.smbAmStop:
-                                SigSource.Routing.SetConnect(AfSigSourceNETEnum.rmRoutingMatrix_t.rmSmbOut, AfSigSourceNETEnum.rmRoutingMatrix_t.rmAmStopTriggerIn, false);
-                                SigSource.Routing.SetOutputEnable(AfSigSourceNETEnum.rmRoutingMatrix_t.rmSmbOut, true);
+                                SigSource.Routing.SetConnect(AfSigSourceNETEnum.rmRoutingMatrix_t.rm3050_FrontPanelTRIG_A, AfSigSourceNETEnum.rmRoutingMatrix_t.rmAmStopTriggerIn, false);
+                                SigSource.Routing.SetOutputEnable(AfSigSourceNETEnum.rmRoutingMatrix_t.rm3050_FrontPanelTRIG_A, true);
                                 break;
                             case SmbMode_t.smbTrigArmOut:
-                                SigSource.Routing.SetConnect(AfSigSourceNETEnum.rmRoutingMatrix_t.rmSmbOut, AfSigSourceNETEnum.rmRoutingMatrix_t.rmFmStopTriggerIn, false);
-                                SigSource.Routing.SetOutputEnable(AfSigSourceNETEnum.rmRoutingMatrix_t.rmSmbOut, true);
+                                SigSource.Routing.SetConnect(AfSigSourceNETEnum.rmRoutingMatrix_t.rm3050_FrontPanelTRIG_A, AfSigSourceNETEnum.rmRoutingMatrix_t.rmFmStopTriggerIn, false);
+                                SigSource.Routing.SetOutputEnable(AfSigSourceNETEnum.rmRoutingMatrix_t.rm3050_FrontPanelTRIG_A, true);
                                 break;
                             case SmbMode_t.smbRfOutput:
-                                SigSource.Routing.SetConnect(AfSigSourceNETEnum.rmRoutingMatrix_t.rmSmbOut, AfSigSourceNETEnum.rmRoutingMatrix_t.rmArbTriggerArmOut, false);
-                                SigSource.Routing.SetOutputEnable(AfSigSourceNETEnum.rmRoutingMatrix_t.rmSmbOut, true);
+                                SigSource.Routing.SetConnect(AfSigSourceNETEnum.rmRoutingMatrix_t.rm3050_FrontPanelTRIG_A, AfSigSourceNETEnum.rmRoutingMatrix_t.rmArbTriggerArmOut, false);
+                                SigSource.Routing.SetOutputEnable(AfSigSourceNETEnum.rmRoutingMatrix_t.rm3050_FrontPanelTRIG_A, true);
                                 break;
                             case SmbMode_t.smbCw:
-                                SigSource.Routing.SetConnect(AfSigSourceNETEnum.rmRoutingMatrix_t.rmRFIn, AfSigSourceNETEnum.rmRoutingMatrix_t.rmSmbOut, false);
+                                SigSource.Routing.SetConnect(AfSigSourceNETEnum.rmRoutingMatrix_t.rmRFIn, AfSigSourceNETEnum.rmRoutingMatrix_t.rm3050_FrontPanelTRIG_A, false);
                                 SigSource.Routing.SetOutputEnable(AfSigSourceNETEnum.rmRoutingMatrix_t.rmRFIn, true);
                                 break;
                             case SmbMode_t.smbSmbInput:
-                                SigSource.Routing.SetConnect(AfSigSourceNETEnum.rmRoutingMatrix_t.rmSmbOut, AfSigSourceNETEnum.rmRoutingMatrix_t.rmExtTriggerIn, false);
-                                SigSource.Routing.SetOutputEnable(AfSigSourceNETEnum.rmRoutingMatrix_t.rmSmbOut, true);
+                                SigSource.Routing.SetConnect(AfSigSourceNETEnum.rmRoutingMatrix_t.rm3050_FrontPanelTRIG_A, AfSigSourceNETEnum.rmRoutingMatrix_t.rmExtTriggerIn, false);
+                                SigSource.Routing.SetOutputEnable(AfSigSourceNETEnum.rmRoutingMatrix_t.rm3050_FrontPanelTRIG_A, true);
                                 break;
                         }
                     }
@@ -760,26 +760,26 @@ namespace CacTest
                         switch (smbOut)
                         {
                             case SmbMode_t.smbAmStop:
-                                sigGen.RF.Routing.SetConnect(afSigGenDll_rmRoutingMatrix_t.rmSmbOut, afSigGenDll_rmRoutingMatrix_t.rmAmStopTriggerIn);
-                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.rmSmbOut, -1);
+                                sigGen.RF.Routing.SetConnect(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, afSigGenDll_rmRoutingMatrix_t.rmAmStopTriggerIn);
+                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, -1);
                                 break;
                             case SmbMode_t.smbTrigArmOut:
-                                sigGen.RF.Routing.SetConnect(afSigGenDll_rmRoutingMatrix_t.rmSmbOut, afSigGenDll_rmRoutingMatrix_t.rmFmStopTriggerIn);
-                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.rmSmbOut, -1);
+                                sigGen.RF.Routing.SetConnect(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, afSigGenDll_rmRoutingMatrix_t.rmFmStopTriggerIn);
+                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, -1);
                                 break;
                             case SmbMode_t.smbRfOutput:
-                                sigGen.RF.Routing.SetConnect(afSigGenDll_rmRoutingMatrix_t.rmSmbOut, afSigGenDll_rmRoutingMatrix_t.rmArbTriggerArmOut);
-                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.rmSmbOut, -1);
+                                sigGen.RF.Routing.SetConnect(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, afSigGenDll_rmRoutingMatrix_t.rmArbTriggerArmOut);
+                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, -1);
                                 break;
                             case SmbMode_t.smbCw:
-                                sigGen.RF.Routing.SetConnect(afSigGenDll_rmRoutingMatrix_t.rmRFIn, afSigGenDll_rmRoutingMatrix_t.rmSmbOut);
+                                sigGen.RF.Routing.SetConnect(afSigGenDll_rmRoutingMatrix_t.rmRFIn, afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB);
                                 // For the afSigGen the CW and SMB-input modes disable the output
                                 // with 0, while the other modes enable it with -1.
                                 sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.rmRFIn, 0);
                                 break;
                             case SmbMode_t.smbSmbInput:
-                                sigGen.RF.Routing.SetConnect(afSigGenDll_rmRoutingMatrix_t.rmSmbOut, afSigGenDll_rmRoutingMatrix_t.rmExtTriggerIn);
-                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.rmSmbOut, 0);
+                                sigGen.RF.Routing.SetConnect(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, afSigGenDll_rmRoutingMatrix_t.rmExtTriggerIn);
+                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, 0);
                                 break;
 
                         }
@@ -847,9 +847,9 @@ namespace CacTest
             {
                 // Polled in the test loops. An unknown digitiser type always reads false, so those
                 // loops wait only on abort or the other conditions.
-                if (Load_Settings.DigitizerType == digType_t.RF5400)
+                if (Load_Settings.DigitizerType == digType_t.af3070)
                     return this.AfRfDig.Trigger.Detected;
-                else if (Load_Settings.DigitizerType == digType_t.RF7800)
+                else if (Load_Settings.DigitizerType == digType_t.af3030)
                 {
                     int detected = 0;
                     this.dig.Trigger.Detected_Get(ref detected);
@@ -871,9 +871,9 @@ namespace CacTest
         {
             get
             {
-                if (Load_Settings.DigitizerType == digType_t.RF5400)
+                if (Load_Settings.DigitizerType == digType_t.af3070)
                     return this.AfRfDig.Capture.CaptComplete;
-                else if (Load_Settings.DigitizerType == digType_t.RF7800)
+                else if (Load_Settings.DigitizerType == digType_t.af3030)
                 {
                     int ccmplt = 0;
                     this.dig.Capture.IQ.CaptComplete_Get(ref ccmplt);

@@ -12,7 +12,7 @@ using CybeRex;
 using System.Xml;
 using System.Threading;
 using Misc;
-using AfSigSourceNETEnum = AfSigSourceNET.afSigSourceNETEnum;
+using AfSigSourceNETEnum = CybeRex.afSigSourceNETEnum;
 using AfRfDigitizerNETEnum = AfRfDigitizerNET.afRfDigitizerNETEnum;
 
 namespace CacTest
@@ -26,16 +26,16 @@ namespace CacTest
         {
             if (useT1)
             {
-                if (Load_Settings.GeneratorType == genType_t.sigSource)
+                if (Load_Settings.GeneratorType == genType_t.af3050)
                 {
-                    if (SigSource.Instrument.OperatingMode == AfSigSourceNETEnum.omOperatingMode_t.omArbSeqMode)
+                    if (SigSource.Instrument.OperatingMode == AfSigSourceNETEnum.omOperatingMode_t.omArbSeq)
                         SigSource.ArbSeq.TriggerNow();
                 }
                 else
                 {
                     afSigGenDll_mMode_t mode = afSigGenDll_mMode_t.mModeUndefined;
                     sigGen.Mode_Get(ref mode);
-                    if (mode == afSigGenDll_mMode_t.mModeArb)
+                    if (mode == afSigGenDll_mMode_t.afSigGenDll_mArbSeq)
                         sigGen.ArbSeq.TriggerNow(); // Trigger the start the sig gen payback pattern
                 }
                 // Time of T1 in microseconds since StartSigGen restarted the stopwatch.
@@ -50,7 +50,7 @@ namespace CacTest
         {
             ushort currentAddr = 0;
             ushort maxValue = 0;
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 // Busy-waits until the sequence address moves past the value read at entry. That
                 // move marks the T1 time. Abort ends the wait without recording T1.
@@ -82,24 +82,24 @@ namespace CacTest
         {
             if (!this.testRunning)
             {
-                if (Load_Settings.GeneratorType == genType_t.sigSource)
+                if (Load_Settings.GeneratorType == genType_t.af3050)
                 {
                     try
                     {
                         if (on)
                         {
-                            SigSource.Instrument.OperatingMode = AfSigSourceNETEnum.omOperatingMode_t.omCWMode;
+                            SigSource.Instrument.OperatingMode = AfSigSourceNETEnum.omOperatingMode_t.omManual;
                             SigSource.Manual.ChannelIndex = 0;
-                            SigSource.Manual.Channels.get_Channel(0).RF.Frequency = this.CentreFrequency;
-                            SigSource.Manual.Channels.get_Channel(0).RF.Level = OutputPower + OutputPathLoss;
-                            SigSource.Manual.Channels.get_Channel(0).RF.OutputEnable = true;
+                            SigSource.Manual.Channels[0].RF.Frequency = this.CentreFrequency;
+                            SigSource.Manual.Channels[0].RF.Level = OutputPower + OutputPathLoss;
+                            SigSource.Manual.Channels[0].RF.OutputEnable = true;
                         }
                         else
                         {
-                            SigSource.Instrument.OperatingMode = AfSigSourceNETEnum.omOperatingMode_t.omCWMode;
+                            SigSource.Instrument.OperatingMode = AfSigSourceNETEnum.omOperatingMode_t.omManual;
                             SigSource.Manual.ChannelIndex = 0;
-                            SigSource.Manual.Channels.get_Channel(0).RF.Level = -100;
-                            SigSource.Manual.Channels.get_Channel(0).RF.OutputEnable = false;
+                            SigSource.Manual.Channels[0].RF.Level = -100;
+                            SigSource.Manual.Channels[0].RF.OutputEnable = false;
                         }
                     }
                     catch (Exception ex)
@@ -112,15 +112,15 @@ namespace CacTest
                 {
                     if (on)
                     {
-                        sigGen.Mode_Set(afSigGenDll_mMode_t.mModeManual);
+                        sigGen.Mode_Set(afSigGenDll_mMode_t.afSigGenDll_mManual);
                         sigGen.Manual.Frequency_Set(this.CentreFrequency);
-                        sigGen.Manual.ModulationSource_Set(afSigGenDll_msModulationSource_t.msNone);
+                        sigGen.Manual.ModulationSource_Set(afSigGenDll_msModulationSource_t.afSigGenDll_msCW);
                         sigGen.Manual.Level_Set(OutputPower + OutputPathLoss);
                         sigGen.Manual.RfState_Set(sigGenOn);
                     }
                     else
                     {
-                        sigGen.Mode_Set(afSigGenDll_mMode_t.mModeManual);
+                        sigGen.Mode_Set(afSigGenDll_mMode_t.afSigGenDll_mManual);
                         sigGen.Manual.Level_Set(-100);
                         sigGen.Manual.RfState_Set(sigGenOff);
                     }
@@ -135,9 +135,9 @@ namespace CacTest
             // The delay before arming and the extra 10% wait afterwards order the digitiser arm
             // before the generator starts. Example: PreTriggerTimeMs 200 sleeps 220 ms.
             Thread.Sleep(100);
-            if (Load_Settings.DigitizerType == digType_t.RF5400)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
                 AfRfDig.Trigger.Arm(noOfSamples);     // Trigger the start of capture
-            else if (Load_Settings.DigitizerType == digType_t.RF7800)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
                 dig.Capture.IQ.TriggerArm(noOfSamples);     // Trigger the start of capture
             Thread.Sleep((int)PreTriggerTimeMs + (int)(0.1 * PreTriggerTimeMs));
             StartSigGen();
@@ -194,7 +194,7 @@ namespace CacTest
 
                     Thread.Sleep(200);
 
-                    if (Load_Settings.GeneratorType == genType_t.sigSource)
+                    if (Load_Settings.GeneratorType == genType_t.af3050)
                         SigSource.ArbSeq.Arm();
                     else
                         sigGen.ArbSeq.TriggerArm();
@@ -258,7 +258,7 @@ namespace CacTest
                     SigGenSetup();
 
                     Thread.Sleep(200);
-                    if (Load_Settings.GeneratorType == genType_t.sigSource)
+                    if (Load_Settings.GeneratorType == genType_t.af3050)
                         SigSource.ArbSeq.Arm();
                     else
                         sigGen.ArbSeq.TriggerArm();
@@ -319,7 +319,7 @@ namespace CacTest
         {
             get
             {
-                if (Load_Settings.GeneratorType == genType_t.sigSource)
+                if (Load_Settings.GeneratorType == genType_t.af3050)
                     return SigSource.ArbSeq.IsActive;
                 else
                 {
@@ -350,12 +350,12 @@ namespace CacTest
 
         private void TestForPlayingFinished()
         {
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 do
                 {
                     Thread.Sleep(100);
-                    if (SigSource.Instrument.OperatingMode != AfSigSourceNETEnum.omOperatingMode_t.omArbSeqMode)
+                    if (SigSource.Instrument.OperatingMode != AfSigSourceNETEnum.omOperatingMode_t.omArbSeq)
                         break;
                 }
                 while (SigSource.ArbSeq.IsActive);
@@ -367,7 +367,7 @@ namespace CacTest
                 {
                     afSigGenDll_mMode_t result = afSigGenDll_mMode_t.mModeOff;
                     sigGen.Mode_Get(ref result);
-                    if (result != afSigGenDll_mMode_t.mModeArb)
+                    if (result != afSigGenDll_mMode_t.afSigGenDll_mArbSeq)
                         break;
 
                     sigGen.ArbSeq.IsActive_Get(ref running);
@@ -439,32 +439,32 @@ namespace CacTest
             {
                 throw new Exception("Operation prohibited when test is running");
             }
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 try
                 {
                     if (!on)
                     {
-                        if (SigSource.Instrument.OperatingMode == AfSigSourceNETEnum.omOperatingMode_t.omArbSeqMode)
+                        if (SigSource.Instrument.OperatingMode == AfSigSourceNETEnum.omOperatingMode_t.omArbSeq)
                         {
                             SigSource.ArbSeq.Abort();
-                            double powerLevel = sigSource.Manual.Channels.get_Channel(0).RF.Level_Min;
+                            double powerLevel = sigSource.Manual.Channels[0].RF.Level_Min;
                             // Levels are dropped to the minimum below the stop address only, then
                             // catalogue files are removed before returning to CW mode.
                             for (ushort channel = 0; channel < SigSource.ArbSeq.StopAddress; channel++)
                             {
-                                SigSource.ArbSeq.Channels.get_Channel(channel).RF.Level = powerLevel;
+                                SigSource.ArbSeq.Channels[channel].RF.Level = powerLevel;
                             }
 
                             deleteFilesFromCatelogue();
 
-                            SigSource.Instrument.OperatingMode = AfSigSourceNETEnum.omOperatingMode_t.omCWMode;
+                            SigSource.Instrument.OperatingMode = AfSigSourceNETEnum.omOperatingMode_t.omManual;
                         }
                         return;
                     }
                     else
                     {
-                        SigSource.Instrument.OperatingMode = AfSigSourceNETEnum.omOperatingMode_t.omArbSeqMode;
+                        SigSource.Instrument.OperatingMode = AfSigSourceNETEnum.omOperatingMode_t.omArbSeq;
                         ushort currentList = 0;
                         //Contains the power level of the sig gen
                         double level = outputPower + OutputPathLoss;
@@ -473,12 +473,12 @@ namespace CacTest
                         if (arbFile.Contains(".aiq"))
                         {
                             SigSource.Instrument.MarbCatalogue.LoadFileFromFileSystem(arbFile, ref fileId);
-                            SigSource.ArbSeq.Channels.get_Channel(currentList).RF.LevelingMode = AfSigSourceNETEnum.rflmRFLevelingMode_t.rflmAbsoluteLeveling;
-                            SigSource.ArbSeq.Channels.get_Channel(currentList).RF.Level = level;
-                            SigSource.ArbSeq.Channels.get_Channel(currentList).RF.Frequency = centreFrequency;
-                            SigSource.ArbSeq.Channels.get_Channel(currentList).Arbs.get_Arb(0).File = fileId;
-                            SigSource.ArbSeq.Channels.get_Channel(currentList).Arbs.get_Arb(0).PlayCount = 1;
-                            SigSource.ArbSeq.Channels.get_Channel(currentList).RF.OutputEnable = true;
+                            SigSource.ArbSeq.Channels[currentList].RF.LevelingMode = AfSigSourceNETEnum.rflmRFLevelingMode_t.rflmAbsoluteLeveling;
+                            SigSource.ArbSeq.Channels[currentList].RF.Level = level;
+                            SigSource.ArbSeq.Channels[currentList].RF.Frequency = centreFrequency;
+                            SigSource.ArbSeq.Channels[currentList].Arbs[0].File = fileId;
+                            SigSource.ArbSeq.Channels[currentList].Arbs[0].PlayCount = 1;
+                            SigSource.ArbSeq.Channels[currentList].RF.OutputEnable = true;
                             currentList++;
                             SigSource.ArbSeq.ApplyChannelRange(0, 0);
                         }
@@ -497,19 +497,19 @@ namespace CacTest
                         }
 
                         SigSource.ArbSeq.TriggerMode = AfSigSourceNETEnum.tmTriggerMode_t.tmArbmTriggerArmOut;
-                        SigSource.ArbSeq.TriggerType = AfSigSourceNETEnum.ttTriggerType_t.ttInternal;
+                        SigSource.ArbSeq.TriggerType = AfSigSourceNETEnum.ttTriggerType_t.ttSoftware;
                         SetupSigGenRouting();
 
                         switch (playmode)
                         {
-                            case Misc.PlayMode_t.pmRepeat:
-                                SigSource.ArbSeq.RepeatMode = AfSigSourceNETEnum.rmRepeatMode_t.rmRepeat;
+                            case Misc.PlayMode_t.Continuous:
+                                SigSource.ArbSeq.RepeatMode = AfSigSourceNETEnum.rmRepeatMode_t.rmContinuous;
                                 break;
-                            case Misc.PlayMode_t.pmRepeatFinite:
-                                SigSource.ArbSeq.RepeatMode = AfSigSourceNETEnum.rmRepeatMode_t.rmRepeatFinite;
+                            case Misc.PlayMode_t.Repeat:
+                                SigSource.ArbSeq.RepeatMode = AfSigSourceNETEnum.rmRepeatMode_t.rmNTimes;
                                 SigSource.ArbSeq.RepeatCount = pulseRepetitions;
                                 break;
-                            case Misc.PlayMode_t.pmSingle:
+                            case Misc.PlayMode_t.Single:
                                 SigSource.ArbSeq.RepeatMode = AfSigSourceNETEnum.rmRepeatMode_t.rmSingle;
                                 break;
                         }
@@ -543,7 +543,7 @@ namespace CacTest
                     afSigGenDll_mMode_t mode = afSigGenDll_mMode_t.mModeUndefined;
                     sigGen.Mode_Get(ref mode);
 
-                    if (mode == afSigGenDll_mMode_t.mModeArb)
+                    if (mode == afSigGenDll_mMode_t.afSigGenDll_mArbSeq)
                     {
                         sigGen.ArbSeq.Abort();
 
@@ -555,13 +555,13 @@ namespace CacTest
                         }
                         sigGen.ArbSeq.RfFrozenState_Set(sigGenOff);
 
-                        sigGen.Mode_Set(afSigGenDll_mMode_t.mModeManual);
+                        sigGen.Mode_Set(afSigGenDll_mMode_t.afSigGenDll_mManual);
                     }
                     return;
                 }
                 else
                 {
-                    sigGen.Mode_Set(afSigGenDll_mMode_t.mModeArb);
+                    sigGen.Mode_Set(afSigGenDll_mMode_t.afSigGenDll_mArbSeq);
                     sigGen.ArbSeq.RfFrozenState_Set(sigGenOff);
 
                     // The generator catalogue is emptied before loading, so files from earlier
@@ -593,7 +593,7 @@ namespace CacTest
                         currentList = LoadSettingsPxs(pxsPath[0].FullName.ToString(), currentList, sigGen, level);
                         
                     }
-                    sigGen.ArbSeq.TriggerType_Set(afSigGenDll_asTriggerType_t.asInternal);
+                    sigGen.ArbSeq.TriggerType_Set(afSigGenDll_asTriggerType_t.afSigGenDll_asSoftware);
                     
                     SetupSigGenRouting();
 
@@ -612,15 +612,15 @@ namespace CacTest
 
                     switch (playmode)
                     {
-                        case Misc.PlayMode_t.pmRepeat:
-                            sigGen.ArbSeq.RepeatMode_Set(afSigGenDll_rmRepeatMode_t.rmRepeat);
+                        case Misc.PlayMode_t.Continuous:
+                            sigGen.ArbSeq.RepeatMode_Set(afSigGenDll_rmRepeatMode_t.afSigGenDll_rmContinuous);
                             break;
-                        case Misc.PlayMode_t.pmRepeatFinite:
-                            sigGen.ArbSeq.RepeatMode_Set(afSigGenDll_rmRepeatMode_t.rmRepeatFinite);
+                        case Misc.PlayMode_t.Repeat:
+                            sigGen.ArbSeq.RepeatMode_Set(afSigGenDll_rmRepeatMode_t.afSigGenDll_rmNTimes);
                             sigGen.ArbSeq.RepeatCount_Set(pulseRepetitions);
                             break;
-                        case Misc.PlayMode_t.pmSingle:
-                            sigGen.ArbSeq.RepeatMode_Set(afSigGenDll_rmRepeatMode_t.rmSingle);
+                        case Misc.PlayMode_t.Single:
+                            sigGen.ArbSeq.RepeatMode_Set(afSigGenDll_rmRepeatMode_t.afSigGenDll_rmSingle);
                             break;
                     }
 
@@ -640,7 +640,7 @@ namespace CacTest
             }
             // Only finite play modes start a watcher thread, which switches playback off and
             // raises PlayingFinished when it ends.
-            if (playmode == Misc.PlayMode_t.pmRepeatFinite || playmode == Misc.PlayMode_t.pmSingle)
+            if (playmode == Misc.PlayMode_t.Repeat || playmode == Misc.PlayMode_t.Single)
             {
                 TestForPlayingFinishedThrd = new Thread(TestForPlayingFinished);
                 TestForPlayingFinishedThrd.Start();
@@ -665,7 +665,7 @@ namespace CacTest
             // The lock target depends on the generator type. Locking on the generator object keeps
             // the digitiser API callback thread and this setup in order.
             Object objectToLock = new Object();
-            if (Load_Settings.GeneratorType == genType_t.sigGen)
+            if (Load_Settings.GeneratorType == genType_t.af3020)
             {
                     objectToLock = SigGen;
             }
@@ -683,7 +683,7 @@ namespace CacTest
                 SigGenSetup(true);
 
 
-                if (Load_Settings.DigitizerType == digType_t.RF5400)
+                if (Load_Settings.DigitizerType == digType_t.af3070)
                 {
                     AfRfDig.ListMode.Internal.StartAddress = 0;
                     // Digitiser list addresses 0..2 are used, so captures mark the start, T1 and
@@ -692,7 +692,7 @@ namespace CacTest
                     Thread.Sleep(200);
                     AfRfDig.Trigger.Arm(noOfSamples);     // Trigger the start of capture
                 }
-                else if (Load_Settings.DigitizerType == digType_t.RF7800)
+                else if (Load_Settings.DigitizerType == digType_t.af3030)
                 {
                     dig.ListMode.Counter.StartAddress_Set(0);
                     dig.ListMode.Counter.StopAddress_Set(2);
@@ -703,7 +703,7 @@ namespace CacTest
                 // filled before the generator is armed.
                 Thread.Sleep((int)preTriggerTimeMs + 100); // Wait for comms with sig gen and digitiser to be established before issuing sync pulse
 
-                if (Load_Settings.GeneratorType == genType_t.sigSource)
+                if (Load_Settings.GeneratorType == genType_t.af3050)
                     SigSource.ArbSeq.Arm();
                 else
                     sigGen.ArbSeq.TriggerArm();
@@ -751,7 +751,7 @@ namespace CacTest
             float[] tempi = new float[256];
             float[] tempq = new float[256];
             int triggerDetected = 0;
-            if (Load_Settings.DigitizerType == digType_t.RF5400)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 AfRfDig.Capture.Abort();
                 bool detected = this.AfRfDig.Trigger.Detected;
@@ -760,7 +760,7 @@ namespace CacTest
                     AfRfDig.Capture.GetCaptMem(0,(uint)256, tempi, tempq, ref trialLevel, ref trialLC);
                 AfRfDig.ListMode.AddressSource = AfRfDigitizerNETEnum.liAddressSource_t.liWfmInternal;
             }
-            else if (Load_Settings.DigitizerType == digType_t.RF7800)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 dig.Capture.IQ.Abort();
                 dig.Capture.IQ.TriggerDetected_Get(ref triggerDetected);
@@ -769,15 +769,15 @@ namespace CacTest
                 dig.ListMode.AddressSource_Set(afDigitizerDll_liAddressSource_t.liWfmInternal);
             }
 
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
-                if (SigSource.Instrument.OperatingMode == AfSigSourceNETEnum.omOperatingMode_t.omArbSeqMode)
+                if (SigSource.Instrument.OperatingMode == AfSigSourceNETEnum.omOperatingMode_t.omArbSeq)
                 {
                     SigSource.ArbSeq.Abort();
-                    double powerLevel = sigSource.Manual.Channels.get_Channel(0).RF.Level_Min;
+                    double powerLevel = sigSource.Manual.Channels[0].RF.Level_Min;
                     for (ushort channel = 0; channel < 128; channel++)
                     {
-                        SigSource.ArbSeq.Channels.get_Channel(channel).RF.Level = powerLevel;
+                        SigSource.ArbSeq.Channels[channel].RF.Level = powerLevel;
                     }
                 }
             }
@@ -786,7 +786,7 @@ namespace CacTest
                 afSigGenDll_mMode_t mode = afSigGenDll_mMode_t.mModeUndefined;
                 sigGen.Mode_Get(ref mode);
 
-                if (mode == afSigGenDll_mMode_t.mModeArb)
+                if (mode == afSigGenDll_mMode_t.afSigGenDll_mArbSeq)
                 {
                     sigGen.ArbSeq.Abort();
                     for (ushort i = 0; i < 128; i++)
@@ -817,7 +817,7 @@ namespace CacTest
 
         void AddDummyAiqFile(ushort listAddress, double powerLevel)
         {
-            if (Load_Settings.GeneratorType == genType_t.sigGen)
+            if (Load_Settings.GeneratorType == genType_t.af3020)
             {
                 String dummyFilename = Load_Settings.ProgramFiles_Location + @"Resources\ARB\100usWaitNoMarkers.aiq";
                 sigGen.ArbSeq.Channel.ArbFile_Set(listAddress, dummyFilename);
@@ -830,7 +830,7 @@ namespace CacTest
 
         private void SetupSigGenStartTest(ushort listAddress, double powerLevel)
         {
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 String arbFile = Load_Settings.ProgramFiles_Location + @"Resources\ARB\Trigger3.aiq";
                 int testTrigger = 0;
@@ -845,11 +845,11 @@ namespace CacTest
                     // dt is computed but unused.
                     double dt = numSamples * (1e6) / sampleRate;        //Just need to make sure that everything works
 
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).Arbs.get_Arb(0).File = testTrigger;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).Arbs.get_Arb(0).PlayCount = 1;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).RF.Frequency = CentreFrequency;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).RF.Level = powerLevel;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).RF.OutputEnable = true;
+                    SigSource.ArbSeq.Channels[listAddress].Arbs[0].File = testTrigger;
+                    SigSource.ArbSeq.Channels[listAddress].Arbs[0].PlayCount = 1;
+                    SigSource.ArbSeq.Channels[listAddress].RF.Frequency = CentreFrequency;
+                    SigSource.ArbSeq.Channels[listAddress].RF.Level = powerLevel;
+                    SigSource.ArbSeq.Channels[listAddress].RF.OutputEnable = true;
                 }
                 catch (Exception ex)
                 {
@@ -872,7 +872,7 @@ namespace CacTest
         /// </summary>
         private void SetupSigGen1msWait(ushort listAddress, double powerLevel, ushort repeats)
         {
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 String arbFile = Load_Settings.ProgramFiles_Location + @"Resources\ARB\ms1Wait no markers.aiq";
                 int no1msFile = 0;
@@ -887,11 +887,11 @@ namespace CacTest
 
                     double dt = numSamples * (1e6) / sampleRate;        //Just need to make sure that everything works
 
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).Arbs.get_Arb(0).File = no1msFile;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).Arbs.get_Arb(0).PlayCount = repeats;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).RF.Frequency = CentreFrequency;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).RF.Level = powerLevel;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).RF.OutputEnable = true;
+                    SigSource.ArbSeq.Channels[listAddress].Arbs[0].File = no1msFile;
+                    SigSource.ArbSeq.Channels[listAddress].Arbs[0].PlayCount = repeats;
+                    SigSource.ArbSeq.Channels[listAddress].RF.Frequency = CentreFrequency;
+                    SigSource.ArbSeq.Channels[listAddress].RF.Level = powerLevel;
+                    SigSource.ArbSeq.Channels[listAddress].RF.OutputEnable = true;
                 }
                 catch (Exception ex)
                 {
@@ -911,7 +911,7 @@ namespace CacTest
 
         private void SetupSigGenT1Trigger(ushort listAddress, double outputPower)
         {
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 String arbFile = Load_Settings.ProgramFiles_Location + @"Resources\ARB\Trigger4.aiq";
                 int testTrigger = 0;
@@ -925,11 +925,11 @@ namespace CacTest
 
                     double dt = numSamples * (1e6) / sampleRate;        //Just need to make sure that everything works
 
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).Arbs.get_Arb(0).File = testTrigger;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).Arbs.get_Arb(0).PlayCount = 1;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).RF.Frequency = CentreFrequency;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).RF.Level = outputPower;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).RF.OutputEnable = true;
+                    SigSource.ArbSeq.Channels[listAddress].Arbs[0].File = testTrigger;
+                    SigSource.ArbSeq.Channels[listAddress].Arbs[0].PlayCount = 1;
+                    SigSource.ArbSeq.Channels[listAddress].RF.Frequency = CentreFrequency;
+                    SigSource.ArbSeq.Channels[listAddress].RF.Level = outputPower;
+                    SigSource.ArbSeq.Channels[listAddress].RF.OutputEnable = true;
                 }
                 catch (Exception ex)
                 {
@@ -949,7 +949,7 @@ namespace CacTest
 
         private void SetupSigGenAiqFile(ushort listAddress, double outputPower)
         {
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 int arbSeqFilenumber = 0;
                 int numSamples = 0;
@@ -962,11 +962,11 @@ namespace CacTest
 
                     double dt = numSamples * (1e6) / sampleRate;        //Just need to make sure that everything works
 
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).Arbs.get_Arb(0).File = arbSeqFilenumber;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).Arbs.get_Arb(0).PlayCount = 1;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).RF.Frequency = CentreFrequency;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).RF.Level = outputPower;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).RF.OutputEnable = true;
+                    SigSource.ArbSeq.Channels[listAddress].Arbs[0].File = arbSeqFilenumber;
+                    SigSource.ArbSeq.Channels[listAddress].Arbs[0].PlayCount = 1;
+                    SigSource.ArbSeq.Channels[listAddress].RF.Frequency = CentreFrequency;
+                    SigSource.ArbSeq.Channels[listAddress].RF.Level = outputPower;
+                    SigSource.ArbSeq.Channels[listAddress].RF.OutputEnable = true;
                 }
                 catch (Exception ex)
                 {
@@ -986,7 +986,7 @@ namespace CacTest
 
         private void SetupSigGen50msWait(ushort listAddress, double outputPower, ushort repeats)
         {
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 String arbFile = Load_Settings.ProgramFiles_Location + @"Resources\ARB\ms50Wait no markers.aiq";
                 int no50msFile = 0;
@@ -1001,11 +1001,11 @@ namespace CacTest
 
                     double dt = numSamples * (1e6) / sampleRate;        //Just need to make sure that everything works
 
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).Arbs.get_Arb(0).File = no50msFile;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).Arbs.get_Arb(0).PlayCount = repeats;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).RF.Frequency = CentreFrequency;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).RF.Level = outputPower;
-                    SigSource.ArbSeq.Channels.get_Channel(listAddress).RF.OutputEnable = true;
+                    SigSource.ArbSeq.Channels[listAddress].Arbs[0].File = no50msFile;
+                    SigSource.ArbSeq.Channels[listAddress].Arbs[0].PlayCount = repeats;
+                    SigSource.ArbSeq.Channels[listAddress].RF.Frequency = CentreFrequency;
+                    SigSource.ArbSeq.Channels[listAddress].RF.Level = outputPower;
+                    SigSource.ArbSeq.Channels[listAddress].RF.OutputEnable = true;
                 }
                 catch (Exception ex)
                 {
@@ -1039,7 +1039,7 @@ namespace CacTest
 
         private void SetupSigGenRouting()
         {
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 try
                 {
@@ -1115,15 +1115,15 @@ namespace CacTest
 
         private void SigGenSetup(bool ignore10sAfterBurst=false)
         {
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 try
                 {
-                    SigSource.Instrument.OperatingMode = AfSigSourceNETEnum.omOperatingMode_t.omArbSeqMode;
+                    SigSource.Instrument.OperatingMode = AfSigSourceNETEnum.omOperatingMode_t.omArbSeq;
                     for (ushort channel=0; channel < 128; channel++)
                     {
-                        SigSource.ArbSeq.Channels.get_Channel(channel).RF.LevelingMode = AfSigSourceNETEnum.rflmRFLevelingMode_t.rflmAbsoluteLeveling;
-                        SigSource.ArbSeq.Channels.get_Channel(channel).RF.OutputEnable = true;
+                        SigSource.ArbSeq.Channels[channel].RF.LevelingMode = AfSigSourceNETEnum.rflmRFLevelingMode_t.rflmAbsoluteLeveling;
+                        SigSource.ArbSeq.Channels[channel].RF.OutputEnable = true;
                     }
                 }
                 catch (Exception ex)
@@ -1134,7 +1134,7 @@ namespace CacTest
             }
             else
             {
-                sigGen.Mode_Set(afSigGenDll_mMode_t.mModeArb);
+                sigGen.Mode_Set(afSigGenDll_mMode_t.afSigGenDll_mArbSeq);
                 for (ushort channel = 0; channel < 128; channel++)
                 {
                     sigGen.ArbSeq.Channel.RfState_Set(channel, sigGenOn);
@@ -1215,7 +1215,7 @@ namespace CacTest
                 }
             }
 
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 // Route signals appropriately (must be performed after changing to arb playback)
                 SetupSigGenRouting();
@@ -1224,7 +1224,7 @@ namespace CacTest
                 lastSigGenListEntry = (ushort)(currentList - 1);
 
                 SigSource.ArbSeq.TriggerMode = AfSigSourceNETEnum.tmTriggerMode_t.tmArbmTriggerArmOut;
-                SigSource.ArbSeq.TriggerType = AfSigSourceNETEnum.ttTriggerType_t.ttInternal;
+                SigSource.ArbSeq.TriggerType = AfSigSourceNETEnum.ttTriggerType_t.ttSoftware;
                 SigSource.ArbSeq.RepeatMode = AfSigSourceNETEnum.rmRepeatMode_t.rmSingle;
                 SigSource.ArbSeq.StartAddress = 0;
 
@@ -1250,7 +1250,7 @@ namespace CacTest
             else
             {
                 // Route signals appropriately (must be performed after changing to arb playback)
-                sigGen.ArbSeq.TriggerType_Set(afSigGenDll_asTriggerType_t.asInternal);
+                sigGen.ArbSeq.TriggerType_Set(afSigGenDll_asTriggerType_t.afSigGenDll_asSoftware);
                 
                 SetupSigGenRouting();
 
@@ -1266,7 +1266,7 @@ namespace CacTest
 
                 // The afSigGen is always set to a single play here, whatever Playmode holds.
                 sigGen.ArbSeq.RepeatCount_Set(1);
-                sigGen.ArbSeq.RepeatMode_Set(afSigGenDll_rmRepeatMode_t.rmSingle);
+                sigGen.ArbSeq.RepeatMode_Set(afSigGenDll_rmRepeatMode_t.afSigGenDll_rmSingle);
 
                 sigGen.ArbSeq.StartAddress_Set(0);
                 if (this.UseT1 && this.captureType == CaptureType_t.powerTrigger)
@@ -1307,11 +1307,11 @@ namespace CacTest
         private double TotalPlayDuration2(ushort startAddress, ushort stopAddress)
         {
             double totalPlayDuration = 0;
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 for (ushort i = startAddress; i <= stopAddress; i++)
                 {
-                    int fileId = SigSource.ArbSeq.Channels.get_Channel(i).Arbs.get_Arb(0).File;
+                    int fileId = SigSource.ArbSeq.Channels[i].Arbs[0].File;
                     int stringLength = 0;
                     SigSource.Instrument.MarbCatalogue.GetFileNameLength(fileId, ref stringLength);
                     if (stringLength <= 0)
@@ -1319,7 +1319,7 @@ namespace CacTest
                     StringBuilder fileName = new StringBuilder(stringLength);
                     SigSource.Instrument.MarbCatalogue.GetFileName(fileId, fileName, stringLength);
 
-                    int playcount = SigSource.ArbSeq.Channels.get_Channel(i).Arbs.get_Arb(0).PlayCount;
+                    int playcount = SigSource.ArbSeq.Channels[i].Arbs[0].PlayCount;
 
                     int numSamples = 0;
                     SigSource.Instrument.MarbCatalogue.GetNumSamples(fileId, ref numSamples);
@@ -1332,9 +1332,9 @@ namespace CacTest
                     totalPlayDuration += (((double)numSamples * (double)playcount) / (double)sampleRate);
                 }
 
-                if (SigSource.ArbSeq.RepeatMode == AfSigSourceNETEnum.rmRepeatMode_t.rmRepeat)
+                if (SigSource.ArbSeq.RepeatMode == AfSigSourceNETEnum.rmRepeatMode_t.rmContinuous)
                     return double.MaxValue; // Positive infinity
-                else if (SigSource.ArbSeq.RepeatMode == AfSigSourceNETEnum.rmRepeatMode_t.rmRepeatFinite)
+                else if (SigSource.ArbSeq.RepeatMode == AfSigSourceNETEnum.rmRepeatMode_t.rmNTimes)
                 {
                     int repeatCount = SigSource.ArbSeq.RepeatCount;
                     totalPlayDuration *= repeatCount;
@@ -1367,9 +1367,9 @@ namespace CacTest
                 afSigGenDll_rmRepeatMode_t repeatMode = new afSigGenDll_rmRepeatMode_t();
                 sigGen.ArbSeq.RepeatMode_Get(ref repeatMode);
 
-                if (repeatMode == afSigGenDll_rmRepeatMode_t.rmRepeat)
+                if (repeatMode == afSigGenDll_rmRepeatMode_t.afSigGenDll_rmContinuous)
                     return double.MaxValue; // Positive infinity
-                else if (repeatMode == afSigGenDll_rmRepeatMode_t.rmRepeatFinite)
+                else if (repeatMode == afSigGenDll_rmRepeatMode_t.afSigGenDll_rmNTimes)
                 {
                     ushort repeatCount = 0;
                     sigGen.ArbSeq.RepeatCount_Get(ref repeatCount);
@@ -1387,11 +1387,11 @@ namespace CacTest
         private double TotalPlayDuration(ushort startAddress, ushort stopAddress)
         {
             double totalPlayDuration = 0;
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 for (ushort i = startAddress; i <= stopAddress; i++)
                 {
-                    int fileId = SigSource.ArbSeq.Channels.get_Channel(i).Arbs.get_Arb(0).File;
+                    int fileId = SigSource.ArbSeq.Channels[i].Arbs[0].File;
                     int stringLength = 0;
                     SigSource.Instrument.MarbCatalogue.GetFileNameLength(fileId, ref stringLength);
                     if (stringLength <= 0)
@@ -1399,7 +1399,7 @@ namespace CacTest
                     StringBuilder fileName = new StringBuilder(stringLength);
                     SigSource.Instrument.MarbCatalogue.GetFileName(fileId, fileName, stringLength);
 
-                    int playcount = SigSource.ArbSeq.Channels.get_Channel(i).Arbs.get_Arb(0).PlayCount;
+                    int playcount = SigSource.ArbSeq.Channels[i].Arbs[0].PlayCount;
 
                     int numSamples = 0;
                     SigSource.Instrument.MarbCatalogue.GetNumSamples(fileId, ref numSamples);
@@ -1410,9 +1410,9 @@ namespace CacTest
                     totalPlayDuration += (((double)numSamples * (double)playcount) / (double)sampleRate);
                 }
 
-                if (SigSource.ArbSeq.RepeatMode == AfSigSourceNETEnum.rmRepeatMode_t.rmRepeat)
+                if (SigSource.ArbSeq.RepeatMode == AfSigSourceNETEnum.rmRepeatMode_t.rmContinuous)
                     return double.MaxValue; // Positive infinity
-                else if (SigSource.ArbSeq.RepeatMode == AfSigSourceNETEnum.rmRepeatMode_t.rmRepeatFinite)
+                else if (SigSource.ArbSeq.RepeatMode == AfSigSourceNETEnum.rmRepeatMode_t.rmNTimes)
                 {
                     int repeatCount = SigSource.ArbSeq.RepeatCount;
                     totalPlayDuration *= repeatCount;
@@ -1443,9 +1443,9 @@ namespace CacTest
                 afSigGenDll_rmRepeatMode_t repeatMode = new afSigGenDll_rmRepeatMode_t();
                 sigGen.ArbSeq.RepeatMode_Get(ref repeatMode);
 
-                if (repeatMode == afSigGenDll_rmRepeatMode_t.rmRepeat)
+                if (repeatMode == afSigGenDll_rmRepeatMode_t.afSigGenDll_rmContinuous)
                     return double.MaxValue; // Positive infinity
-                else if (repeatMode == afSigGenDll_rmRepeatMode_t.rmRepeatFinite)
+                else if (repeatMode == afSigGenDll_rmRepeatMode_t.afSigGenDll_rmNTimes)
                 {
                     ushort repeatCount = 0;
                     sigGen.ArbSeq.RepeatCount_Get(ref repeatCount);
@@ -1615,40 +1615,40 @@ namespace CacTest
             uint samples = (uint)iData.Length - (uint)numberOfInvalidSamplesBeforeValid;
 
 
-            if (Load_Settings.DigitizerType == digType_t.RF5400)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 AfRfDig.Modulation.SamplingFrequency = sampleFrequency;
                 AfRfDig.Trigger.IntTriggerAbsThreshold = triggerThreshold - this.inputPathLoss;
                 AfRfDig.Trigger.IntTriggerAbsTimeConst = 100e-3;         // The digitiser power measurement resolution
-                AfRfDig.Trigger.IntTriggerMode = AfRfDigitizerNETEnum.itmIntTriggerMode_t.itmPeakTriggerAbs;
+                AfRfDig.Trigger.IntTriggerMode = AfRfDigitizerNETEnum.itmIntTriggerMode_t.itmAbsolute;
                 AfRfDig.Trigger.IntTriggerSource = AfRfDigitizerNETEnum.itsIntTriggerSource_t.itsTriggerSourceMidpoint;
-                AfRfDig.Channels.get_Channel(0).FrontEndMode = AfRfDigitizerNETEnum.femFrontEndMode_t.femLfIzOff;        //Indirect
-                AfRfDig.Channels.get_Channel(0).InputLevel = 0;     // power level above which the signal input is to be optimally processed.
-                AfRfDig.Channels.get_Channel(0).CentreFrequency = centreFrequency;
+                AfRfDig.Channels[0].FrontEndMode = AfRfDigitizerNETEnum.femFrontEndMode_t.femLfIzOff;        //Indirect
+                AfRfDig.Channels[0].InputLevel = 0;     // power level above which the signal input is to be optimally processed.
+                AfRfDig.Channels[0].CentreFrequency = centreFrequency;
                 AfRfDig.Trigger.Source = AfRfDigitizerNETEnum.tsTrigSource_t.tsExternalInternalEdgeGate;
 
                 AfRfDig.ListMode.AddressSource = AfRfDigitizerNETEnum.liAddressSource_t.liWfmInternal;
                 AfRfDig.ListMode.SerialWidth = AfRfDigitizerNETEnum.liSerialWidth_t.liLvLrvLs1;
-                AfRfDig.ListMode.Internal.Strobe_Source = AfRfDigitizerNETEnum.liInternalStrobe_t.liExternalHardware;
+                AfRfDig.ListMode.Internal.Strobe_Source = AfRfDigitizerNETEnum.liInternalStrobe_t.liisExternal;
 
                 for (i = 0; i < 128; ++i)
                 {
-                    AfRfDig.Channels.get_Channel(i).FrontEndMode = AfRfDigitizerNETEnum.femFrontEndMode_t.femLfIzOff;
-                    AfRfDig.Channels.get_Channel(i).InputLevel = 0;     // power level above which the signal input is to be optimally processed.
-                    AfRfDig.Channels.get_Channel(i).CentreFrequency = centreFrequency;
+                    AfRfDig.Channels[i].FrontEndMode = AfRfDigitizerNETEnum.femFrontEndMode_t.femLfIzOff;
+                    AfRfDig.Channels[i].InputLevel = 0;     // power level above which the signal input is to be optimally processed.
+                    AfRfDig.Channels[i].CentreFrequency = centreFrequency;
                 }
 
                 i = 0;
                 while (i < NUM_INITIAL_TRIGGER_SEGMENTS)
                 {
-                    AfRfDig.Channels.get_Channel(i).DwellInSamples = (uint)FRONT_END_SETTLE_TIME_SAMPS;
+                    AfRfDig.Channels[i].DwellInSamples = (uint)FRONT_END_SETTLE_TIME_SAMPS;
                     ++i;
                 }
             }
 
-            else if (Load_Settings.DigitizerType == digType_t.RF7800)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
-                dig.Modulation.Mode_Set(afDigitizerDll_mmModulationMode_t.mmGeneric);
+                dig.Modulation.Mode_Set(afDigitizerDll_mmModulationMode_t.afDigitizerDll_mmModulationMode_GENERIC);
                 dig.Modulation.GenericSamplingFrequency_Set(sampleFrequency);
                 dig.Modulation.GenericDecimationRatio_Set(1);
                 dig.Trigger.IntTriggerAbsThreshold_Set(triggerThreshold - this.inputPathLoss);
@@ -1700,23 +1700,23 @@ namespace CacTest
                 val = val > max_size ? val - max_size : 0;
             }
 
-            if (Load_Settings.DigitizerType == digType_t.RF5400)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 // Configure front end for each segment 
                 int index = 0;
                 while (index < digiTargetLengthsSamples.Count)
                 {
-                    AfRfDig.Channels.get_Channel(i).DwellInSamples = digiTargetLengthsSamples[index];
+                    AfRfDig.Channels[i].DwellInSamples = digiTargetLengthsSamples[index];
                     index++;
                     i++;
                 }
 
-                AfRfDig.ListMode.AddressSource = AfRfDigitizerNETEnum.liAddressSource_t.liListInternal;
-                AfRfDig.ListMode.Internal.Strobe_Source = AfRfDigitizerNETEnum.liInternalStrobe_t.liExternalHardware;
+                AfRfDig.ListMode.AddressSource = AfRfDigitizerNETEnum.liAddressSource_t.liasInternal;
+                AfRfDig.ListMode.Internal.Strobe_Source = AfRfDigitizerNETEnum.liInternalStrobe_t.liisExternal;
                 AfRfDig.ListMode.Internal.StartAddress = 0;
 			    AfRfDig.ListMode.Internal.StopAddress = (ushort)(i-1);
             }
-            else if (Load_Settings.DigitizerType == digType_t.RF7800)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 // The first data segment on the RF7800 waits for a re-trigger and discards samples
                 // until it comes. Later segments run on without waiting.
@@ -1734,8 +1734,8 @@ namespace CacTest
                     ++i;
                 }
                 dig.LO.Trigger.Mode_Set(afDigitizerDll_lotmTriggerMode_t.lotmFinished);
-                dig.LO.Trigger.AddressedSource_Set(afDigitizerDll_tsaTriggerSourceAddressed_t.tsaNone);
-                dig.ListMode.AddressSource_Set(afDigitizerDll_liAddressSource_t.liListInternal);
+                dig.LO.Trigger.AddressedSource_Set(afDigitizerDll_tsaTriggerSourceAddressed_t.afDigitizerDll_tsaNONE);
+                dig.ListMode.AddressSource_Set(afDigitizerDll_liAddressSource_t.afDigitizerDll_liasInternal);
                 dig.ListMode.Counter.StrobeSource_Set(afDigitizerDll_liCounterStrobe_t.lcsLvLrvLs1);
                 dig.ListMode.Counter.StartAddress_Set(0);
                 dig.ListMode.Counter.StopAddress_Set((ushort)(i - 1));
@@ -1749,12 +1749,12 @@ namespace CacTest
             if (noOfSamples > iData.Length)
                 noOfSamples = (uint)iData.Length;
 
-            if (Load_Settings.DigitizerType == digType_t.RF5400)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
-                AfRfDig.Channels.get_Channel(0).CentreFrequency = centreFrequency;
+                AfRfDig.Channels[0].CentreFrequency = centreFrequency;
                 // The input level has 5 dB of headroom above the expected level after path loss.
-                AfRfDig.Channels.get_Channel(0).InputLevel = inputPowerLevel - inputPathLoss + 5;
-                AfRfDig.Channels.get_Channel(0).FrontEndMode = AfRfDigitizerNETEnum.femFrontEndMode_t.femLfIzOff;        //Indirect
+                AfRfDig.Channels[0].InputLevel = inputPowerLevel - inputPathLoss + 5;
+                AfRfDig.Channels[0].FrontEndMode = AfRfDigitizerNETEnum.femFrontEndMode_t.femLfIzOff;        //Indirect
                 AfRfDig.Modulation.SamplingFrequency = sampleFrequency;
 
                 // Example: 100 ms at 5 MHz is 500,000 samples. Ten extra samples are kept, and
@@ -1763,18 +1763,18 @@ namespace CacTest
                 AfRfDig.Trigger.Delay = -(preTriggerTimeInSamples + 10);
                 AfRfDig.Trigger.IntTriggerSource = AfRfDigitizerNETEnum.itsIntTriggerSource_t.itsTriggerSourceMidpoint;
                 AfRfDig.Trigger.Source = AfRfDigitizerNETEnum.tsTrigSource_t.tsExternalInternalLevelGate;
-                AfRfDig.Trigger.Polarity = AfRfDigitizerNETEnum.tpTrigPolarity_t.tpTrigPolarityPositive;
+                AfRfDig.Trigger.Polarity = AfRfDigitizerNETEnum.tpTrigPolarity_t.tpPositive;
                 // The calibrated adder corrects the trigger level after removing input path loss.
                 AfRfDig.Trigger.IntTriggerAbsThreshold = triggerThreshold - this.inputPathLoss + TriggerCalibration.GetTriggerCal().CalibrationAdder;
                 AfRfDig.Trigger.IntTriggerAbsTimeConst = 100e-3;         // The digitiser power measurement resolution
             }
 
-            else if (Load_Settings.DigitizerType == digType_t.RF7800)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 dig.RF.CentreFrequency_Set(centreFrequency);
                 dig.RF.RFInputLevel_Set(inputPowerLevel - inputPathLoss + 5);
                 dig.RF.FrontEndMode_Set(afDigitizerDll_femFrontEndMode_t.femLfIzOff);        //Indirect
-                dig.Modulation.Mode_Set(afDigitizerDll_mmModulationMode_t.mmGeneric);        // Set wide dynamic range
+                dig.Modulation.Mode_Set(afDigitizerDll_mmModulationMode_t.afDigitizerDll_mmModulationMode_GENERIC);        // Set wide dynamic range
                 dig.Modulation.GenericSamplingFrequency_Set(sampleFrequency);
                 dig.Modulation.GenericDecimationRatio_Set(1);
 
@@ -1788,7 +1788,7 @@ namespace CacTest
                     dig.Trigger.IntTriggerSource_Set(afDigitizerDll_itsIntTriggerSource_t.itsTriggerSourceMidpoint);
                 }
                 dig.Trigger.Source_Set(afDigitizerDll_tsTrigSource_t.tsExternalInternalLevelGate);
-                dig.Trigger.EdgeGatePolarity_Set(afDigitizerDll_egpPolarity_t.egpPolarityPositive);
+                dig.Trigger.EdgeGatePolarity_Set(afDigitizerDll_egpPolarity_t.afDigitizerDll_egpPositive);
                 dig.Trigger.IntTriggerAbsThreshold_Set((triggerThreshold - this.inputPathLoss + TriggerCalibration.GetTriggerCal().CalibrationAdder));
                 double trigger = 0;
                 dig.Trigger.IntTriggerAbsThreshold_Get(ref trigger);
@@ -1800,7 +1800,7 @@ namespace CacTest
         {
             // Configure in dwell mode with trigger
             noOfSamples = (uint)(captureDuration * sampleFrequency); //Known issue:  This must be a multiple of 256
-            if (Load_Settings.DigitizerType == digType_t.RF5400)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 AfRfDig.ListMode.AddressSource = AfRfDigitizerNETEnum.liAddressSource_t.liWfmInternal;
 
@@ -1810,18 +1810,18 @@ namespace CacTest
 
                 for (ushort i = 0; i < 128; i++)
                 {   
-                    AfRfDig.Channels.get_Channel(i).FrontEndMode = AfRfDigitizerNETEnum.femFrontEndMode_t.femLfIzOff;
-                    AfRfDig.Channels.get_Channel(i).InputLevel = inputPowerLevel - inputPathLoss + 5;
-                    AfRfDig.Channels.get_Channel(i).CentreFrequency = centreFrequency;
+                    AfRfDig.Channels[i].FrontEndMode = AfRfDigitizerNETEnum.femFrontEndMode_t.femLfIzOff;
+                    AfRfDig.Channels[i].InputLevel = inputPowerLevel - inputPathLoss + 5;
+                    AfRfDig.Channels[i].CentreFrequency = centreFrequency;
                 }
                 AfRfDig.Modulation.SamplingFrequency = sampleFrequency;
                 afRfDig.Trigger.Source = AfRfDigitizerNETEnum.tsTrigSource_t.tsExternalInternalEdgeGate; // SMB trigger
-                afRfDig.Trigger.Polarity = AfRfDigitizerNETEnum.tpTrigPolarity_t.tpTrigPolarityNegative; //-ve triggering
-                afRfDig.ListMode.AddressSource = AfRfDigitizerNETEnum.liAddressSource_t.liListInternal;
+                afRfDig.Trigger.Polarity = AfRfDigitizerNETEnum.tpTrigPolarity_t.tpNegative; //-ve triggering
+                afRfDig.ListMode.AddressSource = AfRfDigitizerNETEnum.liAddressSource_t.liasInternal;
                 afRfDig.ListMode.Internal.Strobe_Source = AfRfDigitizerNETEnum.liInternalStrobe_t.liConstant;
                 afRfDig.Routing.SetConnect(AfRfDigitizerNETEnum.rmRoutingMatrix_t.rmTriggerIn, AfRfDigitizerNETEnum.rmRoutingMatrix_t.rmTrigOut, false);
             }
-            else if (Load_Settings.DigitizerType == digType_t.RF7800)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 dig.ListMode.AddressSource_Set(afDigitizerDll_liAddressSource_t.liWfmInternal);
 
@@ -1834,17 +1834,17 @@ namespace CacTest
                     dig.RF.Channel.CentreFrequency_Set(i, centreFrequency);
                 }
 
-                dig.Modulation.Mode_Set(afDigitizerDll_mmModulationMode_t.mmGeneric);
+                dig.Modulation.Mode_Set(afDigitizerDll_mmModulationMode_t.afDigitizerDll_mmModulationMode_GENERIC);
                 dig.Modulation.GenericSamplingFrequency_Set(sampleFrequency);
                 dig.Modulation.GenericDecimationRatio_Set(1);
 
                 dig.LO.Trigger.Mode_Set(afDigitizerDll_lotmTriggerMode_t.lotmFinished);
-                dig.LO.Trigger.AddressedSource_Set(afDigitizerDll_tsaTriggerSourceAddressed_t.tsaNone);
+                dig.LO.Trigger.AddressedSource_Set(afDigitizerDll_tsaTriggerSourceAddressed_t.afDigitizerDll_tsaNONE);
 
                 dig.Trigger.Source_Set(afDigitizerDll_tsTrigSource_t.tsExternalInternalEdgeGate); // SMB trigger
-                dig.Trigger.EdgeGatePolarity_Set(afDigitizerDll_egpPolarity_t.egpPolarityNegative); //-ve triggering
+                dig.Trigger.EdgeGatePolarity_Set(afDigitizerDll_egpPolarity_t.afDigitizerDll_egpNegative); //-ve triggering
                 dig.RF.AutoTemperatureOptimization_Set(afDigitizerDll_atoAutoTemperatureOptimization_t.atoAutoOptFAC);
-                dig.ListMode.AddressSource_Set(afDigitizerDll_liAddressSource_t.liListInternal);
+                dig.ListMode.AddressSource_Set(afDigitizerDll_liAddressSource_t.afDigitizerDll_liasInternal);
                 dig.ListMode.Counter.StrobeSource_Set(afDigitizerDll_liCounterStrobe_t.lcsLvLrvLs0);
 
                 dig.RF.Routing.SetConnect(afDigitizerDll_rmRoutingMatrix_t.rmED1, afDigitizerDll_rmRoutingMatrix_t.rmMidpoint);
@@ -1858,7 +1858,7 @@ namespace CacTest
             // The timing origin for T1 and trigger times is when the generator is started.
             captureStartedStopwatch.Restart();
 
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 SigSource.ArbSeq.TriggerNow();
                 if (captureType == CaptureType_t.powerTrigger)
@@ -1879,7 +1879,7 @@ namespace CacTest
                     if (smbOut != SmbMode_t.smbCw)// Not the CW solution
                     {
                         SigSource.ArbSeq.TriggerMode = AfSigSourceNETEnum.tmTriggerMode_t.tmArbmTriggerArmOut;
-                        SigSource.ArbSeq.TriggerType = AfSigSourceNETEnum.ttTriggerType_t.ttInternal;
+                        SigSource.ArbSeq.TriggerType = AfSigSourceNETEnum.ttTriggerType_t.ttSoftware;
                     }
                     else
                     {
@@ -1887,8 +1887,8 @@ namespace CacTest
                         // For the CW SMB solution the sequence waits for a negative-going SMB edge
                         // instead of starting internally.
                         SigSource.ArbSeq.TriggerType = AfSigSourceNETEnum.ttTriggerType_t.ttExternal;
-                        SigSource.ArbSeq.TriggerSource = AfSigSourceNETEnum.atsArbTriggerSource_t.atsSmbTrigger;
-                        SigSource.ArbSeq.ExtTriggerPolarity = AfSigSourceNETEnum.tpTriggerPolarity_t.tpTriggerPolarityNegative;
+                        SigSource.ArbSeq.TriggerSource = AfSigSourceNETEnum.atsArbTriggerSource_t.atsMarb_FRONTPANELTRIG_A;
+                        SigSource.ArbSeq.ExtTriggerPolarity = AfSigSourceNETEnum.tpTriggerPolarity_t.tpNegative;
                     }
 
                     SigSource.ArbSeq.Arm();
@@ -1917,12 +1917,12 @@ namespace CacTest
                     TotalPlayDuration2(FIRST_PAYBACK, (ushort)(lastSigGenListEntry - 1));
 
                     if (smbOut != SmbMode_t.smbCw)
-                        sigGen.ArbSeq.TriggerType_Set(afSigGenDll_asTriggerType_t.asInternal);
+                        sigGen.ArbSeq.TriggerType_Set(afSigGenDll_asTriggerType_t.afSigGenDll_asSoftware);
                     else
                     {
-                        sigGen.ArbSeq.TriggerType_Set(afSigGenDll_asTriggerType_t.asExternal);
-                        sigGen.ArbSeq.ExtTriggerSource_Set(afSigGenDll_rmRoutingMatrix_t.rmSmbOut);
-                        sigGen.ArbSeq.ExtTriggerPolarity_Set(afSigGenDll_tpTriggerPolarity_t.tpTriggerPolarityNegative);
+                        sigGen.ArbSeq.TriggerType_Set(afSigGenDll_asTriggerType_t.afSigGenDll_asExternal);
+                        sigGen.ArbSeq.ExtTriggerSource_Set(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB);
+                        sigGen.ArbSeq.ExtTriggerPolarity_Set(afSigGenDll_tpTriggerPolarity_t.afSigGenDll_tpNegative);
                     }
                     sigGen.ArbSeq.TriggerArm();
                 }
@@ -1948,7 +1948,7 @@ namespace CacTest
                 Thread.Sleep(0);
             }
 
-            if (Load_Settings.DigitizerType == digType_t.RF5400)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 if (!CaptureComplete)
                     afRfDig.Capture.Abort();
@@ -1969,11 +1969,11 @@ namespace CacTest
                 double trigLC = 0;
 
                 afRfDig.Capture.GetCaptMem((uint)(sampleFrequency * 0.0), finalIndex, iData, qData, ref foundTriggerLevel, ref trigLC);
-                levelCorrection = AfRfDig.Channels.get_Channel(0).LevelCorrection;
+                levelCorrection = AfRfDig.Channels[0].LevelCorrection;
                 if (afRfDig.Capture.ADCOverload == true)
                     overload = -1;
             }
-            else if (Load_Settings.DigitizerType == digType_t.RF7800)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 if (!CaptureComplete)
                     dig.Capture.IQ.Abort();
@@ -2032,7 +2032,7 @@ namespace CacTest
             // Determine the exact time of capture start and finish, ignoring background invalid samples
             triggeredAt = (float)(startTime - (1000L * (noOfSamples - numberOfInvalidSamplesBeforeValid)) / sampleFrequency);
 
-            if (Load_Settings.DigitizerType == digType_t.RF5400)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 afRfDig.Capture.Abort();
 
@@ -2040,9 +2040,9 @@ namespace CacTest
                 double foundTriggerLevel = 0;
                 double trigLC = 0;
                 afRfDig.Capture.GetCaptMem(0, finalIndex, iData, qData, ref foundTriggerLevel, ref trigLC);
-                levelCorrection = AfRfDig.Channels.get_Channel(0).LevelCorrection;
+                levelCorrection = AfRfDig.Channels[0].LevelCorrection;
             }
-            else if (Load_Settings.DigitizerType == digType_t.RF7800)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 dig.Capture.IQ.Abort();
 
@@ -2093,7 +2093,7 @@ namespace CacTest
             float triggerAt = (float)ticksShiftRegister / frequency;
             float preTriggerAt = (float)ticksRegeister / frequency;
 
-            if(Load_Settings.DigitizerType == digType_t.RF5400)
+            if(Load_Settings.DigitizerType == digType_t.af3070)
             {
                 if (timedOut)
                 {
@@ -2110,11 +2110,11 @@ namespace CacTest
                     double foundTriggerLevel = 0;
                     double trigLC = 0;
                     AfRfDig.Capture.GetCaptMem(0, noOfSamples, iData, qData, ref foundTriggerLevel, ref trigLC);
-                    levelCorrection = AfRfDig.Channels.get_Channel(0).LevelCorrection;
+                    levelCorrection = AfRfDig.Channels[0].LevelCorrection;
                     powerDetected = true;
                 }
             }
-            else if (Load_Settings.DigitizerType == digType_t.RF7800)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 if (timedOut)
                 {
@@ -2156,7 +2156,7 @@ namespace CacTest
             uint samples = 0;
             uint liststate = 0;
 
-            if (Load_Settings.DigitizerType == digType_t.RF5400)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 int count = AfRfDig.Capture.ListAddrCount;
                 int currentDigiList = 0;
@@ -2184,7 +2184,7 @@ namespace CacTest
                 }
             }
 
-            else if (Load_Settings.DigitizerType == digType_t.RF7800)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 uint count = 0;
                 dig.Capture.IQ.ListAddrCount_Get(ref count);
@@ -2235,7 +2235,7 @@ namespace CacTest
 
 
             List<int> triggeredLS = new List<int>();
-            if (Load_Settings.DigitizerType == digType_t.RF5400)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 int count = AfRfDig.Capture.ListAddrCount;
                 int currentDigiList = 0;
@@ -2245,7 +2245,7 @@ namespace CacTest
                     triggeredLS.Add((int)sampIdx);
                 }
             } 
-            else if (Load_Settings.DigitizerType == digType_t.RF7800)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 uint count = 0;
                 Int16 currentDigiList = 0;
@@ -2329,15 +2329,15 @@ namespace CacTest
 
             for (ushort i = 0; i < settings.Count; i++)
             {
-                if (Load_Settings.GeneratorType == genType_t.sigSource)
+                if (Load_Settings.GeneratorType == genType_t.af3050)
                 {
                     int tempFileNo = 0;
                     SigSource.Instrument.MarbCatalogue.LoadFileFromFileSystem(settings[i].ArbFile, ref tempFileNo);
-                    SigSource.ArbSeq.Channels.get_Channel(lastAddr).Arbs.get_Arb(0).File = tempFileNo;
-                    SigSource.ArbSeq.Channels.get_Channel(lastAddr).RF.Level = settings[i].Level;
-                    SigSource.ArbSeq.Channels.get_Channel(lastAddr).RF.Frequency = settings[i].Frequency;
-                    SigSource.ArbSeq.Channels.get_Channel(lastAddr).Arbs.get_Arb(0).PlayCount = (int)settings[i].PlayCount;
-                    SigSource.ArbSeq.Channels.get_Channel(lastAddr).RF.OutputEnable = (settings[i].RfState == 0) ? false : true;
+                    SigSource.ArbSeq.Channels[lastAddr].Arbs[0].File = tempFileNo;
+                    SigSource.ArbSeq.Channels[lastAddr].RF.Level = settings[i].Level;
+                    SigSource.ArbSeq.Channels[lastAddr].RF.Frequency = settings[i].Frequency;
+                    SigSource.ArbSeq.Channels[lastAddr].Arbs[0].PlayCount = (int)settings[i].PlayCount;
+                    SigSource.ArbSeq.Channels[lastAddr].RF.OutputEnable = (settings[i].RfState == 0) ? false : true;
                 }
                 else
                 {
@@ -2354,7 +2354,7 @@ namespace CacTest
                 lastAddr++;
             }
 
-            if (Load_Settings.GeneratorType == genType_t.sigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
                 SigSource.ArbSeq.ApplyChannelRange(0, (int)(lastAddr - 1));
 
             return lastAddr;

@@ -134,13 +134,13 @@ namespace CacTest
         /// </summary>
         private void CalibrateBtn_Click(object sender, EventArgs e)
         {
-            if (Load_Settings.DigitizerType == digType_t.RF)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 StringBuilder Serial = new StringBuilder(100);
                 afRfDig.Resources[0].GetSerialNumber(Serial, 100);
                 timingCalDigSerialNumber = Serial.ToString();
             }
-            else if (Load_Settings.DigitizerType == digType_t.Digitizer)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 dig.RF.Resource.SerialNumber_Get(ref timingCalDigSerialNumber, 100);
             }
@@ -172,12 +172,12 @@ namespace CacTest
                     // Both orders start the waveform only after SetupDigitiser has armed the
                     // capture: SetupSigGen ends in ArbPlay mode for the SigGen, while the
                     // SigSource needs playArbFile after arming.
-                    if (Load_Settings.GeneratorType == genType_t.SigGen)
+                    if (Load_Settings.GeneratorType == genType_t.af3020)
                     {
                         SetupDigitiser(sampleRate);
                         SetupSigGen();
                     }
-                    else if (Load_Settings.GeneratorType == genType_t.SigSource)
+                    else if (Load_Settings.GeneratorType == genType_t.af3050)
                     {
                         SetupSigGen();
                         SetupDigitiser(sampleRate);
@@ -200,13 +200,13 @@ namespace CacTest
         public int SamplesOffset(double sampleRate)
         {
             string s = new string(' ', 100);
-            if (Load_Settings.DigitizerType == digType_t.RF)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 StringBuilder Serial = new StringBuilder(100);
                 afRfDig.Resources[0].GetSerialNumber(Serial, 100);
                 s = Serial.ToString();
             }
-            else if (Load_Settings.DigitizerType == digType_t.Digitizer)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 dig.RF.Resource.SerialNumber_Get(ref s, 100);
             }
@@ -242,13 +242,13 @@ namespace CacTest
         private void SaveTimingsToDisk()
         {
             string s = new string(' ',100);
-            if (Load_Settings.DigitizerType == digType_t.RF)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 StringBuilder Serial = new StringBuilder(100);
                 afRfDig.Resources[0].GetSerialNumber(Serial, 100);
                 s = Serial.ToString();
             }
-            else if (Load_Settings.DigitizerType == digType_t.Digitizer)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 dig.RF.Resource.SerialNumber_Get(ref s, 100);
             }
@@ -308,13 +308,13 @@ namespace CacTest
                 {
                     string data = reader.ReadLine();
                     timingCalDigSerialNumber = data.Trim();
-                    if (Load_Settings.DigitizerType == digType_t.RF)
+                    if (Load_Settings.DigitizerType == digType_t.af3070)
                     {
                         StringBuilder Serial = new StringBuilder(100);
                         afRfDig.Resources[0].GetSerialNumber(Serial, 100);
                         s = Serial.ToString();
                     }
-                    else if (Load_Settings.DigitizerType == digType_t.Digitizer)
+                    else if (Load_Settings.DigitizerType == digType_t.af3030)
                     {
                         dig.RF.Resource.SerialNumber_Get(ref s, 100);
                     }
@@ -382,7 +382,7 @@ namespace CacTest
             double levelCorrection = 0;
 
             //Wait for capture
-            if (Load_Settings.DigitizerType == digType_t.RF)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 do
                 {
@@ -394,7 +394,7 @@ namespace CacTest
                     retry--;
                 } while (retry > 0);
             }
-            else if (Load_Settings.DigitizerType == digType_t.Digitizer)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 do
                 {
@@ -410,7 +410,7 @@ namespace CacTest
             }
             
             //Retrieve data
-            if (Load_Settings.DigitizerType == digType_t.RF)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 double timeout = 0;
                 double sampleInterval = 0;
@@ -419,7 +419,7 @@ namespace CacTest
                 if (afRfDig.Capture.ADCOverload)
                     errorFlags = -1;
             }
-            else if (Load_Settings.DigitizerType == digType_t.Digitizer)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 dig.Capture.IQ.CaptMem(noOfSamples, iData, qData);
                 //calculate power 
@@ -468,11 +468,11 @@ namespace CacTest
             calibratedOffsets[(uint)Math.Round(sampleRate, 0, MidpointRounding.ToEven)] = offset;
             // SetupDigitiser leaves the address source on the internal strobe or counter for the
             // capture. It is put back to list mode only after a successful measurement.
-            if (Load_Settings.DigitizerType == digType_t.RF)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 afRfDig.ListMode.AddressSource = AfRfDigitizerNET.afRfDigitizerNETEnum.liAddressSource_t.liAddressSource_ListMode;
             }
-            else if (Load_Settings.DigitizerType == digType_t.Digitizer)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 dig.ListMode.AddressSource_Set(afDigitizerDll_32Wrapper.afDigitizerDll_liAddressSource_t.liAddressSource_ListMode);
             }
@@ -535,7 +535,7 @@ namespace CacTest
             uint oldTimeOfArrival = 0;
             uint offset = 0;
 
-            if (Load_Settings.DigitizerType == digType_t.RF)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 int count2 = afRfDig.Capture.ListAddrCount;
                 for (int j = 0; j < count2; j++)
@@ -553,7 +553,7 @@ namespace CacTest
                     }
                 }
             }
-            else if (Load_Settings.DigitizerType == digType_t.Digitizer)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 dig.Capture.IQ.ListAddrCount_Get(ref count);
                 for (uint j = 0; j < count; j++)
@@ -630,7 +630,7 @@ namespace CacTest
             id = tmpId;
             try
             {
-                if (Load_Settings.GeneratorType == genType_t.SigSource)
+                if (Load_Settings.GeneratorType == genType_t.af3050)
                 {
                     sigSource.Manual.MarbControl.ArbStartPlay(id, 1);
                 }
@@ -647,12 +647,12 @@ namespace CacTest
         /// </summary>
         void SetupSigGen()
         {
-            if (Load_Settings.GeneratorType == genType_t.SigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 int id = 0;
                 try
                 {
-                    sigSource.Instrument.OperatingMode = afSigSourceNETEnum.omOperatingMode_t.omOperatingMode_Manual;
+                    sigSource.Instrument.OperatingMode = afSigSourceNETEnum.omOperatingMode_t.omManual;
                     sigSource.Manual.ChannelIndex = 0;
                     sigSource.Manual.Channels[0].RF.Frequency = 2e9;
                     sigSource.Manual.Channels[0].RF.Level = -30;
@@ -671,14 +671,14 @@ namespace CacTest
             }
             else
             {
-                sigGen.Mode_Set(afSigGenDll_32Wrapper.afSigGenDll_mMode_t.mMode_Manual);
+                sigGen.Mode_Set(afSigGenDll_32Wrapper.afSigGenDll_mMode_t.afSigGenDll_mManual);
                 sigGen.Manual.RfState_Set(-1);
                 sigGen.Manual.Level_Set(-30);
                 sigGen.Manual.Frequency_Set(2e9);
-                sigGen.Manual.ModulationSource_Set(afSigGenDll_32Wrapper.afSigGenDll_msModulationSource_t.msModulationSource_ARB);
+                sigGen.Manual.ModulationSource_Set(afSigGenDll_32Wrapper.afSigGenDll_msModulationSource_t.afSigGenDll_msARB);
                 sigGen.Manual.ArbFile_Set("Resources\\ARB\\Repetitive 10ms waveform 1ms pulse and arb marker.aiq");
                 System.Threading.Thread.Sleep(100);
-                sigGen.Mode_Set(afSigGenDll_32Wrapper.afSigGenDll_mMode_t.mMode_ArbPlay);
+                sigGen.Mode_Set(afSigGenDll_32Wrapper.afSigGenDll_mMode_t.afSigGenDll_mArbSeq);
             }
         }
 
@@ -688,7 +688,7 @@ namespace CacTest
         /// </summary>
         private void StopPlaying()
         {
-            if (Load_Settings.GeneratorType == genType_t.SigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 try
                 {
@@ -710,7 +710,7 @@ namespace CacTest
             {
                 sigGen.ARB.StopPlaying();
                 sigGen.RF.CurrentLevel_Set(-136);
-                sigGen.Mode_Set(afSigGenDll_32Wrapper.afSigGenDll_mMode_t.mMode_CW);
+                sigGen.Mode_Set(afSigGenDll_32Wrapper.afSigGenDll_mMode_t.afSigGenDll_mManual);
             }
         }
 
@@ -720,7 +720,7 @@ namespace CacTest
         /// </summary>
         private void SetupDigitiser(double sampleFrequency)
         {
-            if (Load_Settings.GeneratorType == genType_t.SigSource)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 try
                 {
@@ -738,7 +738,7 @@ namespace CacTest
                 sigGen.RF.Routing.SetConnect(afSigGenDll_32Wrapper.afSigGenDll_rmRoutingMatrix_t.rmNormalPath_OutputSw2, afSigGenDll_32Wrapper.afSigGenDll_rmRoutingMatrix_t.rmAux_OutputSw1);
                 sigGen.RF.Routing.SetOutputEnable(afSigGenDll_32Wrapper.afSigGenDll_rmRoutingMatrix_t.rmNormalPath_OutputSw2, -1);
             }
-            if (Load_Settings.DigitizerType == digType_t.RF)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 afRfDig.ListMode.AddressSource = AfRfDigitizerNET.afRfDigitizerNETEnum.liAddressSource_t.liAddressSource_ListMode;
                 afRfDig.ChannelIndex = 10;
@@ -752,19 +752,19 @@ namespace CacTest
                     afRfDig.Channels[lDspNo].CentreFrequency = 2e9;
                 }
                 afRfDig.Modulation.SamplingFrequency = sampleFrequency;
-                afRfDig.Trigger.Source = AfRfDigitizerNET.afRfDigitizerNETEnum.tsTrigSource_t.ts_FRONT_TRIG;
-                afRfDig.Trigger.Polarity = AfRfDigitizerNET.afRfDigitizerNETEnum.tpTrigPolarity_t.tp_POSITIVE;
+                afRfDig.Trigger.Source = AfRfDigitizerNET.afRfDigitizerNETEnum.tsTrigSource_t.tsFRONT_SMB1;
+                afRfDig.Trigger.Polarity = AfRfDigitizerNET.afRfDigitizerNETEnum.tpTrigPolarity_t.tpPositive;
                 // The address source was set to list mode above; this later setting is the one in
                 // force for the capture.
-                afRfDig.ListMode.AddressSource = AfRfDigitizerNET.afRfDigitizerNETEnum.liAddressSource_t.liAddressSource_InternalStrobe;
-                afRfDig.ListMode.Internal.Strobe_Source = AfRfDigitizerNET.afRfDigitizerNETEnum.liInternalStrobe_t.lisStrobeAt551_3ns;
+                afRfDig.ListMode.AddressSource = AfRfDigitizerNET.afRfDigitizerNETEnum.liAddressSource_t.liasInternal;
+                afRfDig.ListMode.Internal.Strobe_Source = AfRfDigitizerNET.afRfDigitizerNETEnum.liInternalStrobe_t.liisTimer;
                 afRfDig.Routing.SetConnect(AfRfDigitizerNET.afRfDigitizerNETEnum.rmRoutingMatrix_t.rmTrigger_AddressSource, AfRfDigitizerNET.afRfDigitizerNETEnum.rmRoutingMatrix_t.rmBP_FILTER, false);
                 afRfDig.ListMode.Internal.StartAddress = 0;
                 afRfDig.ListMode.Internal.StopAddress = 20;
                 System.Threading.Thread.Sleep(200);
                 afRfDig.Trigger.Arm(noOfSamples);
             }
-            else if (Load_Settings.DigitizerType == digType_t.Digitizer)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 dig.ListMode.AddressSource_Set(afDigitizerDll_32Wrapper.afDigitizerDll_liAddressSource_t.liAddressSource_ListMode);
                 dig.RF.CurrentChannel_Set(10);
@@ -780,13 +780,13 @@ namespace CacTest
                 dig.Modulation.GenericDecimationRatio_Set(1);
                 dig.LO.Trigger.Mode_Set(afDigitizerDll_32Wrapper.afDigitizerDll_lotmTriggerMode_t.lotmModeExternalTrigger);
                 dig.LO.Trigger.AddressedSource_Set(afDigitizerDll_32Wrapper.afDigitizerDll_tsaTriggerSourceAddressed_t.tsaFrontPanel);
-                dig.Trigger.Source_Set(afDigitizerDll_32Wrapper.afDigitizerDll_tsTrigSource_t.tsFrontPanel);
-                dig.Trigger.EdgeGatePolarity_Set(afDigitizerDll_32Wrapper.afDigitizerDll_egpPolarity_t.egpPositive);
+                dig.Trigger.Source_Set(afDigitizerDll_32Wrapper.afDigitizerDll_tsTrigSource_t.afDigitizerDll_tsFRONT_SMB);
+                dig.Trigger.EdgeGatePolarity_Set(afDigitizerDll_32Wrapper.afDigitizerDll_egpPolarity_t.afDigitizerDll_egpPositive);
                 dig.RF.AutoTemperatureOptimization_Set(afDigitizerDll_32Wrapper.afDigitizerDll_atoAutoTemperatureOptimization_t.atoOff);
                 // As in the RF branch, the internal counter replaces the list-mode source set
                 // earlier.
-                dig.ListMode.AddressSource_Set(afDigitizerDll_32Wrapper.afDigitizerDll_liAddressSource_t.liAddressSource_InternalCounter);
-                dig.ListMode.Counter.StrobeSource_Set(afDigitizerDll_32Wrapper.afDigitizerDll_liCounterStrobe_t.lisStrobeAt655_1ns);
+                dig.ListMode.AddressSource_Set(afDigitizerDll_32Wrapper.afDigitizerDll_liAddressSource_t.afDigitizerDll_liasInternal);
+                dig.ListMode.Counter.StrobeSource_Set(afDigitizerDll_32Wrapper.afDigitizerDll_liCounterStrobe_t.afDigitizerDll_licsTimer);
                 dig.RF.Routing.SetConnect(afDigitizerDll_32Wrapper.afDigitizerDll_rmRoutingMatrix_t.rmFrontPanelGateTrigger_AddressSource, afDigitizerDll_32Wrapper.afDigitizerDll_rmRoutingMatrix_t.rmBandPassFilter);
                 dig.ListMode.Counter.StartAddress_Set(0);
                 dig.ListMode.Counter.StopAddress_Set(20);

@@ -61,7 +61,7 @@ namespace CacTest
             this.afRfDig = (afRfDigitizerNET)dig[1];
             sigGen = (afSigGen)sig[0];
             sigSource = (afSigSourceNET)sig[1];
-            if (Load_Settings.DigitizerType != digType_t.NONE)
+            if (Load_Settings.DigitizerType != digType_t.None)
             {
                 if(ReadTriggerCalFile())
                     return;
@@ -90,13 +90,13 @@ namespace CacTest
                     return false;
 
                 string digSerial = new string(' ', 201);
-                if (Load_Settings.DigitizerType == digType_t.ETYS)
+                if (Load_Settings.DigitizerType == digType_t.af3070)
                 {
                     StringBuilder sb = new StringBuilder(201);
                     this.afRfDig.Resources[0].GetSerialNumber(sb, 200);
                     digSerial = sb.ToString();
                 }
-                else if (Load_Settings.DigitizerType == digType_t.AFDIGITIZER)
+                else if (Load_Settings.DigitizerType == digType_t.af3030)
                 {
                     this.dig.RF.Resource.SerialNumber_Get(ref digSerial, 200);
                 }
@@ -121,13 +121,13 @@ namespace CacTest
                 sw.WriteLine(DateTime.Now.ToString());
 
                 string digSerial = new string(' ', 201);
-                if (Load_Settings.DigitizerType == digType_t.ETYS)
+                if (Load_Settings.DigitizerType == digType_t.af3070)
                 {
                     StringBuilder sb = new StringBuilder(201);
                     this.afRfDig.Resources[0].GetSerialNumber(sb, 200);
                     digSerial = sb.ToString();
                 }
-                else if (Load_Settings.DigitizerType == digType_t.AFDIGITIZER)
+                else if (Load_Settings.DigitizerType == digType_t.af3030)
                 {
                     this.dig.RF.Resource.SerialNumber_Get(ref digSerial, 200);
                 }
@@ -151,7 +151,7 @@ namespace CacTest
         private void SetupToRunWaveform()
         {
             int sigGenTriggerEventIndex = 0;
-            if (Load_Settings.GeneratorType == genType_t.AFSIGSOURCE)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 try
                 {
@@ -174,23 +174,23 @@ namespace CacTest
             }
             else
             {
-                sigGen.Mode_Set(afSigGenDll_32Wrapper.afSigGenDll_mMode_t.afSigGenDll_mMode_RF);
+                sigGen.Mode_Set(afSigGenDll_32Wrapper.afSigGenDll_mMode_t.afSigGenDll_mManual);
                 sigGen.RF.CurrentLevelMode_Set(afSigGenDll_32Wrapper.afSigGenDll_lmLevelMode_t.afSigGenDll_lmLevelMode_STANDARD);
                 sigGen.RF.CurrentFrequency_Set(5.5e9);
                 sigGen.RF.CurrentLevel_Set(sigGenLevel);
                 sigGen.RF.CurrentOutputEnable_Set(-1);
 
                 // temp:reset sigGen modulation source in case it was left with wrong settings
-                sigGen.RF.ModulationSource_Set(afSigGenDll_32Wrapper.afSigGenDll_msModulationSource_t.afSigGenDll_msModulationSource_EXT);
+                sigGen.RF.ModulationSource_Set(afSigGenDll_32Wrapper.afSigGenDll_msModulationSource_t.afSigGenDll_msExtAnalog);
                 Thread.Sleep(10);
                 sigGen.RF.CurrentLevelMode_Set(afSigGenDll_32Wrapper.afSigGenDll_lmLevelMode_t.afSigGenDll_lmLevelMode_MODULATION);
-                sigGen.RF.ModulationSource_Set(afSigGenDll_32Wrapper.afSigGenDll_msModulationSource_t.afSigGenDll_msModulationSource_ARB_INTERNAL);
+                sigGen.RF.ModulationSource_Set(afSigGenDll_32Wrapper.afSigGenDll_msModulationSource_t.afSigGenDll_msARB);
             }
         }
 
         private void RunWaveform()
         {
-            if (Load_Settings.GeneratorType == genType_t.AFSIGSOURCE)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 int[] arbArray = new int[] { 0 };
                 try
@@ -220,7 +220,7 @@ namespace CacTest
 
         private void StopPlaying()
         {
-            if (Load_Settings.GeneratorType == genType_t.AFSIGSOURCE)
+            if (Load_Settings.GeneratorType == genType_t.af3050)
             {
                 try
                 {
@@ -228,7 +228,7 @@ namespace CacTest
                     sigSource.Manual.MarbControl.ArbStopPlay(arbArray, 1);
                     double minLevel = sigSource.Manual.Channels[0].RF.Level_Min;
                     sigSource.Manual.Channels[0].RF.Level = minLevel;
-                    sigSource.Instrument.OperatingMode = afSigSourceNETEnum.omOperatingMode_t.omMan;
+                    sigSource.Instrument.OperatingMode = afSigSourceNETEnum.omOperatingMode_t.omManual;
                 }
                 catch (Exception ex)
                 {
@@ -245,7 +245,7 @@ namespace CacTest
 
         private void SetupCapture()
         {
-            if (Load_Settings.DigitizerType == digType_t.ETYS)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 afRfDig.Channels[0].CentreFrequency = 5.5e9;
                 afRfDig.Channels[0].InputLevel = sigGenLevel + 5;
@@ -259,7 +259,7 @@ namespace CacTest
                 afRfDig.Trigger.Delay = -preTriggerSamples;
                 afRfDig.Trigger.Arm(2 * samples);
             }
-            else if (Load_Settings.DigitizerType == digType_t.AFDIGITIZER)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 dig.RF.CentreFrequency_Set(5.5e9);
                 dig.RF.RFInputLevel_Set(sigGenLevel + 5);
@@ -292,7 +292,7 @@ namespace CacTest
         {
             int complete = 0;
             int count = 1000000;
-            if (Load_Settings.DigitizerType == digType_t.ETYS)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 do
                 {
@@ -304,7 +304,7 @@ namespace CacTest
                     count--;
                 } while (count>0);
             }
-            else if (Load_Settings.DigitizerType == digType_t.AFDIGITIZER)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 do
                 {
@@ -321,14 +321,14 @@ namespace CacTest
             float[] iArray = new float[samples];
             float[] qArray = new float[samples];
             double corrLev = 0;
-            if (Load_Settings.DigitizerType == digType_t.ETYS)
+            if (Load_Settings.DigitizerType == digType_t.af3070)
             {
                 double trigOffset = 0;
                 double trigDelayD = 0;
                 afRfDig.Capture.GetCaptMem(0, samples, iArray, qArray, ref trigOffset, ref trigDelayD);
                 corrLev = afRfDig.Channels[0].LevelCorrection;
             }
-            else if (Load_Settings.DigitizerType == digType_t.AFDIGITIZER)
+            else if (Load_Settings.DigitizerType == digType_t.af3030)
             {
                 dig.Capture.IQ.CaptMem(samples, iArray, qArray);
                 dig.RF.LevelCorrection_Get(ref corrLev);
