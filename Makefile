@@ -1,15 +1,15 @@
 # Build every part, the native stand-ins of stubs/, and run the tests (see README.md).
 export MONO_IOMAP=all
 
-PROGRAM_DIR = 008_SeldaLia/bin/Debug/net48
-TESTS_DIR = tests/bin/Debug/net48
+PROGRAM_DIR = 008_SeldaLia/bin/Release/net48
+TESTS_DIR = tests/bin/Release/net48
 XUNIT = $(HOME)/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 STUBS = $(patsubst stubs/%.c,%,$(wildcard stubs/*.c))
 
 .PHONY: build test run
 
 build:
-	dotnet build DFS.sln
+	dotnet build DFS.sln -c Release
 	for dir in $(PROGRAM_DIR) $(TESTS_DIR); do \
 		mkdir -p $$dir; \
 		for stub in $(STUBS); do gcc -shared -fPIC -O2 -o $$dir/lib$$stub.so stubs/$$stub.c -lm || exit 1; done; \

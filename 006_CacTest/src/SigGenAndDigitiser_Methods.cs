@@ -2294,7 +2294,7 @@ namespace CacTest
             FileInfo fInfo = new FileInfo(settingsFilename);
 
             bool hopListLoaded = false;
-            string frequencyFile = fInfo.Directory.ToString() + @"\Hop List.txt";
+            string frequencyFile = Path.Combine(fInfo.Directory.ToString(), "Hop List.txt");
             if (File.Exists(frequencyFile))
             {
                 // Without a hop list, every entry is forced to the centre frequency.

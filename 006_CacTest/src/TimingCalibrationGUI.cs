@@ -35,7 +35,7 @@ namespace CacTest
         private float[] iData;
         private float[] qData;
         private bool errorInProcess = false;
-        private string calibrationFile = "Resources\\Calibration\\TimingCal.txt";
+        private string calibrationFile = Path.Combine("Resources", "Calibration", "TimingCal.txt");
         /// <summary>
         /// Pre-filled to 100 characters, the length passed to SerialNumber_Get.
         /// </summary>

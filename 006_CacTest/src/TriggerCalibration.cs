@@ -17,7 +17,7 @@ namespace CacTest
     {
         private static ReportBack_t reportBackError;
         private static TriggerCalibration theInstance;
-        private string calibrationFile = "Resources\\Calibration\\TriggerCal.txt";
+        private string calibrationFile = Path.Combine("Resources", "Calibration", "TriggerCal.txt");
 
         private afSigGen sigGen;
         private afSigSourceNET sigSource;
