@@ -4,7 +4,8 @@ namespace Misc
 {
 	public enum genType_t { af3050, af3020 };
 	public enum digType_t { None, af3070, af3030 };
-	public enum Tests_t { Cac_60_Sec_End, Cac_60_Sec_Begin, Cac_60Second, Channel_Move_Auto_12, Channel_Move_Auto_24, Cac_30_Min };
+	public enum Tests_t { Cac_60_Sec_End, Cac_60_Sec_Begin, Cac_60Second, Channel_Move_Auto_12, Channel_Move_Auto_24, Cac_30_Min,
+		ChannelMove, EN_302_LOAD, EN_302_NON_OCCUPANCY, ETSI_301893_Test_D_23chans, FCC, IEEE80211h, Playback, TestWaveform, UserSelfDefinedFile };
 	public enum SmbMode_t { Out_Start_Of_Capture, Out_Dut_Powered_Up, Out_End_Of_Burst, In_T1, None, smbAmStop, smbTrigArmOut, smbRfOutput, smbCw, smbSmbInput };
 	/// <summary>
 	/// This is kept apart from SmbMode_t because it offers another set of trigger modes under other

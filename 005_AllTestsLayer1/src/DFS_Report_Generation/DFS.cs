@@ -628,9 +628,7 @@ namespace DFS_Report_Generation
         /// <param name="filename"></param>
         private void SaveCsvReport(string filename, bool filter)
         {
-            // The path must contain a backslash. Without one, LastIndexOf returns -1 and Remove
-            // throws.
-            string directory = filename.Remove(filename.LastIndexOf('\\'));
+            string directory = Path.GetDirectoryName(filename);
             if (!Directory.Exists(directory))
                 throw new DirectoryNotFoundException(string.Format("Directory not found {0}", directory));
 
