@@ -23,7 +23,7 @@ namespace Tests
         public void ReadsEachValueFromTheProgramsSettingsFile()
         {
             Assert.Equal(decimal.Parse(Stored("OutputFrequencyValue")), Load_Settings.OutputFrequencyValue);
-            Assert.Equal(Stored("DigitizerType"), Load_Settings.DigitizerType.ToString());
+            Assert.Equal(Stored("GeneratorReferenceMode"), Load_Settings.GeneratorReferenceMode);
             Assert.Equal(Stored("CW_ETSIVersion"), Load_Settings.CW_ETSIVersion.ToString());
         }
 
