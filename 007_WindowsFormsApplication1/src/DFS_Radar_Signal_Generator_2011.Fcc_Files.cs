@@ -82,7 +82,7 @@ namespace WindowsFormsApplication1
             string CheckedDirectory = WorkingDirectory;
 
             //Find a directory name that doesn't already exist in the working directory
-            while (Directory.Exists(CheckedDirectory))//If folder exists,
+            while (Directory.Exists(CheckedDirectory.Replace('\\', Path.DirectorySeparatorChar)))//If folder exists,
             {
 
                 // The checked button sets the folder tree. If none of these four is checked,
@@ -110,7 +110,7 @@ namespace WindowsFormsApplication1
                 l = l + 1;
             }
             //Create New directory.
-            Directory.CreateDirectory(WorkingDirectory + FileDirectory);//make the directory with increment in it.
+            Directory.CreateDirectory((WorkingDirectory + FileDirectory).Replace('\\', Path.DirectorySeparatorChar));//make the directory with increment in it.
 
             HopListFileName = WorkingDirectory + FileDirectory + @"\Hop List.txt";
             HopListPxs = WorkingDirectory + FileDirectory + @"\Hop Sequence.pxs";
@@ -126,7 +126,7 @@ namespace WindowsFormsApplication1
 
             // The .pxs file is built from three fixed text parts (PART1, PART3, PART5) with
             // generated sections between them. The order of the writes must stay as it is.
-            string Path2 = Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + "\\Fenmenia\\DFS Radar Simulator & Analyzer\\Resources\\RadarGenerator\\Baz_PXS_for_DFS_SigGen - PART1.txt";
+            string Path2 = Misc.Load_Settings.ProgramFiles_Location + "Resources\\RadarGenerator\\Baz_PXS_for_DFS_SigGen - PART1.txt";
             ReadText = File.ReadAllLines(Path2);
             foreach (string line in ReadText)
             {
@@ -211,7 +211,7 @@ namespace WindowsFormsApplication1
                 // The MHz value is divided by 1000 and followed by "e+09", which gives Hz. For
                 // example, 5250 becomes "5.25e+09".
                 tw.WriteLine("<key name=\"Frequency\">" + (HopFreq[k] / 1000d).ToString() + "e+09</key>");
-                tw.WriteLine("  <key name=\"Level\">" + RequiredLevel.ToString() + "</key>");
+                tw.WriteLine("  <key name=\"Level\">" + RequiredPowerLevel.ToString() + "</key>");
                 tw.WriteLine("  <key name=\"LevelMode\">2</key>");
                 tw.WriteLine("  <key name=\"LevelModeRms\">0</key>");
                 tw.WriteLine("  <key name=\"RFState\">1</key>");
@@ -223,7 +223,7 @@ namespace WindowsFormsApplication1
                 HopList.WriteLine("Hop Channel " + k + "\t\t" + HopFreq[k] + ".000000" + " MHz");
             }
 
-            Path2 = Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + "\\Fenmenia\\DFS Radar Simulator & Analyzer\\Resources\\RadarGenerator\\Baz_PXS_for_DFS_SigGen - PART3.txt";
+            Path2 = Misc.Load_Settings.ProgramFiles_Location + "Resources\\RadarGenerator\\Baz_PXS_for_DFS_SigGen - PART3.txt";
             ReadText = File.ReadAllLines(Path2);
             foreach (string line in ReadText)
             {
@@ -295,7 +295,7 @@ namespace WindowsFormsApplication1
                 tw.WriteLine("          <key name=\"" + i + "Rel\">" + PxsRelFilename + "</key>");
             }
             
-            Path2 = Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles) + "\\Fenmenia\\DFS Radar Simulator & Analyzer\\Resources\\RadarGenerator\\Baz_PXS_for_DFS_SigGen - PART5.txt";
+            Path2 = Misc.Load_Settings.ProgramFiles_Location + "Resources\\RadarGenerator\\Baz_PXS_for_DFS_SigGen - PART5.txt";
             ReadText = File.ReadAllLines(Path2);
             foreach (string line in ReadText)
             {

@@ -33,7 +33,7 @@ namespace WindowsFormsApplication1
             // Steps through numbered subfolders until it finds one that does not exist yet, so
             // earlier runs are never overwritten. The first name tried uses 000 because Count is
             // formatted before it is incremented.
-            while (Directory.Exists(checkPath))
+            while (Directory.Exists(checkPath.Replace('\\', Path.DirectorySeparatorChar)))
             {
                 if (btnJapanW56TypeChirp.Checked)
                     FileDirectory = @"\Japan W56\W56 Chirp\W56 Chirp_" + Count.ToString("000");
@@ -47,7 +47,7 @@ namespace WindowsFormsApplication1
 
             // FileDirectory now names the first unused folder, and every later path in this method
             // is built under it.
-            Directory.CreateDirectory(WorkingDirectory + FileDirectory);
+            Directory.CreateDirectory((WorkingDirectory + FileDirectory).Replace('\\', Path.DirectorySeparatorChar));
 
 
             // Number of burst segments in the 12 second test window.
@@ -535,8 +535,7 @@ namespace WindowsFormsApplication1
             ChangeRelRms(AiqFileName, IqFileName, -3.0103);
 
             //Read the Type5 configuration file into the PXS text file
-            string path = Environment.GetFolderPath(
-                        Environment.SpecialFolder.ProgramFiles) + @"\Aeroflex\DFS Radar Simulator & Analyzer\Resources\RadarGenerator\Torvenex_PXS_for_DFS_SigGen - TYPE5 PART1.txt";
+            string path = Misc.Load_Settings.ProgramFiles_Location + @"Resources\RadarGenerator\Torvenex_PXS_for_DFS_SigGen - TYPE5 PART1.txt";
 
             // Read each line of the file into a string array. Each element
             // of the array is one line of the file.
@@ -574,8 +573,8 @@ namespace WindowsFormsApplication1
             for (int L = 1; L <= ArbFileNumber; L++)
             {
                 DfsType5PxsFile.WriteLine("<section name=\"" + (L - 1) + "\" version=\"1\">");
-                DfsType5PxsFile.WriteLine("<key name=\"Frequency\">" + (RequiredFrequencyMhz / 1000) + "e+09</key>");
-                DfsType5PxsFile.WriteLine("  <key name=\"Level\">" + RequiredLevel + "</key>");
+                DfsType5PxsFile.WriteLine("<key name=\"Frequency\">" + (RequiredFrequency / 1000) + "e+09</key>");
+                DfsType5PxsFile.WriteLine("  <key name=\"Level\">" + RequiredPowerLevel + "</key>");
                 DfsType5PxsFile.WriteLine("  <key name=\"LevelMode\">2</key>");
                 DfsType5PxsFile.WriteLine("  <key name=\"LevelModeRms\">0</key>");
                 DfsType5PxsFile.WriteLine("  <key name=\"RFState\">1</key>");

@@ -20,7 +20,7 @@ namespace WindowsFormsApplication1
             if (btnEtsi301Version151Type6.Checked == true)
             {
 
-                EnableGuiForEtsiTypes56();
+                UnhideEtsi301Type5_6Display();
 
                 RadarType = "Multi-Burst";
                 // Two or three interleaved rates are used. The count decides below whether a third
@@ -455,7 +455,7 @@ namespace WindowsFormsApplication1
             {
                 
                 // Shows the PPS grid panel used by Types 5 and 6.
-                EnableGuiForEtsiTypes56();
+                UnhideEtsi301Type5_6Display();
 
                 RadarType = "Multi-Burst";
 
@@ -591,7 +591,7 @@ namespace WindowsFormsApplication1
             {
 
                 // Shows the PPS grid panel before the grid cells are filled.
-                EnableGuiForEtsiTypes56();
+                UnhideEtsi301Type5_6Display();
 
                 RadarType = "Multi-Burst";
                 // Two or three interleaved rates are used.

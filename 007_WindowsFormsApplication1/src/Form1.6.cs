@@ -120,7 +120,7 @@ namespace WindowsFormsApplication1
             if (btnEtsi301Version161Type5v2.Checked == true)
             {
                 //Grid VIsibility and Num of MB are done in Enabled Function
-                this.EnableGuiForEtsiTypes56();
+                this.UnhideEtsi301Type5_6Display();
                 RadarType = "Multi-Burst";
                 // Either two or three bursts with different PPS values; with two, PPS3 stays 0 and
                 // the grid shows "None".
@@ -246,7 +246,7 @@ namespace WindowsFormsApplication1
             if (btnEtsi301Version161Type6v2.Checked == true)
             {
                 //Grid VIsibility and Num of MB are done in Enabled Function
-                this.EnableGuiForEtsiTypes56();
+                this.UnhideEtsi301Type5_6Display();
 
                 RadarType = "Multi-Burst";
                 NumberOfMultiBursts = this.RandomNumberInteger(2, 3);
@@ -358,7 +358,7 @@ namespace WindowsFormsApplication1
             if (btnEtsi301Version151Type5v2.Checked == true)
             {
 
-                this.EnableGuiForEtsiTypes56();
+                this.UnhideEtsi301Type5_6Display();
 
                 RadarType = "Multi-Burst";
                 NumberOfMultiBursts = this.RandomNumberInteger(2, 3);
@@ -440,7 +440,7 @@ namespace WindowsFormsApplication1
             if (btnEtsi301Version151Type6v2.Checked == true)
             {
 
-                this.EnableGuiForEtsiTypes56();
+                this.UnhideEtsi301Type5_6Display();
 
                 RadarType = "Multi-Burst";
                 NumberOfMultiBursts = this.RandomNumberInteger(2, 3);

@@ -703,7 +703,7 @@ namespace WindowsFormsApplication1
             if (btnEtsi301Version151Type5.Checked)
             {
                 //Enable the multi-burst display 
-                EnableGuiForEtsiTypes56(); 
+                UnhideEtsi301Type5_6Display(); 
 
                 RadarType = "Multi-Burst";
                 NumberOfMultiBursts = RandomNumberInteger(2, 3);  // Determine number of bursts

@@ -293,25 +293,6 @@ namespace WindowsFormsApplication1
 
         bool isexitPressed; //set when exit prompt raised
 
-        //enum to store value for which standard is selected for generation
-        enum SupportedStandards
-        {
-            /// <summary>
-            /// This must stay the first member. An enum field defaults to its zero value, so a new
-            /// form starts with no standard selected. Reordering would make some real standard the
-            /// silent default.
-            /// </summary>
-            standard_NONE, 
-            standard_FCC,
-            standard_ETSI_301_893_V151,
-            standard_ETSI_301_893_V161,
-            standard_ETSI_301_893_V171,
-            standard_ETSI_301_893_V181,
-            standard_ETSI_302,
-            standard_DFS_KOREA,
-            standard_DFS_JAPAN,
-            standard_DFS_CHINA,
-        };
 
         /// <summary>
         /// This is standard_NONE until the user picks a standard, because it takes the zero value
