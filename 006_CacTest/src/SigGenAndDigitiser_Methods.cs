@@ -2494,7 +2494,7 @@ namespace CacTest
                                     break;
                                 case "ArbFile":
                                     reader.Read();
-                                    val.ArbFile = reader.Value;
+                                    val.ArbFile = reader.Value.Replace('\\', Path.DirectorySeparatorChar);
                                     val.CrestFactor = GetCrestFactor(val.ArbFile);
                                     val.RelRms = GetRelRms(val.ArbFile);
                                     break;
