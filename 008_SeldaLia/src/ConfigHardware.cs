@@ -100,7 +100,7 @@ namespace SeldaLia
         /// </summary>
         private string tmpFileName = Path.GetTempPath() + "DFS_Sig_Dig_Warning_Report.txt";
 
-        private afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t generatorReferenceMode = afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.lormReferenceModeExternalTerminated;
+        private afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t generatorReferenceMode = afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.afSigGenDll_lormExternalTerminated;
 
         public StringBuilder description = new StringBuilder();
 
@@ -183,7 +183,7 @@ namespace SeldaLia
         public bool isDFSAnalyzerEnabled = false;
         public bool isDFSGeneratorEnabled = false;
 
-        private afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t digitizerReferenceMode = afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.lormReferenceModeInternal;
+        private afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t digitizerReferenceMode = afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.afDigitizerDll_lormInternal;
 
         private afDigitizerDll_32Wrapper.afDigitizerErrorWarningEventHandler_t digErrorHandler;
         private afDigitizerDll_32Wrapper.afDigitizerErrorWarningEventHandler_t digWarningHandler;
@@ -268,7 +268,7 @@ namespace SeldaLia
                 
             // Set on every call, before the type is checked.
             isDFSAnalyzerEnabled = true;
-            if (Misc.Load_Settings.DigitizerType == Misc.digType_t.AF303)
+            if (Misc.Load_Settings.DigitizerType == Misc.digType_t.af3030)
             {
                 txtInstrumentStatus.AppendText("Booting Digitizer. Please Wait..." + Environment.NewLine);
                 updateStatus("Booting Digitizer. Please Wait..." + Environment.NewLine, 0);
@@ -294,12 +294,12 @@ namespace SeldaLia
                 {
                     // Reference and loop bandwidth are set only after a successful boot.
                     digitizerObj.LO.Reference_Set(digitizerReferenceMode);
-                    digitizerObj.LO.LoopBandwidth_Set(afDigitizerDll_32Wrapper.afDigitizerDll_lolbLoopBandwidth_t.lolbLoopBandwidthHigh);
+                    digitizerObj.LO.LoopBandwidth_Set(afDigitizerDll_32Wrapper.afDigitizerDll_lolbLoopBandwidth_t.afDigitizerDll_lolbNormal);
                     digitizerObj.RF.ExternalReference_Set(afDigitizerDll_32Wrapper.afDigitizerDll_erExternalReference_t.erExternalReferenceAuto);
                     
                 }
             }
-            else if (Misc.Load_Settings.DigitizerType == Misc.digType_t.AF307)
+            else if (Misc.Load_Settings.DigitizerType == Misc.digType_t.af3070)
             {
                 txtInstrumentStatus.AppendText("Booting Digitizer. Please Wait..." + Environment.NewLine);
                 updateStatus("Booting Digitizer. Please Wait..." + Environment.NewLine, 0);
@@ -319,22 +319,22 @@ namespace SeldaLia
                     // driver. Any value not listed falls back to the internal reference.
                     switch (digitizerReferenceMode)
                     {
-                        case afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.lormReferenceModeInternal:
-                            afRfDigitizerObj.FreqStd.Source = AfRfDigitizerNET.afRfDigitizerNETEnum.fsSource_t.fsInternalFixed;
+                        case afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.afDigitizerDll_lormInternal:
+                            afRfDigitizerObj.FreqStd.Source = AfRfDigitizerNET.afRfDigitizerNETEnum.fsSource_t.fssInternal;
                             afRfDigitizerObj.FreqStd.OutputEnable = true;
                             break;
-                        case afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.lormReferenceModeExternalDaisyChain:
-                            afRfDigitizerObj.FreqStd.Source = AfRfDigitizerNET.afRfDigitizerNETEnum.fsSource_t.fsExternalFixed;
+                        case afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.afDigitizerDll_lormExternalDaisy:
+                            afRfDigitizerObj.FreqStd.Source = AfRfDigitizerNET.afRfDigitizerNETEnum.fsSource_t.fssExternal;
                             afRfDigitizerObj.FreqStd.AutoOCXOTurnOff = true; 
-                            afRfDigitizerObj.FreqStd.ExtRefInputImpedance = AfRfDigitizerNET.afRfDigitizerNETEnum.eriExtRefInputImpedance_t.eriExtImpedance50Ohms;
+                            afRfDigitizerObj.FreqStd.ExtRefInputImpedance = AfRfDigitizerNET.afRfDigitizerNETEnum.eriExtRefInputImpedance_t.eriFiftyOhm;
                             break;
-                        case afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.lormReferenceModeExternalTerminated:
-                            afRfDigitizerObj.FreqStd.Source = AfRfDigitizerNET.afRfDigitizerNETEnum.fsSource_t.fsExternalFixed ;
+                        case afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.afDigitizerDll_lormExternalTerminated:
+                            afRfDigitizerObj.FreqStd.Source = AfRfDigitizerNET.afRfDigitizerNETEnum.fsSource_t.fssExternal ;
                             afRfDigitizerObj.FreqStd.AutoOCXOTurnOff = true; 
-                            afRfDigitizerObj.FreqStd.ExtRefInputImpedance = AfRfDigitizerNET.afRfDigitizerNETEnum.eriExtRefInputImpedance_t.eriExtImpedance10kOhms;
+                            afRfDigitizerObj.FreqStd.ExtRefInputImpedance = AfRfDigitizerNET.afRfDigitizerNETEnum.eriExtRefInputImpedance_t.eriHiImpedance;
                             break;
                         default:
-                            afRfDigitizerObj.FreqStd.Source = AfRfDigitizerNET.afRfDigitizerNETEnum.fsSource_t.fsInternalFixed ;
+                            afRfDigitizerObj.FreqStd.Source = AfRfDigitizerNET.afRfDigitizerNETEnum.fsSource_t.fssInternal ;
                             afRfDigitizerObj.FreqStd.OutputEnable = true; 
                             break;
                     }
@@ -370,7 +370,7 @@ namespace SeldaLia
 
             txtInstrumentStatus.AppendText("Booting Generator. Please Wait..." + Environment.NewLine);
             updateStatus("Booting Generator. Please Wait...", 0);
-            if (Misc.Load_Settings.GeneratorType == Misc.genType_t.AF302 )
+            if (Misc.Load_Settings.GeneratorType == Misc.genType_t.af3020 )
             {
                 sigErrorHandler = new afSigGenDll_32Wrapper.afSigGenErrorWarningEventHandler_t(MyErrorMethodSigGen);
                 sigWarningHandler = new afSigGenDll_32Wrapper.afSigGenErrorWarningEventHandler_t(MyErrorMethodSigGen);
@@ -387,7 +387,7 @@ namespace SeldaLia
                 else
                 {
                     SigGenObj.LO.Reference_Set(generatorReferenceMode);
-                    SigGenObj.LO.LoopBandwidth_Set(afSigGenDll_32Wrapper.afSigGenDll_lolbLoopBandwidth_t.lolbLoopBandwidthHigh);
+                    SigGenObj.LO.LoopBandwidth_Set(afSigGenDll_32Wrapper.afSigGenDll_lolbLoopBandwidth_t.afSigGenDll_lolbNormal);
                     SigGenObj.VCO.ExternalReference_Set(-1);
                     int checkDFSLicense = 0; 
                     // A non-zero result means the option is fitted; 0 leaves the feature disabled.
@@ -428,42 +428,42 @@ namespace SeldaLia
                     // driver. Any value not listed falls back to the internal reference.
                     switch (generatorReferenceMode)
                     {
-                        case afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.lormReferenceModeInternal:
-                            SigSourceObj.FreqStd.Source = CybeRex.afSigSourceNETEnum.fsSource_t.fsInternalFixed;
+                        case afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.afSigGenDll_lormInternal:
+                            SigSourceObj.FreqStd.Source = CybeRex.afSigSourceNETEnum.fsSource_t.fsInternal;
                             SigSourceObj.FreqStd.OutputEnable = true; 
                             break;
-                        case afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.lormReferenceModeExternalDaisyChain:
-                            SigSourceObj.FreqStd.Source = CybeRex.afSigSourceNETEnum.fsSource_t.fsExternalFixed;
+                        case afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.afSigGenDll_lormExternalDaisy:
+                            SigSourceObj.FreqStd.Source = CybeRex.afSigSourceNETEnum.fsSource_t.fsExternal;
                             SigSourceObj.FreqStd.AutoOCXOTurnOff = true; 
-                            SigSourceObj.FreqStd.ExtRefInputImpedance = CybeRex.afSigSourceNETEnum.eriExtRefInputImpedance_t.eriExtImpedance50Ohms;
+                            SigSourceObj.FreqStd.ExtRefInputImpedance = CybeRex.afSigSourceNETEnum.eriExtRefInputImpedance_t.eriFiftyOhm;
                             break;
-                        case afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.lormReferenceModeExternalTerminated:
-                            SigSourceObj.FreqStd.Source = CybeRex.afSigSourceNETEnum.fsSource_t.fsExternalFixed;
+                        case afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.afSigGenDll_lormExternalTerminated:
+                            SigSourceObj.FreqStd.Source = CybeRex.afSigSourceNETEnum.fsSource_t.fsExternal;
                             SigSourceObj.FreqStd.AutoOCXOTurnOff = true; 
-                            SigSourceObj.FreqStd.ExtRefInputImpedance = CybeRex.afSigSourceNETEnum.eriExtRefInputImpedance_t.eriExtImpedance10kOhms;
+                            SigSourceObj.FreqStd.ExtRefInputImpedance = CybeRex.afSigSourceNETEnum.eriExtRefInputImpedance_t.eriHiImpedance;
                             break;
                         default:
-                            SigSourceObj.FreqStd.Source = CybeRex.afSigSourceNETEnum.fsSource_t.fsInternalFixed ;
+                            SigSourceObj.FreqStd.Source = CybeRex.afSigSourceNETEnum.fsSource_t.fsInternal ;
                             SigSourceObj.FreqStd.OutputEnable = true; 
                             break;
                     }
 
                     System.Text.StringBuilder serialNumber = new System.Text.StringBuilder();
 
-                    SigSourceObj.Resources.get_Resource(0).GetSerialNumber(serialNumber, 20);
-                    int modelCode = SigSourceObj.Resources.get_Resource(0).ModelCode;
-                    int slotNumber = SigSourceObj.Resources.get_Resource(0).ResourceType;
+                    SigSourceObj.Resources[0].GetSerialNumber(serialNumber, 20);
+                    int modelCode = SigSourceObj.Resources[0].ModelCode;
+                    int slotNumber = (int)SigSourceObj.Resources[0].ResourceType;
                     if (arbRes[1] == "AF3320 PXI Dual Channel Arbitrary Waveform Generator")
                     {
-                        SigSourceObj.Resources.get_Resource(1).GetSerialNumber(serialNumber, 20);
-                        int modelCode2 = SigSourceObj.Resources.get_Resource(1).ModelCode;
-                        int slotNumber2 = SigSourceObj.Resources.get_Resource(1).ResourceType;
+                        SigSourceObj.Resources[1].GetSerialNumber(serialNumber, 20);
+                        int modelCode2 = SigSourceObj.Resources[1].ModelCode;
+                        int slotNumber2 = (int)SigSourceObj.Resources[1].ResourceType;
                     }
                     bool serialModeChecked = false;
 
                     // The licence is read from resource index 1 of the assembly; true enables the
                     // generator feature.
-                    SigSourceObj.Resources.get_Resource(1).Options.IsEnabled_Get(114, ref serialModeChecked);
+                    SigSourceObj.Resources[1].Options.IsEnabled_Get(114, ref serialModeChecked);
                     if(serialModeChecked)
                     {
                         isDFSGeneratorEnabled = true;
@@ -474,7 +474,7 @@ namespace SeldaLia
 
                     int sampleSetIndex = 0;
                     // ARB operation is selected before the pattern is loaded into the catalogue.
-                    SigSourceObj.Instrument.OperatingMode = CybeRex.afSigSourceNETEnum.omOperatingMode_t.omArbOperation;
+                    SigSourceObj.Instrument.OperatingMode = CybeRex.afSigSourceNETEnum.omOperatingMode_t.omMarb;
                     
                     SigSourceObj.Instrument.MarbCatalogue.LoadFileFromFileSystem(@"Resources\ARB\3050A_DummyPattern.aiq", ref sampleSetIndex);
                 }
@@ -588,13 +588,13 @@ namespace SeldaLia
             Limits_RF_CentreFreq_Max = 6000000000;
             Limits_RF_InputLevel_Min = -20;
 
-            if (Misc.Load_Settings.DigitizerType == Misc.digType_t.AF303)
+            if (Misc.Load_Settings.DigitizerType == Misc.digType_t.af3030)
             {
                 digitizerObj.RF.RFInputLevelMax_Get(ref maxInputLevel);
             }
-            else if (Misc.Load_Settings.DigitizerType == Misc.digType_t.AF307)
+            else if (Misc.Load_Settings.DigitizerType == Misc.digType_t.af3070)
             {
-                maxInputLevel = afRfDigitizerObj.Channels.get_Channel(0).InputLevel_Max;
+                maxInputLevel = afRfDigitizerObj.Channels[0].InputLevel_Max;
             }
             Limits_RF_InputLevel_Max = maxInputLevel;
             btnBootInstrument.BackColor = Color.Green;
@@ -894,7 +894,7 @@ namespace SeldaLia
            // between passes.
            while(!abortRefThread)
             {
-                if (Misc.Load_Settings.GeneratorType == Misc.genType_t.AF305)
+                if (Misc.Load_Settings.GeneratorType == Misc.genType_t.af3050)
                 {
                     bool lockStatus = false;
                     // Locking on the shared driver objects keeps these reads from interleaving
@@ -903,7 +903,7 @@ namespace SeldaLia
                     {
                         // With an internal reference the source is reported locked; with an
                         // external one, lock follows whether the reference is present.
-                        if (SigSourceObj.FreqStd.Source == CybeRex.afSigSourceNETEnum.fsSource_t.fsExternalFixed)
+                        if (SigSourceObj.FreqStd.Source == CybeRex.afSigSourceNETEnum.fsSource_t.fsExternal)
                         {                            
                             lockStatus = SigSourceObj.FreqStd.IsPresent;
                             if (lockStatus)
@@ -928,11 +928,11 @@ namespace SeldaLia
                 {
                     lock (SigGenObj)
                     {
-                        afSigGenDll_32Wrapper.afSigGenDll_liAddressSource_t sigAddressSource = afSigGenDll_32Wrapper.afSigGenDll_liAddressSource_t.liAddressSourceNormal;
+                        afSigGenDll_32Wrapper.afSigGenDll_liAddressSource_t sigAddressSource = afSigGenDll_32Wrapper.afSigGenDll_liAddressSource_t.afSigGenDll_liasManual;
                         SigGenObj.ListMode.AddressSource_Get(ref sigAddressSource);
                         // Outside Normal list addressing the lock state is not read, and the
                         // previous values are sent again.
-                        if (sigAddressSource == afSigGenDll_32Wrapper.afSigGenDll_liAddressSource_t.liAddressSourceNormal)
+                        if (sigAddressSource == afSigGenDll_32Wrapper.afSigGenDll_liAddressSource_t.afSigGenDll_liasManual)
                         {
                             SigGenObj.LO.ReferenceLocked_Get(ref SigLOLockStatus);
                             SigGenObj.RF.ReferenceLocked_Get(ref SigRFLockStatus);
@@ -941,26 +941,26 @@ namespace SeldaLia
                 }
 
                 Thread.Sleep(400);
-                if (Misc.Load_Settings.DigitizerType == Misc.digType_t.AF303)
+                if (Misc.Load_Settings.DigitizerType == Misc.digType_t.af3030)
                 {
                     lock (digitizerObj)
                     {
-                        afDigitizerDll_32Wrapper.afDigitizerDll_liAddressSource_t digAddressSource = afDigitizerDll_32Wrapper.afDigitizerDll_liAddressSource_t.liAddressSourceNormal;
+                        afDigitizerDll_32Wrapper.afDigitizerDll_liAddressSource_t digAddressSource = afDigitizerDll_32Wrapper.afDigitizerDll_liAddressSource_t.afDigitizerDll_liasManual;
                         digitizerObj.ListMode.AddressSource_Get(ref digAddressSource);
-                        if (digAddressSource == afDigitizerDll_32Wrapper.afDigitizerDll_liAddressSource_t.liAddressSourceNormal)
+                        if (digAddressSource == afDigitizerDll_32Wrapper.afDigitizerDll_liAddressSource_t.afDigitizerDll_liasManual)
                         {
                             digitizerObj.LO.ReferenceLocked_Get(ref DigLOLockStatus);
                             digitizerObj.RF.ReferenceLocked_Get(ref DigRFLockStatus);
                         }
                     }
                 }
-                else if (Misc.Load_Settings.DigitizerType == Misc.digType_t.AF307)
+                else if (Misc.Load_Settings.DigitizerType == Misc.digType_t.af3070)
                 {
                     lock (afRfDigitizerObj)
                     {
                         // Outside Normal list addressing the previous digitizer values are sent
                         // again.
-                        if (afRfDigitizerObj.ListMode.AddressSource == AfRfDigitizerNET.afRfDigitizerNETEnum.liAddressSource_t.liAddressSourceNormal)
+                        if (afRfDigitizerObj.ListMode.AddressSource == AfRfDigitizerNET.afRfDigitizerNETEnum.liAddressSource_t.liasManual)
                         {
                             if (afRfDigitizerObj.FreqStd.ReferenceLocked)
                             {
@@ -991,7 +991,7 @@ namespace SeldaLia
 
             // A booted AF305 counts as active, and both its LO and RF follow IsPresent. Otherwise
             // the AF302 driver is asked, even when AF305 is the chosen type but not booted.
-            if (Misc.Load_Settings.GeneratorType == Misc.genType_t.AF305 && isSigBooted)
+            if (Misc.Load_Settings.GeneratorType == Misc.genType_t.af3050 && isSigBooted)
             {
                 generatorActive = -1;
 
@@ -1039,12 +1039,12 @@ namespace SeldaLia
 
             // A digitizer that is neither a booted AF307 nor an AF303 leaves digitizerActive at 0,
             // so both digitizer indicators show red and the error flags are left as they were.
-            if (Misc.Load_Settings.DigitizerType == Misc.digType_t.AF307 && isDigBooted)
+            if (Misc.Load_Settings.DigitizerType == Misc.digType_t.af3070 && isDigBooted)
             {
                 digitizerActive = -1;
                 digitizerRefLocked = afRfDigitizerObj.FreqStd.ReferenceLocked;
             }
-            else if (Misc.Load_Settings.DigitizerType == Misc.digType_t.AF303)
+            else if (Misc.Load_Settings.DigitizerType == Misc.digType_t.af3030)
             {
                 digitizerObj.IsActive_Get(ref digitizerActive);
                 digitizerObj.LO.ReferenceLocked_Get(ref digitizerLOLocked);
@@ -1196,10 +1196,10 @@ namespace SeldaLia
                 switch (digit[1].ToString().Substring(0, 5))
                 {
                     case "AF303":
-                        Misc.Load_Settings.DigitizerType = Misc.digType_t.AF303;
+                        Misc.Load_Settings.DigitizerType = Misc.digType_t.af3030;
                         break;
                     case "AF307":
-                        Misc.Load_Settings.DigitizerType = Misc.digType_t.AF307;
+                        Misc.Load_Settings.DigitizerType = Misc.digType_t.af3070;
                         // Setting SelectedItem raises no SelectedIndexChanged when the blank item
                         // is already selected. The LO handler is therefore called directly, so the
                         // LO resource string and the saved setting always follow the AF307 choice.
@@ -1220,7 +1220,7 @@ namespace SeldaLia
 
         private void cboDigitizerLOResources_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (Misc.Load_Settings.DigitizerType == Misc.digType_t.AF307)
+            if (Misc.Load_Settings.DigitizerType == Misc.digType_t.af3070)
             {
                 // For AF307 the LO box is forced blank. Setting it here re-enters this handler
                 // once, and the inner call finds the blank item already selected, so it stops
@@ -1228,7 +1228,7 @@ namespace SeldaLia
                 cboDigitizerLOResources.SelectedItem = "";
                 digitizerLOResourceString = "";
             }
-            else if (Misc.Load_Settings.DigitizerType == Misc.digType_t.AF303)
+            else if (Misc.Load_Settings.DigitizerType == Misc.digType_t.af3030)
             {
                 string[] synth = cboDigitizerLOResources.SelectedItem.ToString().Split('-');
                 digitizerLOResourceString = synth[0];
@@ -1247,14 +1247,14 @@ namespace SeldaLia
             switch (gen[1].ToString().Substring(0, 5))
             {
                 case "AF302":
-                    Misc.Load_Settings.GeneratorType = Misc.genType_t.AF302;
+                    Misc.Load_Settings.GeneratorType = Misc.genType_t.af3020;
                     cboArbResources.SelectedItem = "";
                     // Called directly for the same reason: the ARB string and setting must be
                     // blanked even when the blank item was already selected.
                     cboArbResources_SelectedIndexChanged(new object(), new EventArgs());
                     break;
                 case "AF305":
-                    Misc.Load_Settings.GeneratorType = Misc.genType_t.AF305;
+                    Misc.Load_Settings.GeneratorType = Misc.genType_t.af3050;
                     cboGeneratorLOResources.SelectedItem = "";
                     // Called directly so the LO string and setting are blanked for AF305 even when
                     // the blank item was already selected.
@@ -1272,7 +1272,7 @@ namespace SeldaLia
 
         private void cboGeneratorLOResources_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (Misc.Load_Settings.GeneratorType == Misc.genType_t.AF305)
+            if (Misc.Load_Settings.GeneratorType == Misc.genType_t.af3050)
             {
                 cboGeneratorLOResources.SelectedItem = "";
                 generatorLOResourceString = "";
@@ -1290,7 +1290,7 @@ namespace SeldaLia
 
         private void cboArbResources_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (Misc.Load_Settings.GeneratorType == Misc.genType_t.AF302)
+            if (Misc.Load_Settings.GeneratorType == Misc.genType_t.af3020)
             {
                 cboArbResources.SelectedItem = "";
                 arbResourceString = "";
@@ -1332,21 +1332,21 @@ namespace SeldaLia
             switch (cboDigitizerReferenceMode.SelectedIndex)
             {
                 case 0:
-                    digitizerReferenceMode = afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.lormReferenceModeInternal;
+                    digitizerReferenceMode = afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.afDigitizerDll_lormInternal;
                     txtInstrumentStatus.AppendText("Digitizer 10 MHz Reference Mode set to Internal OCXO" + Environment.NewLine);
                     break;
                 case 1:
-                    digitizerReferenceMode = afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.lormReferenceModeExternalDaisyChain;
+                    digitizerReferenceMode = afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.afDigitizerDll_lormExternalDaisy;
                     txtInstrumentStatus.AppendText("Digitizer 10 MHz Reference Mode set to External Daisy Chain" + Environment.NewLine);
                     break;
 
                 case 2:
-                    digitizerReferenceMode = afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.lormReferenceModeExternalTerminated;
+                    digitizerReferenceMode = afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.afDigitizerDll_lormExternalTerminated;
                     txtInstrumentStatus.AppendText("Digitizer 10 MHz Reference Mode set to External Terminated" + Environment.NewLine);
                     break;
 
                 default:
-                    digitizerReferenceMode = afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.lormReferenceModeInternal;
+                    digitizerReferenceMode = afDigitizerDll_32Wrapper.afDigitizerDll_lormReferenceMode_t.afDigitizerDll_lormInternal;
                     txtInstrumentStatus.AppendText("Digitizer 10 MHz Reference Mode set to Internal OCXO" + Environment.NewLine);
                     break;
             }
@@ -1363,19 +1363,19 @@ namespace SeldaLia
             switch (cboGeneratorReferenceMode.SelectedIndex)
             {
                 case 0:
-                    generatorReferenceMode = afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.lormReferenceModeInternal;
+                    generatorReferenceMode = afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.afSigGenDll_lormInternal;
                     txtInstrumentStatus.AppendText("Generator 10 MHz Reference Mode set to Internal OCXO" + Environment.NewLine);
                     break;
                 case 1:
-                    generatorReferenceMode = afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.lormReferenceModeExternalDaisyChain;
+                    generatorReferenceMode = afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.afSigGenDll_lormExternalDaisy;
                     txtInstrumentStatus.AppendText("Generator 10 MHz Reference Mode set to External Daisy Chain" + Environment.NewLine);
                     break;
                 case 2:
-                    generatorReferenceMode = afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.lormReferenceModeExternalTerminated;
+                    generatorReferenceMode = afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.afSigGenDll_lormExternalTerminated;
                     txtInstrumentStatus.AppendText("Generator 10 MHz Reference Mode set to External Terminated" + Environment.NewLine);
                     break;
                 default:
-                    generatorReferenceMode = afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.lormReferenceModeInternal;
+                    generatorReferenceMode = afSigGenDll_32Wrapper.afSigGenDll_lormReferenceMode_t.afSigGenDll_lormInternal;
                     txtInstrumentStatus.AppendText("Generator 10 MHz Reference Mode set to Internal OCXO" + Environment.NewLine);
                     break;
             }

@@ -4,9 +4,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using All_Tests_Layer_1;
 using Misc;
-using afDigitizerDotNet;
+using afDigitizerDll_32Wrapper;
 
 
 namespace SeldaLia
@@ -515,7 +516,7 @@ namespace SeldaLia
                         allTest.SmbOut = SmbMode_t.GateTimeStamp;
                         break;
                     case 4:
-                        allTest.SmbOut = SmbMode_t.OFF;
+                        allTest.SmbOut = SmbMode_t.None;
                         break;
                     // With no selection (index -1), the marker output defaults to GateTimeStamp.
                     default:

@@ -1,5 +1,6 @@
 using System;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -80,8 +81,8 @@ namespace SeldaLia
             // The plotting loop runs over allTest.Markers and indexes five-entry lists and
             // markerXDataCAC, so Markers must hold at most five entries, and each entry must get
             // an X pair in one of these branches.
-            if ((allTest.TestType == Tests_t.Channel_s_Move_600s_TW_12_Auto) ||
-                (allTest.TestType == Tests_t.Channel_s_Move_600s_TW_24_Auto))
+            if ((allTest.TestType == Tests_t.Channel_Move_Auto_12) ||
+                (allTest.TestType == Tests_t.Channel_Move_Auto_24))
             {
                 foreach (uint x in allTest.Markers)
                 {
@@ -95,9 +96,9 @@ namespace SeldaLia
             }
             else
             {
-                if ((allTest.TestType == Tests_t.CW_Continuous) ||
-                    (allTest.TestType == Tests_t.CAC_1_Minute_Begin) ||
-                    (allTest.TestType == Tests_t.CAC_1_Minute_End) ||
+                if ((allTest.TestType == Tests_t.Cac_60Second) ||
+                    (allTest.TestType == Tests_t.Cac_60_Sec_Begin) ||
+                    (allTest.TestType == Tests_t.Cac_60_Sec_End) ||
                     (allTest.TestType == Tests_t.UserSelfDefinedFile))
                 {
                     // for CW samples, they must be divided my sample rate to 
@@ -202,8 +203,8 @@ namespace SeldaLia
             txtAnalysisResults.Text = allTest.GetAsciiReport((int)FirstLineOfReportNUD.Value,
                 totalAvailableLines(txtAnalysisResults), true);
 
-            if ((allTest.TestType == Tests_t.Channel_s_Move_600s_TW_12_Auto) ||
-                        (allTest.TestType == Tests_t.Channel_s_Move_600s_TW_24_Auto))
+            if ((allTest.TestType == Tests_t.Channel_Move_Auto_12) ||
+                        (allTest.TestType == Tests_t.Channel_Move_Auto_24))
             {
                 txtBurstCount200ms.Text = allTest.results.BurstsFirstStage.ToString();
                 txtBurstCount9p8s.Text = allTest.results.BurstsSecondStage.ToString();
@@ -507,28 +508,28 @@ namespace SeldaLia
             switch (test)
             {
                 case CacSelect_t.CW:
-                    allTest.TestType = Tests_t.CW_Continuous;
+                    allTest.TestType = Tests_t.Cac_60Second;
                     // The scale factor is recalculated only for the CW and CAC tests, not for
                     // channel move.
                     zedGraphControl1.GraphPane.CalcScaleFactor();
                     Misc.Load_Settings.CW_SelectedTestType_Index = 0;
                     break;
                 case CacSelect_t.CAC_60_Sec_Begin:
-                    allTest.TestType = Tests_t.CAC_1_Minute_Begin;
+                    allTest.TestType = Tests_t.Cac_60_Sec_Begin;
                     zedGraphControl1.GraphPane.CalcScaleFactor();
                     Misc.Load_Settings.CW_SelectedTestType_Index = 1;
                     break;
                 case CacSelect_t.CAC_60_Sec_End:
-                    allTest.TestType = Tests_t.CAC_1_Minute_End;
+                    allTest.TestType = Tests_t.Cac_60_Sec_End;
                     zedGraphControl1.GraphPane.CalcScaleFactor();
                     Misc.Load_Settings.CW_SelectedTestType_Index = 2;
                     break;
                 case CacSelect_t.Channel_Move_12_Auto:
-                    allTest.TestType = Tests_t.Channel_s_Move_600s_TW_12_Auto;
+                    allTest.TestType = Tests_t.Channel_Move_Auto_12;
                     Misc.Load_Settings.CW_SelectedTestType_Index = 3;
                     break;
                 case CacSelect_t.Channel_Move_24_Auto:
-                    allTest.TestType = Tests_t.Channel_s_Move_600s_TW_24_Auto;
+                    allTest.TestType = Tests_t.Channel_Move_Auto_24;
                     Misc.Load_Settings.CW_SelectedTestType_Index = 4;
                     break;
                 default:
@@ -547,8 +548,8 @@ namespace SeldaLia
             numSampleRate.Value = (decimal)(allTest.SampleFrequency/1000000.0);
             numDelay.Value = (decimal)allTest.DelayBeforePulse;
 
-            if ((allTest.TestType == Tests_t.Channel_s_Move_600s_TW_12_Auto) ||
-                (allTest.TestType == Tests_t.Channel_s_Move_600s_TW_24_Auto))
+            if ((allTest.TestType == Tests_t.Channel_Move_Auto_12) ||
+                (allTest.TestType == Tests_t.Channel_Move_Auto_24))
             {
                 numDelay.Enabled = false;
                 // Item order defines the index stored in SMBMarker2_Index. Channel-move tests
@@ -682,7 +683,8 @@ namespace SeldaLia
             menuStrip.Items.Insert(0, itemMarkerSelect);
             menuStrip.Items.Insert(1, itemMarkerReset);
             menuStrip.Items.Insert(2, itemShowAnalThresholdLine);
-            menuStrip.Items.Insert(3, new ToolStripSeparator()); 
+            menuStrip.Items.Insert(3, this.setScale);
+            menuStrip.Items.Insert(4, new ToolStripSeparator()); 
 
             itemShowAnalThresholdLine.CheckOnClick = true;
 

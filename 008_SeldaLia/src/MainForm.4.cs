@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using System.Windows.Forms;
 using System.Drawing;
 using Misc;
@@ -710,7 +711,7 @@ namespace SeldaLia
                                                                                                 Marker_1_Index);
             // The old marker is cleared first so that addMarker does not leave a second label on
             // the pane.
-            if (userMarkerPosition.Item2 == SetMarker.UserSelectuion.Ok) //userMarkerPosition.Item2 = UserSelectuion
+            if (userMarkerPosition.Item2 == SetMarker.UserSelectuion.OK) //userMarkerPosition.Item2 = UserSelectuion
             {
                 clearMarker(0);
                 addMarker(0, userMarkerPosition.Item1);//userMarkerPosition.Item1= double time
@@ -727,7 +728,7 @@ namespace SeldaLia
             Tuple<double, SetMarker.UserSelectuion> userMarkerPosition = SetMarker.ShowDialog("Set Marker-D",
                                                                                                 zedGraphControl1.GraphPane,
                                                                                                 Marker_D_Index);
-            if (userMarkerPosition.Item2 == SetMarker.UserSelectuion.Ok)
+            if (userMarkerPosition.Item2 == SetMarker.UserSelectuion.OK)
             {
                 clearMarker(1);
                 addMarker(1, userMarkerPosition.Item1);

@@ -9,6 +9,7 @@ using All_Tests_Layer_1;
 using Constants;
 using Misc;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace SeldaLia
 {
@@ -834,7 +835,7 @@ namespace SeldaLia
                 txtStatus.Text = "Ready to Capture!";
                 btnCACStart.Text = "Start Capture";
                 btnCACStart.TextAlign = ContentAlignment.MiddleRight;
-                string imagepath = Load_Settings.ProgramFiles_Location + "Resources\\Logos\\Start.jpg";
+                string imagepath = Path.Combine(Load_Settings.ProgramFiles_Location, "Resources", "Logos", "Start.jpg");
                 btnCACStart.Image = new Bitmap(imagepath);
                 btnCACStart.ImageAlign = ContentAlignment.MiddleLeft;
 
@@ -844,7 +845,7 @@ namespace SeldaLia
                                                                                 CacSelect_t.Channel_Move_12_Auto || 
                     (CacSelect_t)(Enum.Parse(typeof(CacSelect_t), cboCACSelect.SelectedItem.ToString().Replace(" ",
                                                                                  "_"))) == CacSelect_t.Channel_Move_24_Auto ||
-                    allTest.SmbOut == SmbMode_t.OFF)
+                    allTest.SmbOut == SmbMode_t.None)
                 {
                     btnCaptureAndT1.Visible = false;
                     btnCaptureAndT1.Enabled = false;
@@ -898,7 +899,7 @@ namespace SeldaLia
                 
                 if (allTest.TestType != Tests_t.ChannelMove &&
                     allTest.TestType != Tests_t.IEEE80211h &&
-                    allTest.SmbOut != SmbMode_t.OFF)
+                    allTest.SmbOut != SmbMode_t.None)
                 {
                     button_CACTrig.Enabled = true;
                     button_CACTrig.Visible = true;

@@ -9,6 +9,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using Misc;
 using System.Text.RegularExpressions;
 using System.Security.Permissions;
@@ -196,7 +197,7 @@ namespace SeldaLia
 
             // Only CW mode plays without a waveform. Any other mode needs a path containing .pxs
             // or .aiq before anything is disabled.
-            if (this.cboPlaybackMode.SelectedIndex != (int)PlaybackMode.CW)
+            if (this.cboPlaybackMode.SelectedIndex != (int)Constants.PlaybackMode.cwPlayback)
             {
                 if (!this.txtSelectedArbFile.Text.Contains(".pxs") && !this.txtSelectedArbFile.Text.Contains(@".aiq"))
                 {
@@ -220,7 +221,7 @@ namespace SeldaLia
 
             txtStatus.Text = "Validating Settings...";
 
-            if (this.cboPlaybackMode.SelectedIndex != (int)PlaybackMode.CW)
+            if (this.cboPlaybackMode.SelectedIndex != (int)Constants.PlaybackMode.cwPlayback)
             {
                 // For .pxs the waveform is given by its folder, so the directory is passed on; for
                 // .aiq the file path itself is passed on.
@@ -286,7 +287,7 @@ namespace SeldaLia
             #endregion
 
             #region playmode = 0. ARB One shot
-            if (allTest.Playmode == PlayMode_t.ARB_One_shot)
+            if (allTest.Playmode == PlayMode_t.Single)
             {
                 this.btnStopPlayback.Visible = true;
                 this.btnPlayArbFile.Visible = false; //make sure after starting a playback you cannot start another session
@@ -323,7 +324,7 @@ namespace SeldaLia
             #region playmode =2 or 3, ARB Continuous or CW
 
             // ARB Continuous and CW share one path; only the status message tells them apart.
-            if (allTest.Playmode == PlayMode_t.ARB_Continuous || allTest.Playmode == PlayMode_t.CW)
+            if (allTest.Playmode == PlayMode_t.Continuous || allTest.Playmode == PlayMode_t.ContinuousCW)
             {
                 this.btnStopPlayback.Visible = true;
                 this.btnPlayArbFile.Visible = false; //make sure after starting a playback you cannot start another session
@@ -334,7 +335,7 @@ namespace SeldaLia
                     txtBox_PlayBackStatus.BackColor = Color.Green;
                     txtBox_PlayBackStatus.Text = "Playing...";
                     txtBox_PlayBackStatus.ForeColor = Color.White;
-                    if (allTest.Playmode == PlayMode_t.ARB_Continuous)
+                    if (allTest.Playmode == PlayMode_t.Continuous)
                         txtStatus.Text = "Playing ARB File Continuously...";
                     else
                         txtStatus.Text = "Playing CW Signal...";
@@ -399,10 +400,10 @@ namespace SeldaLia
                         allTest.SmbOut = SmbMode_t.Play_Marker;
                         break;
                     case 3:
-                        allTest.SmbOut = SmbMode_t.Idle;
+                        allTest.SmbOut = SmbMode_t.None;
                         break;
                     default:
-                        allTest.SmbOut = SmbMode_t.Idle;
+                        allTest.SmbOut = SmbMode_t.None;
                         break;
                 }
             else
@@ -418,13 +419,13 @@ namespace SeldaLia
                         allTest.SmbOut = SmbMode_t.Play_Marker;
                         break;
                     case 3:
-                        allTest.SmbOut = SmbMode_t.Idle;
+                        allTest.SmbOut = SmbMode_t.None;
                         break;
                     case 4:
                         allTest.SmbOut = SmbMode_t.Play_trigger;
                         break;
                     default:
-                        allTest.SmbOut = SmbMode_t.Idle;
+                        allTest.SmbOut = SmbMode_t.None;
                         break;
                 }
 
@@ -545,7 +546,6 @@ namespace SeldaLia
 
         }
 
-        StreamReader myReader;
         private void btn_Print_Click(object sender, EventArgs e)
         {
 
@@ -857,7 +857,7 @@ namespace SeldaLia
 
         private void toolStripMenuItem12_Click(object sender, EventArgs e)
         {
-            AboutDFS about = new AboutDFS("About DFS Radar Simulator & Analyzer", "DFS Radar Simulator & Analyzer");
+            WindowsFormsApplication1.About about = new WindowsFormsApplication1.About("About DFS Radar Simulator & Analyzer", "DFS Radar Simulator & Analyzer");
             about.ShowDialog();
         }
 

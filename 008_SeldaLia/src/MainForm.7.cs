@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using Misc;
 
 
@@ -271,7 +272,7 @@ namespace SeldaLia
         {
             // The image path is relative, so it resolves against the process's current directory,
             // not necessarily the executable's folder.
-            button_Down.Image = new Bitmap("Resources\\Logos\\Down - On.jpg");
+            button_Down.Image = new Bitmap(Path.Combine("Resources", "Logos", "Down - On.jpg"));
 
             // Each click moves the first report line by 10. A step that would leave the range is
             // dropped rather than clamped. For example, with Value 95 and Maximum 100, 105 is
@@ -286,7 +287,7 @@ namespace SeldaLia
 
         private void button_Up_Click(object sender, EventArgs e)
         {
-            button_Up.Image = new Bitmap("Resources\\Logos\\Up - On.jpg");
+            button_Up.Image = new Bitmap(Path.Combine("Resources", "Logos", "Up - On.jpg"));
             // Same rule in the other direction. With Value 4 and Minimum 0, -6 is rejected and the
             // value stays 4.
             decimal temp = this.FirstLineOfReportNUD.Value - 10;
@@ -301,22 +302,22 @@ namespace SeldaLia
 
         private void button_Up_MouseHover(object sender, EventArgs e)
         {
-            button_Up.Image = new Bitmap("Resources\\Logos\\Up - Mid.jpg");
+            button_Up.Image = new Bitmap(Path.Combine("Resources", "Logos", "Up - Mid.jpg"));
         }
 
         private void button_Down_MouseHover(object sender, EventArgs e)
         {
-            button_Down.Image = new Bitmap("Resources\\Logos\\Down - Mid.jpg");
+            button_Down.Image = new Bitmap(Path.Combine("Resources", "Logos", "Down - Mid.jpg"));
         }
 
         private void button_Up_MouseLeave(object sender, EventArgs e)
         {
-            button_Up.Image = new Bitmap("Resources\\Logos\\Up - Off.jpg");
+            button_Up.Image = new Bitmap(Path.Combine("Resources", "Logos", "Up - Off.jpg"));
         }
 
         private void button_Down_MouseLeave(object sender, EventArgs e)
         {
-            button_Down.Image = new Bitmap("Resources\\Logos\\Down - Off.jpg");
+            button_Down.Image = new Bitmap(Path.Combine("Resources", "Logos", "Down - Off.jpg"));
         }
 
         #endregion
@@ -327,7 +328,7 @@ namespace SeldaLia
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                button_Up.Image = new Bitmap("Resources\\Logos\\Up - Mid.jpg");
+                button_Up.Image = new Bitmap(Path.Combine("Resources", "Logos", "Up - Mid.jpg"));
             }
         }
 
@@ -335,7 +336,7 @@ namespace SeldaLia
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                button_Down.Image = new Bitmap("Resources\\Logos\\Down - Mid.jpg");
+                button_Down.Image = new Bitmap(Path.Combine("Resources", "Logos", "Down - Mid.jpg"));
             }
         }
 
@@ -347,7 +348,7 @@ namespace SeldaLia
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                button_Up.Image = new Bitmap("Resources\\Logos\\Up - On.jpg");
+                button_Up.Image = new Bitmap(Path.Combine("Resources", "Logos", "Up - On.jpg"));
             }
 
         }
@@ -356,7 +357,7 @@ namespace SeldaLia
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                button_Down.Image = new Bitmap("Resources\\Logos\\Down - On.jpg");
+                button_Down.Image = new Bitmap(Path.Combine("Resources", "Logos", "Down - On.jpg"));
             }
         }
 
@@ -393,7 +394,7 @@ namespace SeldaLia
             // This guard makes only the newly selected version save and reload.
             if (radioButton_v151.Checked)
             {
-                Load_Settings.PBW_SelectedETSIVersion = Load_Settings.ETSIVersions.v1_5_1;
+                Load_Settings.PBW_SelectedETSIVersion = Load_Settings.ETSIVersions.v151;
                 Load_Settings.SaveSettingsFile();
                 // The version is stored and saved before the path is recomputed, and the DFS type
                 // handler runs last with null sender and args, so that handler must not depend on
@@ -410,7 +411,7 @@ namespace SeldaLia
         {
             if (radioButton_v161.Checked)
             {
-                Load_Settings.PBW_SelectedETSIVersion = Load_Settings.ETSIVersions.v1_6_1;
+                Load_Settings.PBW_SelectedETSIVersion = Load_Settings.ETSIVersions.v161;
                 Load_Settings.SaveSettingsFile();
                 waveformPath = getWaveformPath();
                 this.cboDFSType_SelectedIndexChanged(null, null);
@@ -424,7 +425,7 @@ namespace SeldaLia
         {
             if (radioButton_v171.Checked)
             {
-                Load_Settings.PBW_SelectedETSIVersion = Load_Settings.ETSIVersions.v1_7_1;
+                Load_Settings.PBW_SelectedETSIVersion = Load_Settings.ETSIVersions.v171;
                 Load_Settings.SaveSettingsFile();
                 waveformPath = getWaveformPath();
                 this.cboDFSType_SelectedIndexChanged(null, null);
@@ -438,7 +439,7 @@ namespace SeldaLia
         {
             if (radioButton_v181.Checked)
             {
-                Load_Settings.PBW_SelectedETSIVersion = Load_Settings.ETSIVersions.v1_8_1;
+                Load_Settings.PBW_SelectedETSIVersion = Load_Settings.ETSIVersions.v181;
                 Load_Settings.SaveSettingsFile();
                 waveformPath = getWaveformPath();
                 this.cboDFSType_SelectedIndexChanged(null, null);

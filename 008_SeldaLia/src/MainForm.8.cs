@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace SeldaLia
 {
@@ -195,14 +196,6 @@ namespace SeldaLia
 
         #region Formatters
 
-        public enum CacSelect_t
-        {
-            CAC_60_Second = 0,
-            CAC_60_Sec_Begin = 1,
-            CAC_60_Sec_End = 2,
-            Channel_Move_12_Auto = 3,
-            Channel_Move_24_Auto = 4
-        }
 
         public enum AnalysisResultFormat
         {

@@ -60,7 +60,7 @@ namespace SeldaLia
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AboutDFS AboutForm = new AboutDFS("About DFS Radar Simulator and Analyzer", "DFS Radar Simulator and Analyzer");
+            WindowsFormsApplication1.About AboutForm = new WindowsFormsApplication1.About("About DFS Radar Simulator and Analyzer", "DFS Radar Simulator and Analyzer");
             AboutForm.ShowDialog();
         }
 
@@ -405,7 +405,7 @@ namespace SeldaLia
 
             if (playbackMode == Constants.PlaybackMode.repeatPlayback)
             {
-                allTest.Playmode = Misc.PlayMode_t.REPEAT;
+                allTest.Playmode = Misc.PlayMode_t.Repeat;
                 numRepeatCount.Enabled = true;
                 allTest.PulseRepetitions = (UInt16)numRepeatCount.Value;
 
@@ -415,7 +415,7 @@ namespace SeldaLia
 
             if (playbackMode == Constants.PlaybackMode.cwPlayback)
             {
-                allTest.Playmode = Misc.PlayMode_t.CW;
+                allTest.Playmode = Misc.PlayMode_t.ContinuousCW;
                 btnPlayArbFile.Text = "Play CW Signal";
                 btnPlayArbFile.Enabled = true; //always true because in Continuous playback mode the play button will be used to stop the continuous playback so it should always be enabled.
                 btnPlayArbFile.Visible = true;
@@ -433,12 +433,12 @@ namespace SeldaLia
 
             if (playbackMode == Constants.PlaybackMode.singlePlayback)
             {
-                allTest.Playmode = Misc.PlayMode_t.SINGLE;
+                allTest.Playmode = Misc.PlayMode_t.Single;
             }
 
             if (playbackMode == Constants.PlaybackMode.continuousPlayback)
             {
-                allTest.Playmode = Misc.PlayMode_t.CONTINUOUS;
+                allTest.Playmode = Misc.PlayMode_t.Continuous;
                 numRepeatCount.Enabled = false;
             }
 

@@ -6,11 +6,12 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using afDigitizerDotNet;
-using afRfDigitizerDotNet;
-using afSigGenDotNet;
+using afDigitizerDll_32Wrapper;
+using AfRfDigitizerNET;
+using afSigGenDll_32Wrapper;
 
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 
 namespace SeldaLia
