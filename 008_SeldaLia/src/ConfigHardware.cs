@@ -408,9 +408,10 @@ namespace SeldaLia
             {
                 StringBuilder errMsg = new StringBuilder(256);
                 String rscString = generatorResourceString;
-                // arbRes[1] is the model text after the '-' of the ARB item. With the dual-channel
-                // ARB both resources go to one assembly as "generatorResource;arbResource".
-                if (arbRes[1] == "AF3320 PXI Dual Channel Arbitrary Waveform Generator")
+                // arbRes[1] is the model text after the '-' of the ARB item; the blank item has none.
+                // With the dual-channel ARB both resources go to one assembly as
+                // "generatorResource;arbResource".
+                if (arbRes.Length > 1 && arbRes[1] == "AF3320 PXI Dual Channel Arbitrary Waveform Generator")
                 {
                     rscString = rscString + ";" + arbResourceString;
                 }
@@ -453,7 +454,7 @@ namespace SeldaLia
                     SigSourceObj.Resources[0].GetSerialNumber(serialNumber, 20);
                     int modelCode = SigSourceObj.Resources[0].ModelCode;
                     int slotNumber = (int)SigSourceObj.Resources[0].ResourceType;
-                    if (arbRes[1] == "AF3320 PXI Dual Channel Arbitrary Waveform Generator")
+                    if (arbRes.Length > 1 && arbRes[1] == "AF3320 PXI Dual Channel Arbitrary Waveform Generator")
                     {
                         SigSourceObj.Resources[1].GetSerialNumber(serialNumber, 20);
                         int modelCode2 = SigSourceObj.Resources[1].ModelCode;

@@ -1,0 +1,83 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Misc;
+using SeldaLia;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The program's start: discovery of the stand-in rack, auto-boot of a driver pair, the licence.</summary>
+    public class ProgramTests
+    {
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Runs an event handler of the form, as its control would.</summary>
+        public static void Call(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        static string[] Items(ComboBox box)
+        {
+            return box.Items.Cast<object>().Select(item => item.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void DiscoverySortsTheRackIntoTheListsByModel()
+        {
+            var config = new ConfigHardware((message, level) => { }, (a, b, c, d) => { });
+            Assert.True(config.isHardwareFound);
+            Assert.Equal(5, Field<ListBox>(config, "lstPXIResources").Items.Count);
+            Assert.Equal(new[] { "", "PXI1::12::INSTR-AF3030 PXI RF Digitizer", "PXI1::14::INSTR-AF3070 PXI RF Digitizer" },
+                Items(Field<ComboBox>(config, "cboDigitizerResources")));
+            Assert.Equal(new[] { "", "PXI1::11::INSTR-AF3020 PXI RF Signal Generator", "PXI1::13::INSTR-AF3050 PXI RF Signal Generator" },
+                Items(Field<ComboBox>(config, "cboGeneratorResources")));
+            Assert.Equal(new[] { "", "PXI1::10::INSTR-AF3010 PXI Local Oscillator" }, Items(Field<ComboBox>(config, "cboGeneratorLOResources")));
+            config.Dispose();
+        }
+
+        /// <summary>
+        /// The main window started with auto-boot on the given pair, as the saved settings choose them.
+        /// </summary>
+        public static MainForm Start(string generator, string digitiser, string serial)
+        {
+            Load_Settings.GeneratorResource = generator;
+            Load_Settings.DigitizerResource = digitiser;
+            Load_Settings.GeneratorLOResource = Load_Settings.DigitizerLOResource = "PXI1::10::INSTR-AF3010 PXI Local Oscillator";
+            Load_Settings.AutoBoot = true;
+            Bench.WriteCalibration(serial, DateTime.Now);
+            var form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        [Theory]
+        [InlineData("PXI1::11::INSTR-AF3020 PXI RF Signal Generator", "PXI1::12::INSTR-AF3030 PXI RF Digitizer", "PXI1::12::INSTR")]
+        [InlineData("PXI1::13::INSTR-AF3050 PXI RF Signal Generator", "PXI1::14::INSTR-AF3070 PXI RF Digitizer", "PXI1::14::INSTR")]
+        public void StartBootsThePairAndTheMissingLicenceKeepsTheWindowDisabled(string generator, string digitiser, string serial)
+        {
+            using (new DialogAnswerer())
+            {
+                MainForm form = Start(generator, digitiser, serial);
+                var config = Field<ConfigHardware>(form, "configHardware");
+                Assert.True(config.isDigBooted);
+                Assert.False(config.isSigBooted);
+                Assert.Equal("Booted", Field<TextBox>(form, "txtBootStatus").Text);
+                Assert.Equal("Please activate the DFS License...", Field<TextBox>(form, "txtStatus").Text);
+                Assert.False(Field<TabControl>(form, "tabControl1").Enabled);
+                Assert.False(Field<Button>(form, "btnStartDFSSigGen").Enabled);
+
+                Call(config, "btnReset_Click");
+                Assert.Equal("Not Booted", Field<TextBox>(form, "txtBootStatus").Text);
+                Assert.Equal("Boot Instrument", Field<Button>(config, "btnBootInstrument").Text);
+                form.Close();
+            }
+        }
+    }
+}
