@@ -87,11 +87,13 @@ namespace Tests
 
     /// <summary>
     /// Answers the modal dialogs that the code under test opens on this thread: clicks their OK
-    /// button (or closes them) and keeps their texts.
+    /// button (or closes them), saves file dialogs to FileName, and keeps their texts.
     /// </summary>
     sealed class DialogAnswerer : IDisposable
     {
         public readonly List<string> Seen = new List<string>();
+        /// <summary>The path typed into file dialogs, which are cancelled while it is null.</summary>
+        public string FileName;
         readonly Timer timer = new Timer { Interval = 100 };
 
         public DialogAnswerer()
@@ -101,6 +103,13 @@ namespace Tests
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     Seen.Add(form.Text + ": " + string.Join(" ", AllControls(form).Select(c => c.Text)));
+                    Button save = AllControls(form).OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
+                    if (save != null && FileName != null)
+                    {
+                        AllControls(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileName;
+                        save.PerformClick();
+                        continue;
+                    }
                     Button ok = AllControls(form).OfType<Button>().FirstOrDefault(b => b.Text == "OK");
                     if (ok != null) ok.PerformClick(); else form.Close();
                 }

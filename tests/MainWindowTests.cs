@@ -61,8 +61,8 @@ namespace Tests
             Assert.Equal("Done!", Control<TextBox>("txtStatus").Text);
         }
 
-        [Fact]
-        public void CaptureTestPreparesCapturesAndFillsTheResults()
+        /// <summary>Runs the CW capture test on a capture with 1 ms bursts at 100 ms and 400 ms.</summary>
+        void Capture()
         {
             Control<ComboBox>("cboCACSelect").SelectedIndex = 0;
             Control<TextBox>("txtPlayCaptureFile").Text = Waveform(10000);
@@ -75,8 +75,70 @@ namespace Tests
                 Call(form, "btnCCAStart_Click");
                 Bench.WaitFor(() => { Application.DoEvents(); return Control<Button>("btnCACStart").Text == "Prepare"; }, 60);
             }
+        }
+
+        [Fact]
+        public void CaptureTestPreparesCapturesAndReportsTheBursts()
+        {
+            Capture();
+            Assert.Equal("Test Completed!", Control<TextBox>("txtStatus").Text);
             Assert.Equal("T0", Control<Control>("lbl_Marker1").Text);
-            Assert.Contains("Test Result", Control<RichTextBox>("txtAnalysisResults").Text);
+            string report = Control<RichTextBox>("txtAnalysisResults").Text;
+            Assert.Contains("Test Result : Failed", report);
+            Assert.Contains("90.000              91.000", report);
+            Assert.Contains("390.000             391.000", report);
+        }
+
+        [Fact]
+        public void AnalysisThresholdAboveTheBurstsEmptiesTheReport()
+        {
+            Capture();
+            Control<NumericUpDown>("numAnalysisThreshold").Value = 10;
+            string report = Control<RichTextBox>("txtAnalysisResults").Text;
+            Assert.DoesNotContain("90.000", report);
+            Control<NumericUpDown>("FilterTimeMicrosecondsNUD").Value = 500;
+            Assert.Contains("less than 0.500ms", Control<RichTextBox>("txtAnalysisResults").Text);
+        }
+
+        [Fact]
+        public void OutputsSaveTheIqDataTheReadOnlyCsvThePrintedPagesAndScreenshots()
+        {
+            Capture();
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            dialogs.FileName = Path.Combine(folder, "iq.bin");
+            Call(form, "btnSaveIQData_Click");
+            Assert.Equal(8 * AllTest.Power.Length, new FileInfo(dialogs.FileName).Length);
+
+            dialogs.FileName = Path.Combine(folder, "report.csv");
+            Call(form, "btnExport_Click");
+            Assert.True(File.GetAttributes(dialogs.FileName).HasFlag(FileAttributes.ReadOnly));
+
+            var document = Control<System.Drawing.Printing.PrintDocument>("docPrint");
+            var preview = new System.Drawing.Printing.PreviewPrintController();
+            document.PrintController = preview;
+            try { Call(form, "btn_Print_Click"); Assert.NotEmpty(preview.GetPreviewPageInfo()); }
+            catch (System.Reflection.TargetInvocationException e) when (e.InnerException is System.Drawing.Printing.InvalidPrinterException)
+            {
+                // No printer here: the dialog refuses, so the page the handler set up is drawn on a bitmap.
+                using (var page = new System.Drawing.Bitmap(850, 1100))
+                using (var graphics = System.Drawing.Graphics.FromImage(page))
+                {
+                    var args = new System.Drawing.Printing.PrintPageEventArgs(graphics, new System.Drawing.Rectangle(100, 100, 650, 900), new System.Drawing.Rectangle(0, 0, 850, 1100), null);
+                    form.GetType().GetMethod("docPrint_PrintPage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { document, args });
+                    Assert.Contains(System.Linq.Enumerable.Range(100, 40), y => page.GetPixel(120, y).A != 0 || page.GetPixel(104, y).A != 0 || page.GetPixel(112, y).A != 0);
+                }
+            }
+
+            string[] magic = { "FFD8", "424D", "4749", "8950" }, extensions = { ".jpg", ".bmp", ".gif", ".png" };
+            for (int type = 0; type < 4; type++)
+            {
+                Load_Settings.ImageType = type;
+                dialogs.FileName = Path.Combine(folder, "screen" + extensions[type]);
+                Call(form, "btnCaptureScreen_Click");
+                byte[] head = File.ReadAllBytes(dialogs.FileName);
+                Assert.Equal(magic[type], head[0].ToString("X2") + head[1].ToString("X2"));
+            }
         }
     }
 }

@@ -50,6 +50,8 @@ namespace Tests
             Load_Settings.DigitizerResource = digitiser;
             Load_Settings.GeneratorLOResource = Load_Settings.DigitizerLOResource = "PXI1::10::INSTR-AF3010 PXI Local Oscillator";
             Load_Settings.AutoBoot = true;
+            Load_Settings.CWMA_Threshold = -60;
+            Load_Settings.MA_FilterTime = 0;
             Bench.WriteCalibration(serial, DateTime.Now);
             var form = new MainForm();
             form.Show();
