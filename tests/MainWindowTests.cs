@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using All_Tests_Layer_1;
 using Misc;
@@ -18,6 +19,11 @@ namespace Tests
         readonly DialogAnswerer dialogs = new DialogAnswerer();
         readonly MainForm form = Start("PXI1::11::INSTR-AF3020 PXI RF Signal Generator", "PXI1::12::INSTR-AF3030 PXI RF Digitizer", "PXI1::12::INSTR");
         AllTests AllTest { get { return Field<AllTests>(form, "allTest"); } }
+
+        public MainWindowTests()
+        {
+            form.EnableFormControls(); // the tests begin behind the licence check
+        }
 
         T Control<T>(string name) { return Field<T>(form, name); }
 
@@ -59,6 +65,71 @@ namespace Tests
             Bench.WaitFor(() => { Application.DoEvents(); return Control<Button>("btnPlayArbFile").Visible; });
             Assert.Equal("Idle", Control<TextBox>("txtBox_PlayBackStatus").Text);
             Assert.Equal("Done!", Control<TextBox>("txtStatus").Text);
+        }
+
+        /// <summary>Three waveforms laid out as the playback tab expects them for FCC 06-96 Type 1.</summary>
+        string Library()
+        {
+            string library = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            string type1 = Path.Combine(library, "FCC 0696", "Type 1");
+            Directory.CreateDirectory(type1);
+            foreach (string name in new[] { "a", "b", "c" })
+                File.Copy(Waveform(100000), Path.Combine(type1, name + ".aiq"));
+            Load_Settings.DefaultArbFileDirectory = library;
+            Control<TabControl>("tabControl1").SelectedIndex = 2;
+            Control<ComboBox>("cboDFSStandard").SelectedIndex = 0;
+            Call(form, "cboDFSType_SelectedIndexChanged");
+            return type1;
+        }
+
+        [Fact]
+        public void PlaybackListFillsFromTheStandardsFolderAndEntriesMoveAcross()
+        {
+            string folder = Library();
+            var available = Control<ListBox>("lstAvailableFiles");
+            var playlist = Control<ListBox>("lstPlaybackFiles");
+            Assert.Equal(folder, Control<TextBox>("txtSelectedArbFileDirectory").Text);
+            Assert.Equal(3, available.Items.Count);
+            available.SelectedIndex = 1;
+            Call(form, "lstAvailableFiles_DoubleClick");
+            Call(form, "btnAddAllFiles_Click");
+            var files = available.Items.Cast<string>().ToList();
+            Assert.Equal(new[] { files[1], files[0], files[2] }, playlist.Items.Cast<string>());
+            playlist.SelectedIndex = 2;
+            Assert.Equal(files[2], Control<TextBox>("txtSelectedArbFile").Text);
+            Call(form, "lstPlaybackFiles_KeyDown", new KeyEventArgs(Keys.Delete));
+            Assert.Equal(1, playlist.SelectedIndex);
+            Call(form, "btnRemoveAllFiles_Click");
+            Assert.Empty(playlist.Items);
+        }
+
+        [Fact]
+        public void SpaceBarPlaysTheNextEntry()
+        {
+            Library();
+            Call(form, "btnAddAllFiles_Click");
+            Control<ComboBox>("cboPlaybackMode").SelectedIndex = (int)Constants.PlaybackMode.singlePlayback;
+            Call(form, "MainForm_KeyPress", new KeyPressEventArgs(' '));
+            Assert.Equal("Playing...", Control<TextBox>("txtBox_PlayBackStatus").Text);
+            Assert.Equal(Control<ListBox>("lstPlaybackFiles").Items[0], AllTest.ArbFile);
+            Assert.Equal(1, Control<ListBox>("lstPlaybackFiles").SelectedIndex);
+            Bench.WaitFor(() => { Application.DoEvents(); return Control<TextBox>("txtBox_PlayBackStatus").Text == "Idle"; });
+        }
+
+        [Theory]
+        [InlineData(Constants.PlaybackMode.continuousPlayback, "Playing ARB File Continuously...")]
+        [InlineData(Constants.PlaybackMode.cwPlayback, "Playing CW Signal...")]
+        public void ContinuousAndCwPlayUntilStopped(Constants.PlaybackMode mode, string status)
+        {
+            Control<TabControl>("tabControl1").SelectedIndex = 2;
+            Control<ComboBox>("cboPlaybackMode").SelectedIndex = (int)mode;
+            Control<TextBox>("txtSelectedArbFile").Text = Waveform(1000);
+            Control<Button>("btnPlayArbFile").PerformClick();
+            Assert.Equal(status, Control<TextBox>("txtStatus").Text);
+            System.Threading.Thread.Sleep(300);
+            Assert.Equal("Playing...", Control<TextBox>("txtBox_PlayBackStatus").Text);
+            Control<Button>("btnStopPlayback").PerformClick();
+            Assert.Equal("Idle", Control<TextBox>("txtBox_PlayBackStatus").Text);
         }
 
         /// <summary>Runs the CW capture test on a capture with 1 ms bursts at 100 ms and 400 ms.</summary>

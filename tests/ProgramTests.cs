@@ -17,9 +17,9 @@ namespace Tests
         }
 
         /// <summary>Runs an event handler of the form, as its control would.</summary>
-        public static void Call(object owner, string handler)
+        public static void Call(object owner, string handler, EventArgs args = null)
         {
-            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, new object[] { null, EventArgs.Empty });
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, new object[] { owner, args ?? EventArgs.Empty });
         }
 
         static string[] Items(ComboBox box)

@@ -312,7 +312,7 @@ namespace SeldaLia
             else
             {
                 // place all pxs files in given path into available files list 
-                string[] fileNames = Directory.GetFiles(directoryPath, "*.PXS");
+                string[] fileNames = Directory.GetFiles(directoryPath, "*.pxs");
 
                 if (fileNames.Length > 0)
                 {
@@ -335,7 +335,7 @@ namespace SeldaLia
                     // place all pxs files in given path subdirectories into available files list
                     foreach (string dir in dirNames)
                     {
-                        string[] fileNames2 = Directory.GetFiles(dir, "*.PXS");
+                        string[] fileNames2 = Directory.GetFiles(dir, "*.pxs");
 
                         foreach (string file in fileNames2)
                         {

@@ -264,6 +264,7 @@ namespace SeldaLia
                     }
                 }
             }
+            Waveformpath = Waveformpath.Replace('\\', Path.DirectorySeparatorChar);
             // This check also covers the case where the working directory itself is missing,
             // because Waveformpath is still "" then.
             if (!Directory.Exists(Waveformpath))
@@ -568,7 +569,7 @@ namespace SeldaLia
                     }
                 }
             }
-            return Waveformpath;
+            return Waveformpath.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         private void btnAddAllFiles_Click(object sender, EventArgs e)
