@@ -16,7 +16,7 @@ build:
 	done
 
 test: build
-	cd $(TESTS_DIR) && xvfb-run -a mono $(XUNIT) Tests.dll -parallel none -noshadow
+	cd $(TESTS_DIR) && xvfb-run -a -s "-screen 0 1400x1000x24" mono $(XUNIT) Tests.dll -parallel none -noshadow
 
 run: build
 	cd $(PROGRAM_DIR) && mono SeldaLia.exe

@@ -94,6 +94,8 @@ namespace Tests
         public readonly List<string> Seen = new List<string>();
         /// <summary>The path typed into file dialogs, which are cancelled while it is null.</summary>
         public string FileName;
+        /// <summary>Fills a dialog before it is answered.</summary>
+        public Action<Form> Prepare = form => { };
         readonly Timer timer = new Timer { Interval = 100 };
 
         public DialogAnswerer()
@@ -102,6 +104,7 @@ namespace Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
+                    Prepare(form);
                     Seen.Add(form.Text + ": " + string.Join(" ", AllControls(form).Select(c => c.Text)));
                     Button save = AllControls(form).OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
                     if (save != null && FileName != null)

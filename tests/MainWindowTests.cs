@@ -211,5 +211,68 @@ namespace Tests
                 Assert.Equal(magic[type], head[0].ToString("X2") + head[1].ToString("X2"));
             }
         }
+    
+        static string SavedSettings()
+        {
+            return File.ReadAllText(Path.Combine(Load_Settings.ProgramFiles_Location, "Resources", "Settings", "Settings.xml"));
+        }
+
+        [Fact]
+        public void SettingsAreSavedByCtrlSTheAutoBootToggleAndTheOptions()
+        {
+            form.Location = new System.Drawing.Point(40, 50);
+            Call(form, "MainForm_KeyDown", new KeyEventArgs(Keys.Control | Keys.S));
+            Assert.Contains("<Setting name=\"AppLocation\">{X=40,Y=50}</Setting>", SavedSettings());
+
+            Control<ToolStripMenuItem>("toolStripMenuItem8").Checked = false;
+            Assert.Contains("<Setting name=\"AutoBoot\">False</Setting>", SavedSettings());
+
+            var options = Control<OptionsForm>("optionsForm");
+            options.numImageQuality.Value = 70;
+            options.cboImageType.SelectedIndex = 3;
+            Call(form, "toolStripMenuItem9_Click");
+            Assert.Equal(70, Load_Settings.ImageQuality);
+            Assert.Equal(3, Load_Settings.ImageType);
+        }
+
+        [Fact]
+        public void SelectDfsWaveformStoresTheChoiceAndTheCaptureTabTakesIt()
+        {
+            string folder = Library();
+            string file = Path.Combine(folder, "b.aiq");
+            var select = Control<SelectDFSWaveform>("selectDFSWaveform");
+            dialogs.Prepare = dialog =>
+            {
+                Field<ComboBox>(select, "cboDFSStandard").SelectedIndex = 0;
+                Field<ComboBox>(select, "cboDFSType").SelectedIndex = 1;
+                Field<ComboBox>(select, "cboDFSType").SelectedIndex = 0;
+                Field<TextBox>(select, "txtSelectedFile").Text = file;
+            };
+            Call(form, "btnSelectPlayCaptureFile_Click");
+            Assert.Equal(folder, select.WaveFormPath);
+            Assert.Equal(file, Load_Settings.CW_SelectedARBFile);
+            Assert.Equal("FCC Type 1", Load_Settings.CW_DFSTypeText);
+            Assert.Equal(folder, select.FolderLocation);
+            Assert.Equal(file, Control<TextBox>("txtPlayCaptureFile").Text);
+        }
+
+        [Fact]
+        public void SignalGeneratorButtonOpensTheGeneratorWindowAtTheMainWindow()
+        {
+            form.Location = new System.Drawing.Point(60, 70);
+            Control<Button>("btnStartDFSSigGen").PerformClick();
+            Form generator = Application.OpenForms.OfType<WindowsFormsApplication1.Form1>().Single();
+            Assert.Equal(form.Location, generator.Location);
+            generator.Close();
+        }
+
+        [Fact]
+        public void HelpNamesItsFileAndAboutOpens()
+        {
+            Call(form, "toolStripMenuItem11_Click");
+            Call(form, "aboutToolStripMenuItem_Click");
+            Assert.Equal(2, dialogs.Seen.Count); // the help viewer's message, which names the file
+            Assert.Contains(dialogs.Seen, text => text.StartsWith("About DFS Radar Simulator and Analyzer"));
+        }
     }
 }

@@ -52,6 +52,7 @@ namespace Tests
             Load_Settings.AutoBoot = true;
             Load_Settings.CWMA_Threshold = -60;
             Load_Settings.MA_FilterTime = 0;
+            Load_Settings.AppLocation = System.Drawing.Point.Empty;
             Bench.WriteCalibration(serial, DateTime.Now);
             var form = new MainForm();
             form.Show();

@@ -491,6 +491,7 @@ namespace SeldaLia
 
             // Directory.Exists returns false for "", so an empty result falls back to c:\ as well.
             // The dialogs therefore always get a start folder.
+            path = path.Replace('\\', Path.DirectorySeparatorChar);
             if (Directory.Exists(path))
                 WaveFormPath = path;
             else
@@ -912,7 +913,7 @@ namespace SeldaLia
                     // guaranteed order. btnOK_Click derives FolderLocation from this path, so the
                     // chosen folder is what is passed on. On Windows the pattern matches without
                     // regard to case.
-                    string[] filePath = System.IO.Directory.GetFiles(folderBrowserDialog1.SelectedPath, "*.PXS");
+                    string[] filePath = System.IO.Directory.GetFiles(folderBrowserDialog1.SelectedPath, "*.pxs");
 
                     if (filePath.Length == 0)
                     {
