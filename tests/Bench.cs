@@ -113,7 +113,7 @@ namespace Tests
                         save.PerformClick();
                         continue;
                     }
-                    Button ok = AllControls(form).OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                    Button ok = AllControls(form).OfType<Button>().FirstOrDefault(b => b.Text.ToUpper() == "OK");
                     if (ok != null) ok.PerformClick(); else form.Close();
                 }
             };

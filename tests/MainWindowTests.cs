@@ -274,5 +274,51 @@ namespace Tests
             Assert.Equal(2, dialogs.Seen.Count); // the help viewer's message, which names the file
             Assert.Contains(dialogs.Seen, text => text.StartsWith("About DFS Radar Simulator and Analyzer"));
         }
+    
+        [Fact]
+        public void ChartMenuMarkersLastActivityScaleAndColours()
+        {
+            Capture();
+            var chart = Control<ZedGraph.ZedGraphControl>("zedGraphControl1");
+            var menu = new ContextMenuStrip();
+            var at = System.Drawing.Point.Round(chart.GraphPane.GeneralTransform(0.1, -50, ZedGraph.CoordType.AxisXYScale));
+            Action openMenu = () => form.GetType().GetMethod("zedGraphControl1_ContextMenuBuilder", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(form, new object[] { chart, menu, at, ZedGraph.ZedGraphControl.ContextMenuObjectState.Background });
+            openMenu();
+            Assert.Equal(new[] { "Select Markers", "Reset All Markers", "Show Analysis Threshold Line", "Change Scale" },
+                menu.Items.Cast<ToolStripItem>().Take(4).Select(item => item.Text));
+
+            Func<double> marker1 = () => (double)form.GetType().GetProperty("Marker_1_Index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+            Control<ToolStripMenuItem>("Marker1").Checked = true; // a click on the check item
+            Call(form, "_Marker1_Click");
+            Assert.Equal(0.1, marker1(), 2);
+            Assert.True(Control<Panel>("panel_MarkerBox").Visible);
+            dialogs.Prepare = dialog => { foreach (var position in dialog.Controls.OfType<NumericUpDown>()) position.Value = 0.25m; };
+            Control<ToolStripMenuItem>("SetMarker1Position").PerformClick();
+            Assert.Equal(0.25, marker1(), 6);
+
+            Control<ToolStripMenuItem>("MarkerLastActivity").Checked = true;
+            Call(form, "MarkerLastActivity_Click");
+            Assert.Equal(0.401, Control<ZedGraph.LineItem>("lastActivityLine").Points[0].X, 3);
+            openMenu();
+            Control<ToolStripMenuItem>("itemMarkerReset").PerformClick();
+            Assert.False(Control<ToolStripMenuItem>("Marker1").Checked);
+            Assert.DoesNotContain(Control<ZedGraph.LineItem>("lastActivityLine"), chart.GraphPane.CurveList);
+
+            Control<ToolStripMenuItem>("setScale").PerformClick();
+            var scale = Application.OpenForms.OfType<ChangeScale>().Single();
+            scale.Controls.OfType<NumericUpDown>().ElementAt(1).Value = 0.5m;
+            scale.Controls.OfType<Button>().Single(button => button.Text == "Apply").PerformClick();
+            Assert.Equal(0.5, chart.GraphPane.XAxis.Scale.Max);
+            scale.Close();
+
+            Control<ColorDialog>("colorDialog1").Color = System.Drawing.Color.Cyan;
+            Call(form, "pictureBox1_MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Call(form, "pictureBox1_Click");
+            Call(form, "saveCustomColorsToolStripMenuItem_Click");
+            Assert.Equal("Cyan", Load_Settings.Custom_Marker1_Color);
+            Call(form, "changeColorToolStripMenuItem_Click");
+            Assert.Equal(Load_Settings.Def_Marker1_Color, Control<PictureBox>("pictureBox1").BackColor);
+        }
     }
 }
