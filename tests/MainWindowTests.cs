@@ -135,13 +135,9 @@ namespace Tests
         /// <summary>Runs the CW capture test on a capture with 1 ms bursts at 100 ms and 400 ms.</summary>
         void Capture()
         {
-            Control<ComboBox>("cboCACSelect").SelectedIndex = 0;
-            Control<TextBox>("txtPlayCaptureFile").Text = Waveform(10000);
-            Control<NumericUpDown>("numSampleRate").Value = 1;
-            Control<NumericUpDown>("numCaptureDuration").Value = 1;
             using (Bench.Bursts(1000000, 1000, 100000, 400000))
             {
-                Call(form, "btnCCAStart_Click");
+                Prepare(0, 1, 1);
                 Assert.Equal("Start Capture", Control<Button>("btnCACStart").Text);
                 Call(form, "btnCCAStart_Click");
                 Bench.WaitFor(() => { Application.DoEvents(); return Control<Button>("btnCACStart").Text == "Prepare"; }, 60);
@@ -319,6 +315,41 @@ namespace Tests
             Assert.Equal("Cyan", Load_Settings.Custom_Marker1_Color);
             Call(form, "changeColorToolStripMenuItem_Click");
             Assert.Equal(Load_Settings.Def_Marker1_Color, Control<PictureBox>("pictureBox1").BackColor);
+        }
+    
+        void Prepare(int testType, decimal sampleRateMHz, decimal seconds)
+        {
+            Control<ComboBox>("cboCACSelect").SelectedIndex = testType;
+            Control<TextBox>("txtPlayCaptureFile").Text = Waveform(1000);
+            Control<NumericUpDown>("numSampleRate").Value = sampleRateMHz;
+            Control<NumericUpDown>("numCaptureDuration").Value = seconds;
+            Call(form, "btnCCAStart_Click");
+        }
+
+        [Fact]
+        public void ChannelMoveTestFindsT1AndJudgesTheDevicesBursts()
+        {
+            float[] i = new float[50000], q = new float[50000];
+            for (int k = 0; k < i.Length; k++) i[k] = 1e-5f;
+            for (int k = 1000; k < 1010; k++) i[k] = 1f;
+            for (int k = 5000; k < 6000; k++) i[k] = 0.1f;
+            using (new StandInCapture(i, q))
+            {
+                Prepare(3, 0.1m, 0.5m);
+                Call(form, "btnCCAStart_Click");
+                Bench.WaitFor(() => { Application.DoEvents(); return Control<Button>("btnCACStart").Text == "Prepare"; }, 60);
+            }
+            Assert.Equal("T1", Control<Control>("lbl_Marker2").Text);
+            Assert.Contains("Test Result : Passed", Control<RichTextBox>("txtAnalysisResults").Text);
+        }
+
+        [Fact]
+        public void AbortStopsAPreparedTest()
+        {
+            Prepare(0, 1, 1);
+            Call(form, "button_Abort_Click");
+            Bench.WaitFor(() => { Application.DoEvents(); return Control<Button>("btnCACStart").Text == "Prepare"; });
+            Assert.Equal("Aborted", Control<Control>("lbl_Marker1").Text);
         }
     }
 }
