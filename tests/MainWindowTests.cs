@@ -351,5 +351,23 @@ namespace Tests
             Bench.WaitFor(() => { Application.DoEvents(); return Control<Button>("btnCACStart").Text == "Prepare"; });
             Assert.Equal("Aborted", Control<Control>("lbl_Marker1").Text);
         }
+    
+        [Fact]
+        public void DroppedFilesJoinThePlaylistAndSetTheStandardFromTheirFolders()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "FCC 0696", "Type 5");
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, "chirp.aiq");
+            File.Copy(Waveform(1000), file);
+            Func<string[], DragEventArgs> drop = files => new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+
+            Call(form, "lstPlaybackFiles_DragDrop", drop(new[] { file, Path.ChangeExtension(file, ".txt") }));
+            Assert.Equal(new[] { file }, Control<ListBox>("lstPlaybackFiles").Items.Cast<string>());
+            Assert.Equal("Invalid file, Please check the file format.!", Control<TextBox>("txtStatus").Text);
+
+            Call(form, "txtPlayCaptureFile_DragDrop", drop(new[] { file }));
+            Assert.Equal(file, Control<TextBox>("txtPlayCaptureFile").Text);
+            Assert.Equal("FCC Type 5", Control<ComboBox>("cboDFSType").Text);
+        }
     }
 }
