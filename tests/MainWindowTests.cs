@@ -37,6 +37,7 @@ namespace Tests
 
         public void Dispose()
         {
+            Call(Field<ConfigHardware>(form, "configHardware"), "btnReset_Click"); // stops the lock polling
             form.Close();
             dialogs.Dispose();
         }
@@ -78,6 +79,7 @@ namespace Tests
             Load_Settings.DefaultArbFileDirectory = library;
             Control<TabControl>("tabControl1").SelectedIndex = 2;
             Control<ComboBox>("cboDFSStandard").SelectedIndex = 0;
+            Control<ComboBox>("cboDFSType").SelectedIndex = 0;
             Call(form, "cboDFSType_SelectedIndexChanged");
             return type1;
         }
