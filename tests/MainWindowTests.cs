@@ -54,18 +54,21 @@ namespace Tests
             Assert.Equal(6000m, Control<NumericUpDown>("numRFFrequency").Maximum);
         }
 
-        [Fact]
-        public void PlaysTheChosenFileOnceAndFinishedPlaybackBringsThePlayButtonBack()
+        [Theory]
+        [InlineData(Constants.PlaybackMode.singlePlayback, "Playing ARB File...")]
+        [InlineData(Constants.PlaybackMode.repeatPlayback, "Playing ARB File 2 times...")]
+        public void PlaysTheChosenFileOnceOrNTimesAndFinishedPlaybackBringsThePlayButtonBack(Constants.PlaybackMode mode, string status)
         {
             Control<TabControl>("tabControl1").SelectedIndex = 2;
-            Control<ComboBox>("cboPlaybackMode").SelectedIndex = (int)Constants.PlaybackMode.singlePlayback;
+            Control<NumericUpDown>("numRepeatCount").Value = 2;
+            Control<ComboBox>("cboPlaybackMode").SelectedIndex = (int)mode;
             Control<TextBox>("txtSelectedArbFile").Text = Waveform(200000);
             Call(form, "btnPlayARBFile_Click");
             Assert.Equal("Playing...", Control<TextBox>("txtBox_PlayBackStatus").Text);
-            Assert.False(Control<Button>("btnPlayArbFile").Visible);
-            Bench.WaitFor(() => { Application.DoEvents(); return Control<Button>("btnPlayArbFile").Visible; });
+            Assert.Equal(status, Control<TextBox>("txtStatus").Text);
+            Bench.WaitFor(() => { Application.DoEvents(); return Control<TextBox>("txtStatus").Text == "Done!"; });
+            Assert.True(Control<Button>("btnPlayArbFile").Visible);
             Assert.Equal("Idle", Control<TextBox>("txtBox_PlayBackStatus").Text);
-            Assert.Equal("Done!", Control<TextBox>("txtStatus").Text);
         }
 
         /// <summary>Three waveforms laid out as the playback tab expects them for FCC 06-96 Type 1.</summary>

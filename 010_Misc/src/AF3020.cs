@@ -13,7 +13,7 @@ namespace Misc
 	/// numeric values, so the two types do not convert one to the other.
 	/// </summary>
 	public enum SmbMode_2t { Out_Start_Of_Capture, Out_End_Of_Burst, Start_of_NonOccupancy, None };
-	public enum PlayMode_t { Single, Repeat, ContinuousCW, Continuous, ARBFile_Sequence };
+	public enum PlayMode_t { Single, Repeat, ContinuousCW, Continuous, ARBFile_Sequence = Repeat };
 	/// <summary>
 	/// Callbacks of this type take one status text line to report.
 	/// </summary>
