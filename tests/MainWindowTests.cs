@@ -374,5 +374,20 @@ namespace Tests
             Assert.Equal(file, Control<TextBox>("txtPlayCaptureFile").Text);
             Assert.Equal("FCC Type 5", Control<ComboBox>("cboDFSType").Text);
         }
+    
+        [Fact]
+        public void CacBeginTestOffersTheT1ButtonAndCompletes()
+        {
+            using (Bench.Bursts(1000000, 1000, 100000, 400000))
+            {
+                Prepare(1, 1, 1);
+                Call(form, "btnCCAStart_Click");
+                Assert.True(Control<Button>("button_CACTrig").Enabled);
+                Call(form, "button_CACTrig_Click");
+                Bench.WaitFor(() => { Application.DoEvents(); return Control<Button>("btnCACStart").Text == "Prepare"; }, 60);
+            }
+            Assert.Equal("T1", Control<Control>("lbl_Marker2").Text);
+            Assert.Contains("Test Type : Cac 60 Sec Begin", Control<RichTextBox>("txtAnalysisResults").Text);
+        }
     }
 }
