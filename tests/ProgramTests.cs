@@ -11,13 +11,13 @@ namespace Tests
     /// <summary>The program's start: discovery of the stand-in rack, auto-boot of a driver pair, the licence.</summary>
     public class ProgramTests
     {
-        public static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         /// <summary>Runs an event handler of the form, as its control would.</summary>
-        public static void Call(object owner, string handler, EventArgs args = null)
+        internal static void Call(object owner, string handler, EventArgs args = null)
         {
             owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, new object[] { owner, args ?? EventArgs.Empty });
         }
@@ -44,7 +44,7 @@ namespace Tests
         /// <summary>
         /// The main window started with auto-boot on the given pair, as the saved settings choose them.
         /// </summary>
-        public static MainForm Start(string generator, string digitiser, string serial)
+        internal static MainForm Start(string generator, string digitiser, string serial)
         {
             Load_Settings.GeneratorResource = generator;
             Load_Settings.DigitizerResource = digitiser;
