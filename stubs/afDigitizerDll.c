@@ -39,8 +39,8 @@ int afDigitizerDll_ErrorMessage_Get(long id, char *buffer, int length) { copy_te
 SET(LO_Reference, int)
 SET(LO_LoopBandwidth, int)
 SET(RF_ExternalReference, int)
-int afDigitizerDll_LO_ReferenceLocked_Get(long id, int *locked) { *locked = get_num("Booted", id, 0, 0) ? 1 : 0; return 0; }
-int afDigitizerDll_RF_ReferenceLocked_Get(long id, int *locked) { *locked = get_num("Booted", id, 0, 0) ? 1 : 0; return 0; }
+int afDigitizerDll_LO_ReferenceLocked_Get(long id, int *locked) { *locked = get_num("Booted", id, 0, 0) ? -1 : 0; return 0; }
+int afDigitizerDll_RF_ReferenceLocked_Get(long id, int *locked) { *locked = get_num("Booted", id, 0, 0) ? -1 : 0; return 0; }
 
 GET(RF_RFInputLevelMax, double, 30)
 SET(RF_CentreFrequency, double)
@@ -89,18 +89,28 @@ SET(Trigger_PreEdgeTriggerSamples, unsigned)
 SET(Trigger_ReTrigSourceMode, int)
 SET(Trigger_UserReTrigSource, int)
 
+/* Takes the capture when it can be (see standin.h): the MDS_AI and level-gate sources are the
+   internal (level) trigger. */
+static int take(long id)
+{
+    int source = (int)get_num("Trigger_Source", id, 0, 0);
+    return capture_take(capture_of(id), get_num("Modulation_GenericSamplingFrequency", id, 0, 1e6), get_num("RF_LevelCorrection", id, 0, 0),
+                        source == 37 || source == 39, get_num("Trigger_IntTriggerAbsThreshold", id, 0, 0), (unsigned)get_num("Trigger_PreEdgeTriggerSamples", id, 0, 0));
+}
+
 /* The list-mode events of the capture, cut at the trigger threshold that was set. */
 static unsigned events(long id, unsigned *starts, unsigned max)
 {
+    if (!take(id)) return 0;
     return capture_events(capture_of(id), get_num("Trigger_IntTriggerAbsThreshold", id, 0, 0), get_num("RF_LevelCorrection", id, 0, 0), starts, max);
 }
 
 int afDigitizerDll_Capture_IQ_TriggerArm(long id, unsigned samples) { capture_arm(capture_of(id), samples); return 0; }
 int afDigitizerDll_Trigger_Arm(long id, unsigned samples) { capture_arm(capture_of(id), samples); return 0; }
-int afDigitizerDll_Capture_IQ_Abort(long id) { (void)id; return 0; }
-int afDigitizerDll_Capture_IQ_CaptComplete_Get(long id, int *complete) { (void)id; *complete = 1; return 0; }
+int afDigitizerDll_Capture_IQ_Abort(long id) { capture_of(id)->taken = 1; return 0; }
+int afDigitizerDll_Capture_IQ_CaptComplete_Get(long id, int *complete) { *complete = take(id); return 0; }
 int afDigitizerDll_Capture_IQ_CapturedSampleCount_Get(long id, unsigned *count) { *count = capture_of(id)->count; return 0; }
-int afDigitizerDll_Capture_IQ_CaptMem(long id, unsigned count, float *i, float *q) { capture_read(capture_of(id), 0, count, i, q); return 0; }
+int afDigitizerDll_Capture_IQ_CaptMem(long id, unsigned count, float *i, float *q) { take(id); capture_read(capture_of(id), 0, count, i, q); return 0; }
 int afDigitizerDll_Capture_IQ_ADCOverload_Get(long id, int *overload) { (void)id; *overload = 0; return 0; }
 int afDigitizerDll_Capture_IQ_TriggerDetected_Get(long id, int *detected) { unsigned s[2]; *detected = events(id, s, 2) > 1; return 0; }
 int afDigitizerDll_Trigger_Detected_Get(long id, int *detected) { unsigned s[2]; *detected = events(id, s, 2) > 1; return 0; }

@@ -74,20 +74,32 @@ SET(Trigger_IntTriggerAbsTimeConst, double)
 SET(Trigger_IntTriggerMode, int)
 SET(Trigger_IntTriggerSource, int)
 
+/* Takes the capture when it can be (see standin.h): the MDS_AI and level-gate sources are the
+   internal (level) trigger, and a negative trigger delay is the number of pre-trigger samples. */
+static int take(int id)
+{
+    int source = (int)get_num("Trigger_Source", id, 0, 0);
+    double delay = get_num("Trigger_Delay", id, 0, 0);
+    return capture_take(&captures[id % 64], get_num("Modulation_SamplingFrequency", id, 0, 1e6), get_num("LevelCorrection", id, 0, 0),
+                        source == 42 || source == 41, get_num("Trigger_IntTriggerAbsThreshold", id, 0, 0), delay < 0 ? (unsigned)-delay : 0);
+}
+
 /* The list-mode events of the capture, cut at the trigger threshold that was set. */
 static unsigned events(int id, unsigned *starts, unsigned max)
 {
+    if (!take(id)) return 0;
     return capture_events(&captures[id % 64], get_num("Trigger_IntTriggerAbsThreshold", id, 0, 0), get_num("LevelCorrection", id, 0, 0), starts, max);
 }
 
 int afRfDigitizerLib_Trigger_Arm(int id, unsigned samples) { capture_arm(&captures[id % 64], samples); return 0; }
 int afRfDigitizerLib_Trigger_Detected_Get(int id, int *detected) { unsigned s[2]; *detected = events(id, s, 2) > 1 ? AF_TRUE : AF_FALSE; return 0; }
-int afRfDigitizerLib_Capture_Abort(int id) { (void)id; return 0; }
-int afRfDigitizerLib_Capture_CaptComplete_Get(int id, int *complete) { (void)id; *complete = AF_TRUE; return 0; }
+int afRfDigitizerLib_Capture_Abort(int id) { captures[id % 64].taken = 1; return 0; }
+int afRfDigitizerLib_Capture_CaptComplete_Get(int id, int *complete) { *complete = take(id) ? AF_TRUE : AF_FALSE; return 0; }
 int afRfDigitizerLib_Capture_ADCOverload_Get(int id, int *overload) { (void)id; *overload = AF_FALSE; return 0; }
 int afRfDigitizerLib_Capture_CapturedSampleCount_Get(int id, unsigned *count) { *count = captures[id % 64].count; return 0; }
 int afRfDigitizerLib_Capture_GetCaptMem(int id, unsigned offset, unsigned count, float *i, float *q, double *tag, double *key)
 {
+    take(id);
     capture_read(&captures[id % 64], offset, count, i, q);
     *tag = 0;
     *key = 0;

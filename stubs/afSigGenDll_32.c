@@ -43,8 +43,8 @@ GET(Mode, int, 0)
 SET(LO_Reference, int)
 SET(LO_LoopBandwidth, int)
 SET(VCO_ExternalReference, int)
-int afSigGenDll_LO_ReferenceLocked_Get(long id, int *locked) { *locked = get_num("Booted", id, 0, 0) ? 1 : 0; return 0; }
-int afSigGenDll_RF_ReferenceLocked_Get(long id, int *locked) { *locked = get_num("Booted", id, 0, 0) ? 1 : 0; return 0; }
+int afSigGenDll_LO_ReferenceLocked_Get(long id, int *locked) { *locked = get_num("Booted", id, 0, 0) ? -1 : 0; return 0; }
+int afSigGenDll_RF_ReferenceLocked_Get(long id, int *locked) { *locked = get_num("Booted", id, 0, 0) ? -1 : 0; return 0; }
 int afSigGenDll_RF_Options_CheckFitted(long id, int option, int *fitted) { (void)id; (void)option; *fitted = 0; return 0; }
 GET(ListMode_AddressSource, int, 0)
 
@@ -55,7 +55,14 @@ GET(Manual_Level, double, 0)
 GET(Manual_LevelMax, double, 10)
 SET(Manual_ModulationSource, int)
 SET(Manual_RfState, int)
-int afSigGenDll_Manual_ArbFile_Set(long id, const char *file) { set_text("Manual_ArbFile", id, 0, file); return 0; }
+/* A file played on its own plays for ever, down the rack's cable (cable.c), at the level named. */
+static void play_file(long id, const char *file, const char *level)
+{
+    int plays = 1;
+    double levels = get_num(level, id, 0, 0);
+    cable_play(1, &file, &plays, &levels, 0);
+}
+int afSigGenDll_Manual_ArbFile_Set(long id, const char *file) { set_text("Manual_ArbFile", id, 0, file); play_file(id, file, "Manual_Level"); return 0; }
 
 SET(RF_CurrentFrequency, double)
 SET(RF_CurrentLevel, double)
@@ -81,9 +88,10 @@ int afSigGenDll_ARB_Catalogue_PlayFile(long id, const char *file)
 {
     if (!catalogued(id, file) && !file_exists(file)) return fail(id, "File not found");
     set_text("ARB_File", id, 0, file);
+    play_file(id, file, "RF_CurrentLevel");
     return 0;
 }
-int afSigGenDll_ARB_StopPlaying(long id) { set_text("ARB_File", id, 0, ""); return 0; }
+int afSigGenDll_ARB_StopPlaying(long id) { set_text("ARB_File", id, 0, ""); cable_stop(); return 0; }
 
 SET_CHANNEL(ArbSeq_Channel_Frequency, double)
 GET_CHANNEL(ArbSeq_Channel_Frequency, double, 1e9)
@@ -123,8 +131,24 @@ static int playing(long id, int *active)
     return sequence_address(id, (int)get_num("ArbSeq_StartAddress", id, 0, 0), (int)get_num("ArbSeq_StopAddress", id, 0, 0),
                             repeats, get_num("ArbSeq_Started", id, 0, 0), address_seconds, active);
 }
-int afSigGenDll_ArbSeq_TriggerArm(long id) { set_num("ArbSeq_Started", id, 0, now_seconds()); return 0; }
-int afSigGenDll_ArbSeq_TriggerNow(long id) { set_num("ArbSeq_Started", id, 0, now_seconds()); return 0; }
-int afSigGenDll_ArbSeq_Abort(long id) { set_num("ArbSeq_Started", id, 0, 0); return 0; }
+/* Starts the sequence, which also goes down the rack's cable: each address its file, play count and
+   level. */
+static int start(long id)
+{
+    const char *files[128];
+    int plays[128], count = 0, mode = (int)get_num("ArbSeq_RepeatMode", id, 0, REPEAT_SINGLE);
+    double levels[128];
+    for (int a = (int)get_num("ArbSeq_StartAddress", id, 0, 0); a <= (int)get_num("ArbSeq_StopAddress", id, 0, 0) && count < 128; a++, count++) {
+        files[count] = get_text("ArbSeq_Channel_ArbFile", id, a, "");
+        plays[count] = (int)get_num("ArbSeq_Channel_PlayCount", id, a, 1);
+        levels[count] = get_num("ArbSeq_Channel_Level", id, a, 0);
+    }
+    cable_play(count, files, plays, levels, mode == REPEAT_CONTINUOUS ? 0 : mode == REPEAT_N_TIMES ? (int)get_num("ArbSeq_RepeatCount", id, 0, 1) : 1);
+    set_num("ArbSeq_Started", id, 0, now_seconds());
+    return 0;
+}
+int afSigGenDll_ArbSeq_TriggerArm(long id) { return start(id); }
+int afSigGenDll_ArbSeq_TriggerNow(long id) { return start(id); }
+int afSigGenDll_ArbSeq_Abort(long id) { set_num("ArbSeq_Started", id, 0, 0); cable_stop(); return 0; }
 int afSigGenDll_ArbSeq_IsActive_Get(long id, int *active) { playing(id, active); return 0; }
 int afSigGenDll_ArbSeq_CurrentAddress_Get(long id, unsigned short *address) { int active; *address = (unsigned short)playing(id, &active); return 0; }

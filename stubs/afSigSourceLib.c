@@ -117,8 +117,18 @@ SET_ARB(Manual_Channels_Mod_Marb_Arbs_File, int)
 SET_ARB(Manual_Channels_Mod_Marb_Arbs_Level, double)
 SET_ARB(Manual_Channels_Mod_Marb_Arbs_RepeatCount, int)
 int afSigSourceLib_Manual_Channels_Mod_Marb_Outputs_State_Set(int id, int channel, int output, int state) { set_num("Manual_Channels_Mod_Marb_Outputs_State", id, channel * 64 + output, state); return 0; }
-int afSigSourceLib_Manual_MarbControl_ArbStartPlay(int id, int *arbs, int count) { (void)arbs; (void)count; set_num("Manual_MarbPlaying", id, 0, 1); return 0; }
-int afSigSourceLib_Manual_MarbControl_ArbStopPlay(int id, int *arbs, int count) { (void)arbs; (void)count; set_num("Manual_MarbPlaying", id, 0, 0); return 0; }
+/* The first ARB started plays its file its repeat count of times (0: for ever) at the manual channel's
+   level, down the rack's cable (cable.c). */
+int afSigSourceLib_Manual_MarbControl_ArbStartPlay(int id, int *arbs, int count)
+{
+    int channel = (int)get_num("Manual_ChannelIndex", id, 0, 0), arb = count > 0 ? arbs[0] : 0, plays = 1;
+    const char *file = get_text("CatalogueFile", id, (int)get_num("Manual_Channels_Mod_Marb_Arbs_File", id, channel * 64 + arb, 0), "");
+    double level = get_num("Manual_Channels_RF_Level", id, channel, 0);
+    cable_play(1, &file, &plays, &level, (int)get_num("Manual_Channels_Mod_Marb_Arbs_RepeatCount", id, channel * 64 + arb, 0));
+    set_num("Manual_MarbPlaying", id, 0, 1);
+    return 0;
+}
+int afSigSourceLib_Manual_MarbControl_ArbStopPlay(int id, int *arbs, int count) { (void)arbs; (void)count; set_num("Manual_MarbPlaying", id, 0, 0); cable_stop(); return 0; }
 
 SET_AT(ArbSeq_Channels_RF_Frequency, double)
 GET_AT(ArbSeq_Channels_RF_Frequency, double, 1e9)
@@ -161,8 +171,24 @@ static int playing(int id, int *active)
     return sequence_address(id, (int)get_num("ArbSeq_StartAddress", id, 0, 0), (int)get_num("ArbSeq_StopAddress", id, 0, 0),
                             repeats, get_num("ArbSeq_Started", id, 0, 0), address_seconds, active);
 }
-int afSigSourceLib_ArbSeq_Arm(int id) { set_num("ArbSeq_Started", id, 0, now_seconds()); return 0; }
-int afSigSourceLib_ArbSeq_TriggerNow(int id) { set_num("ArbSeq_Started", id, 0, now_seconds()); return 0; }
-int afSigSourceLib_ArbSeq_Abort(int id) { set_num("ArbSeq_Started", id, 0, 0); return 0; }
+/* Starts the sequence, which also goes down the rack's cable: each address its first ARB's file and
+   play count, at the address's level. */
+static int start(int id)
+{
+    const char *files[128];
+    int plays[128], count = 0, mode = (int)get_num("ArbSeq_RepeatMode", id, 0, REPEAT_SINGLE);
+    double levels[128];
+    for (int a = (int)get_num("ArbSeq_StartAddress", id, 0, 0); a <= (int)get_num("ArbSeq_StopAddress", id, 0, 0) && count < 128; a++, count++) {
+        files[count] = get_text("CatalogueFile", id, (int)get_num("ArbSeq_Channels_Arbs_File", id, a * 64, 0), "");
+        plays[count] = (int)get_num("ArbSeq_Channels_Arbs_PlayCount", id, a * 64, 1);
+        levels[count] = get_num("ArbSeq_Channels_RF_Level", id, a, 0);
+    }
+    cable_play(count, files, plays, levels, mode == REPEAT_CONTINUOUS ? 0 : mode == REPEAT_N_TIMES ? (int)get_num("ArbSeq_RepeatCount", id, 0, 1) : 1);
+    set_num("ArbSeq_Started", id, 0, now_seconds());
+    return 0;
+}
+int afSigSourceLib_ArbSeq_Arm(int id) { return start(id); }
+int afSigSourceLib_ArbSeq_TriggerNow(int id) { return start(id); }
+int afSigSourceLib_ArbSeq_Abort(int id) { set_num("ArbSeq_Started", id, 0, 0); cable_stop(); return 0; }
 int afSigSourceLib_ArbSeq_IsActive_Get(int id, int *active) { int on; playing(id, &on); *active = on ? AF_TRUE : AF_FALSE; return 0; }
 int afSigSourceLib_ArbSeq_CurrentAddress_Get(int id, int *address) { int on; *address = playing(id, &on); return 0; }

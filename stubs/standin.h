@@ -61,9 +61,18 @@ static void copy_text(char *buffer, long length, const char *text)
     if (buffer && length > 0) snprintf(buffer, (size_t)length, "%s", text);
 }
 
-/* A capture: armed for n samples, it completes at once. The samples are the float32 I,Q pairs of the
-   file that PXI_STANDIN_IQ names, else a low constant level (-100 dB). */
-typedef struct { float *i, *q; unsigned count; } capture;
+/* The rack's cable (cable.c): what a generator plays, received by a digitizer. */
+void cable_play(int count, const char **files, const int *plays, const double *levels, int repeat_count);
+void cable_stop(void);
+void cable_receive(double from, double rate, double correction, unsigned count, float *i, float *q);
+
+static double now_seconds(void);
+
+/* A capture: armed for n samples, it is taken when first asked for. The samples are the float32 I,Q
+   pairs of the file that PXI_STANDIN_IQ names, else what the cable carries from the moment of the
+   arm; with the internal (level) trigger, from pre samples before the first rise of the power
+   (dB, plus the level correction) through the threshold that has happened by then. */
+typedef struct { float *i, *q; unsigned count, scanned; double armed; int taken, above; } capture;
 
 static void capture_arm(capture *c, unsigned count)
 {
@@ -71,13 +80,45 @@ static void capture_arm(capture *c, unsigned count)
     c->i = calloc(count ? count : 1, sizeof(float));
     c->q = calloc(count ? count : 1, sizeof(float));
     c->count = count;
+    c->armed = now_seconds();
+    c->scanned = 0;
     const char *path = getenv("PXI_STANDIN_IQ");
     FILE *f = path && *path ? fopen(path, "rb") : NULL;
+    c->taken = f != NULL;
     unsigned n = 0;
     float pair[2];
     while (f && n < count && fread(pair, sizeof(float), 2, f) == 2) { c->i[n] = pair[0]; c->q[n] = pair[1]; n++; }
     if (f) fclose(f);
     for (; n < count; n++) c->i[n] = 1e-5f;
+}
+
+static double power_of(float i, float q, double correction) { return 10 * log10((double)i * i + (double)q * q + 1e-20) + correction; }
+
+/* Takes the capture if it can be: whether it is taken. */
+static int capture_take(capture *c, double rate, double correction, int internal, double threshold, unsigned pre)
+{
+    double start = c->armed;
+    if (c->taken) return 1;
+    if (internal) {
+        enum { CHUNK = 65536 };
+        static float i[CHUNK], q[CHUNK];
+        unsigned until = (unsigned)fmin((now_seconds() - c->armed) * rate, 4e9), n;
+        int rose = 0;
+        while (!rose && c->scanned < until) {
+            unsigned count = until - c->scanned < CHUNK ? until - c->scanned : CHUNK;
+            cable_receive(c->armed + c->scanned / rate, rate, correction, count, i, q);
+            for (n = 0; n < count && !rose; n++) {
+                int above = power_of(i[n], q[n], correction) >= threshold;
+                rose = above && !(c->scanned + n == 0 ? 1 : c->above);
+                c->above = above;
+            }
+            c->scanned += rose ? n - 1 : count;
+        }
+        if (!rose) return 0;
+        start += ((double)c->scanned - pre) / rate;
+    }
+    cable_receive(start, rate, correction, c->count, c->i, c->q);
+    return c->taken = 1;
 }
 
 static void capture_read(const capture *c, unsigned offset, unsigned count, float *i, float *q)
@@ -96,8 +137,7 @@ static unsigned capture_events(const capture *c, double threshold, double correc
     unsigned found = 0;
     int above = 1;
     for (unsigned n = 0; n < c->count; n++) {
-        double power = 10 * log10((double)c->i[n] * c->i[n] + (double)c->q[n] * c->q[n] + 1e-20) + correction;
-        int now = power >= threshold;
+        int now = power_of(c->i[n], c->q[n], correction) >= threshold;
         if (n == 0 || (now && !above)) { if (found < max) starts[found] = n; found++; }
         above = now;
     }

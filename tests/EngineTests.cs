@@ -65,9 +65,11 @@ namespace Tests
             var engine = Prepared(new Bench(genType_t.af3020, digType_t.af3030), GeneratorTests.Waveform(1000, 1e6));
             bool done = false;
             engine.CaptureDone += (s, e) => done = true;
+            engine.UseT1 = true;
             engine.ExecuteTestCac60SecBeginEnd();
             Bench.WaitFor(() => engine.TestPrepared);
             engine.CaptureTrigger();
+            engine.T1Trigger(); // the silent capture never triggers: T1 ends the wait
             Bench.WaitFor(() => done);
             Assert.False(engine.PowerDetected);
             Assert.Equal(25599u, engine.TestEnd);

@@ -149,13 +149,27 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The whole report as the window offers it: the box shows the lines that fit its font from
+        /// the line chosen in FirstLineOfReportNUD, so each line is read as the first one shown.
+        /// </summary>
+        string Report()
+        {
+            var first = Control<NumericUpDown>("FirstLineOfReportNUD");
+            var lines = new System.Collections.Generic.List<string>();
+            for (string shown; (shown = Control<RichTextBox>("txtAnalysisResults").Text) != ""; first.Value++)
+                lines.Add(shown.Split('\n')[0]);
+            first.Value = 0;
+            return string.Join("\n", lines);
+        }
+
         [Fact]
         public void CaptureTestPreparesCapturesAndReportsTheBursts()
         {
             Capture();
             Assert.Equal("Test Completed!", Control<TextBox>("txtStatus").Text);
             Assert.Equal("T0", Control<Control>("lbl_Marker1").Text);
-            string report = Control<RichTextBox>("txtAnalysisResults").Text;
+            string report = Report();
             Assert.Contains("Test Result : Failed", report);
             Assert.Contains("90.000              91.000", report);
             Assert.Contains("390.000             391.000", report);
@@ -166,10 +180,9 @@ namespace Tests
         {
             Capture();
             Control<NumericUpDown>("numAnalysisThreshold").Value = 10;
-            string report = Control<RichTextBox>("txtAnalysisResults").Text;
-            Assert.DoesNotContain("90.000", report);
+            Assert.DoesNotContain("90.000", Report());
             Control<NumericUpDown>("FilterTimeMicrosecondsNUD").Value = 500;
-            Assert.Contains("less than 0.500ms", Control<RichTextBox>("txtAnalysisResults").Text);
+            Assert.Contains("less than 0.500ms", Report());
         }
 
         [Fact]
@@ -268,11 +281,21 @@ namespace Tests
         }
 
         [Fact]
-        public void HelpNamesItsFileAndAboutOpens()
+        public void HelpAndF1NameTheShippedHelpFileAndAboutOpens()
         {
+            // No help viewer here: Mono's message, also written to the error stream, names the file
+            // that the handler hands the viewer.
+            var messages = new StringWriter();
+            TextWriter error = Console.Error;
+            Console.SetError(messages);
             Call(form, "toolStripMenuItem11_Click");
+            Call(form, "MainForm_HelpRequested", new HelpEventArgs(System.Drawing.Point.Empty));
+            Console.SetError(error);
             Call(form, "aboutToolStripMenuItem_Click");
-            Assert.Equal(2, dialogs.Seen.Count); // the help viewer's message, which names the file
+            var named = System.Text.RegularExpressions.Regex.Matches(messages.ToString(), "CommandLine='\"(.+?)\"'").Cast<System.Text.RegularExpressions.Match>().Select(match => match.Groups[1].Value).ToList();
+            Assert.Equal(2, named.Count);
+            foreach (string file in named)
+                Assert.Equal("ITSF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Path.Combine(Load_Settings.ProgramFiles_Location, file)), 0, 4));
             Assert.Contains(dialogs.Seen, text => text.StartsWith("About DFS Radar Simulator and Analyzer"));
         }
     
@@ -345,7 +368,7 @@ namespace Tests
                 Bench.WaitFor(() => { Application.DoEvents(); return Control<Button>("btnCACStart").Text == "Prepare"; }, 60);
             }
             Assert.Equal("T1", Control<Control>("lbl_Marker2").Text);
-            Assert.Contains("Test Result : Passed", Control<RichTextBox>("txtAnalysisResults").Text);
+            Assert.Contains("Test Result : Passed", Report());
         }
 
         [Fact]
@@ -387,7 +410,7 @@ namespace Tests
                 Bench.WaitFor(() => { Application.DoEvents(); return Control<Button>("btnCACStart").Text == "Prepare"; }, 60);
             }
             Assert.Equal("T1", Control<Control>("lbl_Marker2").Text);
-            Assert.Contains("Test Type : Cac 60 Sec Begin", Control<RichTextBox>("txtAnalysisResults").Text);
+            Assert.Contains("Test Type : Cac 60 Sec Begin", Report());
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -42,9 +43,10 @@ namespace Tests
         }
 
         /// <summary>
-        /// The main window started with auto-boot on the given pair, as the saved settings choose them.
+        /// The main window started with auto-boot on the given pair, as the saved settings choose them;
+        /// without calibration files, the start calibrates on the stand-ins' cable.
         /// </summary>
-        internal static MainForm Start(string generator, string digitiser, string serial)
+        internal static MainForm Start(string generator, string digitiser, string serial, bool calibrated = true)
         {
             Load_Settings.GeneratorResource = generator;
             Load_Settings.DigitizerResource = digitiser;
@@ -54,6 +56,8 @@ namespace Tests
             Load_Settings.MA_FilterTime = 0;
             Load_Settings.AppLocation = System.Drawing.Point.Empty;
             Bench.WriteCalibration(serial, DateTime.Now);
+            if (!calibrated)
+                foreach (string file in Directory.GetFiles(Bench.CalibrationFolder)) File.Delete(file);
             var form = new MainForm();
             form.Show();
             Application.DoEvents();
@@ -63,11 +67,15 @@ namespace Tests
         [Theory]
         [InlineData("PXI1::11::INSTR-AF3020 PXI RF Signal Generator", "PXI1::12::INSTR-AF3030 PXI RF Digitizer", "PXI1::12::INSTR")]
         [InlineData("PXI1::13::INSTR-AF3050 PXI RF Signal Generator", "PXI1::14::INSTR-AF3070 PXI RF Digitizer", "PXI1::14::INSTR")]
-        public void StartBootsThePairAndTheMissingLicenceKeepsTheWindowDisabled(string generator, string digitiser, string serial)
+        public void StartBootsThePairCalibratesAndTheMissingLicenceKeepsTheWindowDisabled(string generator, string digitiser, string serial)
         {
             using (new DialogAnswerer())
             {
-                MainForm form = Start(generator, digitiser, serial);
+                MainForm form = Start(generator, digitiser, serial, calibrated: false);
+                Assert.Equal(serial, File.ReadAllLines(Path.Combine(Bench.CalibrationFolder, "TriggerCal.txt"))[1]);
+                Assert.Equal(serial, File.ReadAllLines(Path.Combine(Bench.CalibrationFolder, "TimingCal.txt"))[0]);
+                Assert.NotNull(Field<All_Tests_Layer_1.AllTests>(form, "allTest"));
+                Bench.WaitFor(() => { Application.DoEvents(); return Field<TextBox>(form, "textBox_LockStatus").Text == "Locked"; });
                 var config = Field<ConfigHardware>(form, "configHardware");
                 Assert.True(config.isDigBooted);
                 Assert.False(config.isSigBooted);
