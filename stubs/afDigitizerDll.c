@@ -1,6 +1,7 @@
 /* Stand-in for the 3030 digitizer driver afDigitizerDll.dll (built as libafDigitizerDll.so): no
    device, only the entry points that the program's runs call. A set stores its value, a get returns
-   it; boot accepts the rack's resources; an armed IQ capture completes at once (see standin.h). */
+   it; boot accepts the rack's resources; an armed IQ capture is taken when first asked for (see
+   standin.h). */
 #include "standin.h"
 
 #define SET(name, type) int afDigitizerDll_##name##_Set(long id, type value) { set_num(#name, id, 0, value); return 0; }

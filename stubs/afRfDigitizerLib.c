@@ -1,7 +1,7 @@
 /* Stand-in for the 3070 digitizer driver library afRfDigitizerLib.dll (built as
    libafRfDigitizerLib.so): no device, only the entry points that the program's runs call. A set
    stores its value, a get returns it; initialise accepts the rack's resources; an armed capture
-   completes at once (see standin.h). */
+   is taken when first asked for (see standin.h). */
 #include "standin.h"
 
 #define SET(name, type) int afRfDigitizerLib_##name##_Set(int id, type value) { set_num(#name, id, 0, value); return 0; }

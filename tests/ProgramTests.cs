@@ -72,8 +72,12 @@ namespace Tests
             using (new DialogAnswerer())
             {
                 MainForm form = Start(generator, digitiser, serial, calibrated: false);
-                Assert.Equal(serial, File.ReadAllLines(Path.Combine(Bench.CalibrationFolder, "TriggerCal.txt"))[1]);
-                Assert.Equal(serial, File.ReadAllLines(Path.Combine(Bench.CalibrationFolder, "TimingCal.txt"))[0]);
+                string[] trigger = File.ReadAllLines(Path.Combine(Bench.CalibrationFolder, "TriggerCal.txt"));
+                Assert.Equal(serial, trigger[1]);
+                Assert.InRange(double.Parse(trigger[2]), -10, 10); // the calibration passes on the cable's edge
+                string[] timing = File.ReadAllLines(Path.Combine(Bench.CalibrationFolder, "TimingCal.txt"));
+                Assert.Equal(serial, timing[0]);
+                Assert.Equal(new[] { "5000000", "2500000" }, timing.Skip(2).Select(line => line.Split(',')[0]));
                 Assert.NotNull(Field<All_Tests_Layer_1.AllTests>(form, "allTest"));
                 Bench.WaitFor(() => { Application.DoEvents(); return Field<TextBox>(form, "textBox_LockStatus").Text == "Locked"; });
                 var config = Field<ConfigHardware>(form, "configHardware");
