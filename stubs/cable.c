@@ -107,8 +107,8 @@ void cable_receive(double from, double rate, double correction, unsigned count, 
         float i1, q1, i0 = 0, q0 = 0;
         double fraction = 0, period = 0, t = from + n / rate - started;
         if (started > 0 && sample_at(t, total, &i1, &q1, &fraction, &period)) {
-            double unused, before;
-            sample_at(t - period, total, &i0, &q0, &unused, &before);
+            double fraction_before, period_before;
+            sample_at(t - period, total, &i0, &q0, &fraction_before, &period_before);
             i0 += (float)((i1 - i0) * fraction);
             q0 += (float)((q1 - q0) * fraction);
         }

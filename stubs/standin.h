@@ -109,7 +109,7 @@ static int capture_take(capture *c, double rate, double correction, int internal
             cable_receive(c->armed + c->scanned / rate, rate, correction, count, i, q);
             for (n = 0; n < count && !rose; n++) {
                 int above = power_of(i[n], q[n], correction) >= threshold;
-                rose = above && !(c->scanned + n == 0 ? 1 : c->above);
+                rose = above && c->scanned + n > 0 && !c->above;
                 c->above = above;
             }
             c->scanned += rose ? n - 1 : count;
