@@ -319,7 +319,7 @@ namespace afDigitizerDll_32Wrapper
 
         /// <summary>
         /// Both the finalizer and Dispose() take this same path, whatever the value of disposing.
-        /// Each one destroys the native object and frees the loaded library. After that, m_Id and
+        /// Each one destroys the native object, if one was created, and frees the loaded library. After that, m_Id and
         /// every sub-object built from it point at a destroyed native object.
         /// </summary>
         protected virtual void Dispose(bool disposing)
@@ -330,7 +330,10 @@ namespace afDigitizerDll_32Wrapper
                     // The flag is set before the native calls. If DestroyObject or freeDLL throws,
                     // a later Dispose or the finalizer will not run them a second time.
                     disposed = true;
-                    afDigitizerDll_DestroyObject(m_Id);
+                    if (m_Id != IntPtr.Zero)
+                    {
+                        afDigitizerDll_DestroyObject(m_Id);
+                    }
                     DllLoader.freeDLL();
                 }
             }

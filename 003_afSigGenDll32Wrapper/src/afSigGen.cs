@@ -71,7 +71,10 @@ namespace afSigGenDll_32Wrapper
             if (!disposed)
             {
                 disposed = true;
-                afSigGenDll_DestroyObject(m_Id);
+                if (m_Id != IntPtr.Zero)
+                {
+                    afSigGenDll_DestroyObject(m_Id);
+                }
             }
         }
 
