@@ -10,6 +10,7 @@ namespace afDigitizerDll_32Wrapper
    public class afDigitizerEventOnError
    {
       private IntPtr m_Id = new System.IntPtr();
+      private afDigitizerErrorWarningEventHandler_t m_Handler;
 
 	  public afDigitizerEventOnError(IntPtr pId)
       {
@@ -32,6 +33,7 @@ namespace afDigitizerDll_32Wrapper
 	  /// </summary>
 	  public int Handler_Set(afDigitizerErrorWarningEventHandler_t handler, int handlerId)
 	  {
+	     m_Handler = handler;
 	     return afDigitizerDll_EventOnError_Handler_Set(m_Id,  handler, handlerId);
       }
 

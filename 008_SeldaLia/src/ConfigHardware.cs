@@ -280,7 +280,7 @@ namespace SeldaLia
                 digitizerObj.EventOnError.Enable_Set(-1);
                 digitizerObj.EventOnWarning.Enable_Set(-1);
                 digitizerObj.EventOnError.Handler_Set(digErrorHandler, 0);
-                digitizerObj.EventOnWarning.Handler_Set(new afDigitizerDll_32Wrapper.afDigitizerErrorWarningEventHandler_t(MyWarningMethodDigitizer), 0);
+                digitizerObj.EventOnWarning.Handler_Set(digWarningHandler, 0);
                 digitizerObj.EepromCacheEnable_Set(0);
                 
                 // The LO resource goes first. A negative status is a failure; zero or positive
