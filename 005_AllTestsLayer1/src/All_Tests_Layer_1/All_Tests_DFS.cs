@@ -156,22 +156,22 @@ namespace All_Tests_Layer_1
                         {
                             case "T1ToPoint1ChannelMoveTime":
                                 // Moves onto the text node. An empty element gives an empty Value,
-                                // so double.Parse throws. Parsing uses the current culture's
+                                // so double.Parse throws. Parsing uses the invariant culture's
                                 // decimal separator.
                                 reader.Read();
-                                newValues.T1ToPoint1ChannelMoveTime = double.Parse(reader.Value);
+                                newValues.T1ToPoint1ChannelMoveTime = double.Parse(reader.Value, System.Globalization.CultureInfo.InvariantCulture);
                                 break;
                             case "T1ToPoint2ChannelMoveTime":
                                 reader.Read();
-                                newValues.T1ToPoint2ChannelMoveTime = double.Parse(reader.Value);
+                                newValues.T1ToPoint2ChannelMoveTime = double.Parse(reader.Value, System.Globalization.CultureInfo.InvariantCulture);
                                 break;
                             case "AllowedAggregatePoint1ToPoint2ChannelMoveTime":
                                 reader.Read();
-                                newValues.AllowedAggregatePoint1ToPoint2ChannelMoveTime = double.Parse(reader.Value);
+                                newValues.AllowedAggregatePoint1ToPoint2ChannelMoveTime = double.Parse(reader.Value, System.Globalization.CultureInfo.InvariantCulture);
                                 break;
                             case "AllowedAggregateT1ToPoint1ChannelMoveTime":
                                 reader.Read();
-                                newValues.AllowedAggregateT1ToPoint1ChannelMoveTime = double.Parse(reader.Value);
+                                newValues.AllowedAggregateT1ToPoint1ChannelMoveTime = double.Parse(reader.Value, System.Globalization.CultureInfo.InvariantCulture);
                                 break;
                             // Any unknown element name aborts the whole file read. Adding a new
                             // limit needs a new case here and a new property on StandardValues.
