@@ -172,6 +172,12 @@ namespace Tests
             Assert.Equal(12, engine.LoadSettingsPxs(Path.Combine(SequenceFolder(true), "sequence.pxs"), 10, sigGen, -7));
             sigGen.ArbSeq.Channel.Frequency_Get(11, ref frequency);
             Assert.Equal(5.26e9, frequency);
+
+            string lastIsStop = Path.Combine(SequenceFolder(false), "sequence.pxs");
+            File.WriteAllText(lastIsStop, File.ReadAllText(lastIsStop).Replace("StopAddress\">0", "StopAddress\">2"));
+            var read = System.Threading.Tasks.Task.Run(() => engine.LoadSettingsPxs(lastIsStop, 0, sigGen, -7));
+            Assert.True(read.Wait(10000), "the reader stops at the end of the file");
+            Assert.Equal(2, read.Result);
         }
     }
 }

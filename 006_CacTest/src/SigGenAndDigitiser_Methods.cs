@@ -377,7 +377,14 @@ namespace CacTest
             }
             // PlaySigGen(false) throws if a test started meanwhile, and PlayingFinished is then
             // not raised.
-            PlaySigGen(false);
+            try
+            {
+                PlaySigGen(false);
+            }
+            catch (Exception)
+            {
+                return;
+            }
             OnPlayingFinished(new EventArgs());
         }
 
@@ -1960,10 +1967,13 @@ namespace CacTest
                 }
 
                 finalIndex = afRfDig.Capture.CapturedSampleCount;
-                // A short capture is thrown as an exception on the worker thread, and not reported
-                // through reportBack.
+                // A short capture is reported through reportBack and aborts the test.
                 if (finalIndex != noOfSamples)
-                    throw new Exception(@"Failed to take required number of samples");
+                {
+                    reportBack(@"Failed to take required number of samples");
+                    AbortTest();
+                    return -1;
+                }
 
                 double foundTriggerLevel = 0;
                 double trigLC = 0;
@@ -1986,7 +1996,11 @@ namespace CacTest
 
                 dig.Capture.IQ.CapturedSampleCount_Get(ref finalIndex);
                 if (finalIndex != noOfSamples)
-                    throw new Exception(@"Failed to take required number of samples");
+                {
+                    reportBack(@"Failed to take required number of samples");
+                    AbortTest();
+                    return -1;
+                }
 
                 dig.Capture.IQ.CaptMem(finalIndex, iData, qData);
                 levelCorrection = 0;
@@ -2270,9 +2284,12 @@ namespace CacTest
             }
 
             // identify the minimum absolute sample offset compared to the stimulus
-            int index = discardSamplesListSamples.IndexOf(discardSamplesListSamples.Min());
+            if (discardSamplesListSamples.Count > 0)
+            {
+                int index = discardSamplesListSamples.IndexOf(discardSamplesListSamples.Min());
 
-            int front_of_cap = triggeredLS[index];
+                int front_of_cap = triggeredLS[index];
+            }
 
             t0 = (uint)0;
             t1 = (uint)0;
@@ -2447,15 +2464,17 @@ namespace CacTest
                 while (!reader.EOF)
                 {
                     ListModeValue val = new ListModeValue();
-                    while (reader.MoveToContent() != XmlNodeType.Element || reader.Name != "section")
+                    while (!reader.EOF && (reader.MoveToContent() != XmlNodeType.Element || reader.Name != "section"))
                     {
                         reader.Read();
                     }
+                    if (reader.EOF)
+                        break;
 
                     reader.MoveToFirstAttribute();
                     int index = int.Parse(reader.Value);
-                    // Entries below the start are skipped and parsing stops past the stop. The
-                    // loop relies on that break to end, since the inner scan does not check EOF.
+                    // Entries below the start are skipped and parsing stops past the stop or at the
+                    // end of the file.
                     if (index < startIndex)
                         reader.Read();
                     else if (index > stopIndex)
@@ -2465,7 +2484,7 @@ namespace CacTest
                         reader.Read();
                         while (!reader.EOF)
                         {
-                            while (reader.MoveToContent() != XmlNodeType.Element)
+                            while (reader.MoveToContent() != XmlNodeType.Element && !reader.EOF)
                             {
                                 reader.Read();
                             }
