@@ -28,6 +28,7 @@ namespace CacTest
         private double calibrationAdder = 0;
         private uint samples = 10000;
         private int preTriggerSamples = 1000;
+        private bool captureTimedOut = false;
 
         public static void CreateTriggerCal(object[] sig, object[] dig,ReportBack_t reportBack)
         {
@@ -145,7 +146,8 @@ namespace CacTest
             RunWaveform();
             Capture();
             StopPlaying();
-            SaveTriggerCalFile();
+            if (!captureTimedOut)
+                SaveTriggerCalFile();
         }
 
         private void SetupToRunWaveform()
@@ -315,6 +317,7 @@ namespace CacTest
             if (complete == 0)
             {
                 reportBackError("Trigger Calibration Timed Out!\nNo trigger detected! Please ensure SigGen RF Output is connected to Digitizer RF Input.");
+                captureTimedOut = true;
                 return;
             }
 
