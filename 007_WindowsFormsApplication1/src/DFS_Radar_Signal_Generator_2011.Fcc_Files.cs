@@ -336,9 +336,9 @@ namespace WindowsFormsApplication1
                 }
                 else if (tabControl.SelectedIndex == 7)
                 {
-                    IqFileName = WorkingDirectory + FileDirectory + @"Other Type 4 Hopping Pw1Pri3333Nop3NoChirp60Msps.iq";
-                    AiqFileName = WorkingDirectory + FileDirectory + @"Other Type 4 Hopping Pw1Pri3333Nop3NoChirp60Msps";
-                    MkrFileName = WorkingDirectory + FileDirectory + @"Other Type 4 Hopping Pw1Pri3333Nop3NoChirp60Msps.mkr";
+                    IqFileName = WorkingDirectory + FileDirectory + @"Other Type 4 Hopping Pw1Pri3333Nop3NoChirp100Msps.iq";
+                    AiqFileName = WorkingDirectory + FileDirectory + @"Other Type 4 Hopping Pw1Pri3333Nop3NoChirp100Msps";
+                    MkrFileName = WorkingDirectory + FileDirectory + @"Other Type 4 Hopping Pw1Pri3333Nop3NoChirp100Msps.mkr";
                 }
                 // Must equal the sample count written by GenerateHopperIqFile and the FrameLength
                 // below: 180000.
