@@ -615,10 +615,10 @@ namespace WindowsFormsApplication1
             DfsType5PxsFile.WriteLine("<key name=\"SelectedFile\"></key>");
             DfsType5PxsFile.WriteLine("<key name=\"SelectedFileRel\"></key>");
 
-            int keyIndex = 4;
+            int keyIndex = 3;
 
             // Catalogue count is three fixed files plus one file per chirp pulse. The fixed files
-            // take keys 0 to 2 and the pulse files start at key 4.
+            // take keys 0 to 2 and the pulse files start at key 3.
             DfsType5PxsFile.WriteLine("<key name=\"ArbFileCount\">" + (TotalPulses + 3) + "</key>");
             str = WorkingDirectory + FileDirectory + "\\1msOffTime With Start Marker.aiq</key>";
             DfsType5PxsFile.WriteLine("          <key name=\"0\">" + str);
