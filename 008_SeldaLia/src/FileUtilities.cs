@@ -37,18 +37,18 @@ namespace SeldaLia
 
                         foreach (string word in words)
                         {
-                            // "Samples" also matches inside "SampleRate", so a SampleRate line
-                            // goes down this branch and stores the rate as the sample count. The
-                            // search only stops once the else branch sets bothFound.
+                            // The two lines may come in either order; the search stops once both
+                            // values have been read.
                             if (Regex.IsMatch(word, "Samples", RegexOptions.IgnoreCase))
                             {
                                 sampCount = int.Parse(words[1]);
+                                bothFound = sampRate > 0;
                                 break;
                             }
                             else if (Regex.IsMatch(word, "SampleRate", RegexOptions.IgnoreCase))
                             {
                                 sampRate = int.Parse(words[1]);
-                                bothFound = true;
+                                bothFound = sampCount > 0;
                                 break;
                             }
                         }
@@ -145,10 +145,10 @@ namespace SeldaLia
                                 if (line.Contains(".aiq"))
                                 {
                                     line = line.Trim();  // Remove space at the beginning (there is no trim at the end)
-                                    // TrimStart strips any leading run of the listed characters,
+                                    // Everything up to the first '=' is dropped,
                                     // which removes the ArbFileN= prefix. Doubled backslashes in
                                     // the path become single ones.
-                                    sequencerArbFiles[i] = line.TrimStart(new char[] { 'A', 'r', 'b', 'F', 'i', 'l', 'e', '0', '1', '2', '3', '4', '5', '6', '7', '8', '9', '=' }).Replace(@"\\", @"\");
+                                    sequencerArbFiles[i] = line.Substring(line.IndexOf('=') + 1).Replace(@"\\", @"\");
 
                                     if (File.Exists(sequencerArbFiles[i]))
                                         filesFound++;
