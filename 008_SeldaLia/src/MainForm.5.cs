@@ -384,10 +384,9 @@ namespace SeldaLia
                         Waveformpath = "EN 301 v171";
                     else if (radioButton_v181.Checked)
                         Waveformpath = "EN 301 v181";
-                    // The ETSI, Japan and Other branches switch on cboDFSType.Text, not on the
-                    // type argument. For these standards the result follows the form's current
-                    // selection.
-                    switch (cboDFSType.Text)
+                    // The ETSI, Japan and Other branches also switch on the type argument, so
+                    // the result does not depend on the form's current selection.
+                    switch (type)
                     {
 
                         case "ETSI Type 1":
@@ -431,7 +430,7 @@ namespace SeldaLia
                 else if (standard.IndexOf("ETSI 302") != -1)
                 {
                     Waveformpath = "EN 302";
-                    switch (cboDFSType.Text)
+                    switch (type)
                     {
 
                         case "ETSI Type 1":
@@ -476,7 +475,7 @@ namespace SeldaLia
                 else if (standard.IndexOf("Japan W53") != -1)
                     {
                         Waveformpath = "Japan W53";
-                        switch (cboDFSType.Text)
+                        switch (type)
                         {
 
                             case "Fixed 1":
@@ -496,7 +495,7 @@ namespace SeldaLia
                 else if (standard.IndexOf("Japan W56") != -1)
                 {
                     Waveformpath = "Japan W56";
-                    switch (cboDFSType.Text)
+                    switch (type)
                     {
 
                         case "Fixed 1":
@@ -543,7 +542,7 @@ namespace SeldaLia
                 else if (standard.IndexOf("Other") != -1)
                 {
                     Waveformpath = "Other";
-                    switch (cboDFSType.Text)
+                    switch (type)
                     {
                         case "Fixed 1":
 
