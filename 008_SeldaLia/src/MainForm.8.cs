@@ -25,7 +25,7 @@ namespace SeldaLia
             // length runs past the end of data.
             Array.Copy(data, index, section, 0, length);
             max = Convert.ToDouble(section.Max());
-            maxIndex = Array.IndexOf(section.ToArray(), (float)max);
+            maxIndex = Array.IndexOf(section, section.Max());
             // Shifts the slice-relative position back to an index into data. For example, with
             // index 10 and the peak at slice position 3, this returns 13.
             p = new Tuple<int, double>(maxIndex + index, max);
@@ -189,7 +189,7 @@ namespace SeldaLia
 
         private static double PointPairSorterByY(PointPair p)
         {
-            return ((PointPairBase)p).X;
+            return ((PointPairBase)p).Y;
         }
 
         #endregion
