@@ -176,6 +176,18 @@ namespace Tests
         }
 
         [Fact]
+        public void CaptureOfFewerSamplesThanThePlotsPointsIsPlotted()
+        {
+            using (Bench.Bursts(20000, 1000, 10000))
+            {
+                Prepare(0, 0.1m, 0.2m);
+                Call(form, "btnCCAStart_Click");
+                Bench.WaitFor(() => { Application.DoEvents(); return Control<Button>("btnCACStart").Text == "Prepare"; }, 60);
+            }
+            Assert.Equal("Test Completed!", Control<TextBox>("txtStatus").Text);
+        }
+
+        [Fact]
         public void AnalysisThresholdAboveTheBurstsEmptiesTheReport()
         {
             Capture();

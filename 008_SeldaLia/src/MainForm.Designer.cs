@@ -16,7 +16,7 @@ namespace SeldaLia
         private void plotPulseDetected()
         {
             int pointOffset = 0;
-            int pointsNumber = (int)(allTest.NumberOfSamples / 40000);
+            int pointsNumber = Math.Max(1, (int)(allTest.NumberOfSamples / 40000));
             myList.Clear();
 
             if (allTest.PowerDetected) 
