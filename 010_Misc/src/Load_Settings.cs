@@ -776,7 +776,7 @@ namespace Misc
                                         ArbResource = value;
                                         break;
                                     case "CmbResource":
-                                        CmbResource = "";
+                                        CmbResource = value;
                                         break;
                                     case "AppLocation":
                                         // Accepts the form written by Point.ToString, for example
