@@ -584,10 +584,11 @@ namespace Misc
 
 			// The active form becomes the owner; when no form in the application is active,
 			// ActiveForm is null and the dialog opens without an owner.
+			UserChoice = UserSelection.Cancel;
 			sForm.ShowDialog( Form.ActiveForm );
 
-			// Closing through the title bar sets nothing, so this returns whatever the last
-			// ShowMessageBox_2 stored, and the first call returns Ok, the enum's default value.
+			// Closing through the title bar sets nothing, so this returns Cancel, the value
+			// stored before the dialog opened.
 			return UserChoice;
 		}
 		public static UserSelection UserChoice
