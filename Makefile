@@ -1,7 +1,7 @@
 # Build every part, the native stand-ins of stubs/, and run the tests (see README.md).
 export MONO_IOMAP=all
 
-PROGRAM_DIR = 008_SeldaLia/bin/Release/net48
+PROGRAM_DIR = SeldaLia/bin/Release/net48
 TESTS_DIR = tests/bin/Release/net48
 XUNIT = $(HOME)/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 STUBS = $(filter-out cable,$(patsubst stubs/%.c,%,$(wildcard stubs/*.c)))
