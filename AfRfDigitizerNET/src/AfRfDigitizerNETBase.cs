@@ -3,7 +3,7 @@ using System;
 namespace AfRfDigitizerNET
 {
     /// <summary>
-    /// The base of every class of the AfRfDigitizer .Net wrapper, after the pattern of 004's
+    /// The base of every class of the AfRfDigitizer .Net wrapper, after the pattern of CybeRex's
     /// AfSigSourceNETBase: the instrument id passed to every native call, the parent, the class
     /// name that GetClassPath joins, and the channel, resource and subsystem ids.
     /// </summary>

@@ -3,7 +3,7 @@ using System;
 namespace Fenmenia.PXI.Components.Common
 {
 	/// <summary>
-	/// A digitizer driver object that hands out its native handle (001 afDigitizer, 002 afRfDigitizerNET).
+	/// A digitizer driver object that hands out its native handle (afDigitizer, afRfDigitizerNET).
 	/// </summary>
 	public interface IDigitizerHandle
 	{
@@ -11,7 +11,7 @@ namespace Fenmenia.PXI.Components.Common
 	}
 
 	/// <summary>
-	/// A generator driver object that hands out its native handle (004 afSigSourceNET).
+	/// A generator driver object that hands out its native handle (afSigSourceNET).
 	/// </summary>
 	public interface ISigGenHandle
 	{

@@ -1,4 +1,4 @@
-// Stand-in for the vendor's waveform packaging library ("Packaging DLL" of 007), which cannot be
+// Stand-in for the vendor's waveform packaging library ("Packaging DLL" of WindowsFormsApplication1), which cannot be
 // had: it packs an .iq file (text lines "I,Q") and an optional .mkr marker file into an .aiq file
 // whose text header gives the sample rate, sample count, crest factor and RMS level computed from
 // the samples, then the markers after "[Assign]", then the samples.

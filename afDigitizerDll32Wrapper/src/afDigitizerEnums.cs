@@ -2,9 +2,10 @@ using System;
 
 namespace afDigitizerDll_32Wrapper
 {
-    // The first half of the driver's enums (the second half is in afDigitizerDotNet.3.cs). Where 002's
-    // afRfDigitizerNETEnum or 003's afSigGenDotNet.3.cs has the same enum, its members and values are
-    // followed; a member the callers use that no such member means is kept under the callers' name.
+    // The first half of the driver's enums (the second half is in afDigitizerRoutingAndTriggerEnums.cs).
+    // Where AfRfDigitizerNET's afRfDigitizerNETEnum or afSigGenDll32Wrapper's afSigGenEnums.cs has the
+    // same enum, its members and values are followed; a member the callers use that no such member
+    // means is kept under the callers' name.
 
     [Serializable]
     public enum afDigitizerDll_afmAutoFlatnessMode_t : int
