@@ -64,12 +64,12 @@ namespace SeldaLia
                         currentPointsInterval = Convert.ToInt32(firstPointPosition);
                         currentPointsMaximum = Convert.ToInt32(lastPointPosition);
 
-                        int temp1 = currentPointsInterval;
-                        int temp2 = 0;
-                        int qwz = currentPointsMaximum - currentPointsInterval;
+                        int blockStart = currentPointsInterval;
+                        int blockSize = 0;
+                        int pointsInView = currentPointsMaximum - currentPointsInterval;
                         // Up to 40000 samples in view are plotted one by one. The upper index is
                         // exclusive, so the sample found at the right edge is not drawn.
-                        if (qwz <= 40000)
+                        if (pointsInView <= 40000)
                         {
                             for (int cnt = currentPointsInterval; cnt <= currentPointsMaximum - 1; cnt++)
                             {
@@ -77,22 +77,22 @@ namespace SeldaLia
                             }
                             myCurve = pane.AddCurve("myCurve", myList, Color.Lime, SymbolType.Circle);
                         }
-                        else if (qwz <= 60001000)
+                        else if (pointsInView <= 60001000)
                         {
-                            // Decimation step: each plotted point stands for temp2 samples, which
+                            // Decimation step: each plotted point stands for blockSize samples, which
                             // keeps the plot near 40000 points. For example, 2,000,000 samples in
                             // view gives a step of 50, so about 40000 points are drawn.
-                            temp2 = qwz / 40000;
+                            blockSize = pointsInView / 40000;
                             Tuple<int, double> localMax = null;
                             // In each step only the largest power value in the block is kept,
                             // placed at its own time, so short pulses stay visible after
-                            // decimation. temp1 moves forward one block per pass, in step with
+                            // decimation. blockStart moves forward one block per pass, in step with
                             // cnt.
-                            for (int cnt = currentPointsInterval; cnt <= currentPointsMaximum - temp2; cnt += temp2)
+                            for (int cnt = currentPointsInterval; cnt <= currentPointsMaximum - blockSize; cnt += blockSize)
                             {
-                                localMax = MaxpointFinder.GetMaximum(allTest.results.Power, temp1, temp2);
+                                localMax = MaxpointFinder.GetMaximum(allTest.results.Power, blockStart, blockSize);
                                 myList.Add(allTest.results.Time[localMax.Item1], localMax.Item2);
-                                temp1 += temp2;
+                                blockStart += blockSize;
                             }
                             myCurve = pane.AddCurve("myCurve", myList, Color.Lime, SymbolType.Circle);
                         }
