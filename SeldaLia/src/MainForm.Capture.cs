@@ -812,8 +812,8 @@ namespace SeldaLia
 
                 lblArbFilePlayLength.Text = "---";
 
-                // On failure the three controls are re-enabled, the abort button is hidden and
-                // TestStatus is reset. Any other control disabled above stays disabled.
+                // On failure every control but the three named ones is re-enabled, the abort
+                // button is hidden and TestStatus is reset.
                 if (TestStatus != 0)
                 {
                     string[] enable_rctrl = new string[] { "radioButton_ARB", "radioButton_Sequence", "numDelay" };
