@@ -761,25 +761,25 @@ namespace CacTest
                         {
                             case SmbMode_t.smbAmStop:
                                 sigGen.RF.Routing.SetConnect(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, afSigGenDll_rmRoutingMatrix_t.rmAmStopTriggerIn);
-                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, -1);
+                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, sigGenOn);
                                 break;
                             case SmbMode_t.smbTrigArmOut:
                                 sigGen.RF.Routing.SetConnect(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, afSigGenDll_rmRoutingMatrix_t.rmFmStopTriggerIn);
-                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, -1);
+                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, sigGenOn);
                                 break;
                             case SmbMode_t.smbRfOutput:
                                 sigGen.RF.Routing.SetConnect(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, afSigGenDll_rmRoutingMatrix_t.rmArbTriggerArmOut);
-                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, -1);
+                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, sigGenOn);
                                 break;
                             case SmbMode_t.smbCw:
                                 sigGen.RF.Routing.SetConnect(afSigGenDll_rmRoutingMatrix_t.rmRFIn, afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB);
-                                // For the afSigGen the CW and SMB-input modes disable the output
-                                // with 0, while the other modes enable it with -1.
-                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.rmRFIn, 0);
+                                // For the afSigGen the CW and SMB-input modes disable the output,
+                                // while the other modes enable it.
+                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.rmRFIn, sigGenOff);
                                 break;
                             case SmbMode_t.smbSmbInput:
                                 sigGen.RF.Routing.SetConnect(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, afSigGenDll_rmRoutingMatrix_t.rmExtTriggerIn);
-                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, 0);
+                                sigGen.RF.Routing.SetOutputEnable(afSigGenDll_rmRoutingMatrix_t.afSigGenDll_rmFRONT_SMB, sigGenOff);
                                 break;
 
                         }

@@ -430,7 +430,7 @@ namespace CacTest
                 lmVal.Frequency = 2e9;
                 lmVal.Level = -10;
                 lmVal.PlayCount = 1;
-                lmVal.RfState = -1;
+                lmVal.RfState = sigGenOn;
                 lmvList.Add(lmVal);
             }
             SetSigGen(lmvList, 0);
