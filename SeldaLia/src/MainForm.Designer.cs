@@ -23,8 +23,7 @@ namespace SeldaLia
             {
                 for (int i = 0; i < allTest.NumberOfSamples; i += pointsNumber)
                 {
-                    Tuple<int, double> MaxNumber = null;
-                    MaxNumber = MaxpointFinder.GetMaximum(allTest.results.Power, pointOffset, pointsNumber);
+                    Tuple<int, double> MaxNumber = MaxpointFinder.GetMaximum(allTest.results.Power, pointOffset, pointsNumber);
                     myList.Add(allTest.results.Time[MaxNumber.Item1], MaxNumber.Item2);
                     pointOffset += pointsNumber;
                 }
@@ -33,8 +32,7 @@ namespace SeldaLia
             {
                 for (int i = 0; i < allTest.NumberOfSamples; i += pointsNumber)
                 {
-                    Tuple<int, double> MaxNumber = null;
-                    MaxNumber = MaxpointFinder.GetMaximum(allTest.results.Power, pointOffset, pointsNumber);
+                    Tuple<int, double> MaxNumber = MaxpointFinder.GetMaximum(allTest.results.Power, pointOffset, pointsNumber);
                     myList.Add(allTest.results.Time[MaxNumber.Item1], MaxNumber.Item2);
                     pointOffset += pointsNumber;
                 }

@@ -184,12 +184,12 @@ namespace SeldaLia
 
         private static double PointPairSorterByX(PointPair p)
         {
-            return ((PointPairBase)p).X;
+            return p.X;
         }
 
         private static double PointPairSorterByY(PointPair p)
         {
-            return ((PointPairBase)p).Y;
+            return p.Y;
         }
 
         #endregion
