@@ -79,15 +79,15 @@ namespace SeldaLia
                         }
                         else if (pointsInView <= 60001000)
                         {
-                            // Decimation step: each plotted point stands for blockSize samples, which
-                            // keeps the plot near 40000 points. For example, 2,000,000 samples in
-                            // view gives a step of 50, so about 40000 points are drawn.
+                            // Decimation step: each plotted point stands for blockSize samples,
+                            // which keeps the plot near 40000 points. For example, 2,000,000
+                            // samples in view gives a step of 50, so about 40000 points are drawn.
                             blockSize = pointsInView / 40000;
                             Tuple<int, double> localMax = null;
                             // In each step only the largest power value in the block is kept,
                             // placed at its own time, so short pulses stay visible after
-                            // decimation. blockStart moves forward one block per pass, in step with
-                            // cnt.
+                            // decimation. blockStart moves forward one block per pass, in step
+                            // with cnt.
                             for (int cnt = currentPointsInterval; cnt <= currentPointsMaximum - blockSize; cnt += blockSize)
                             {
                                 localMax = MaxpointFinder.GetMaximum(allTest.results.Power, blockStart, blockSize);
