@@ -154,6 +154,42 @@ namespace Tests
         }
 
         [Fact]
+        public void ClearedResultsOfAFailedTestLetTheNextCapturePass()
+        {
+            var report = Report(1, false, true, true, true, true, true, false);
+            report.ComputeResults();
+            Assert.False(report.TestPassed);
+            report.ClearResults();
+            report.AnalysisThreshold = 10; // the next capture has no pulse above it
+            report.ComputeResults();
+            Assert.True(report.TestPassed);
+            string shown = report.GetOnScreenReport(0, 100, false);
+            Assert.Contains("Test Result : Passed", shown);
+            Assert.EndsWith("Pass", shown.Split('\n').Single(line => line.StartsWith("0 ")).TrimEnd());
+        }
+
+        [Fact]
+        public void APulseInThePreTriggerIsReportedInSamplesBeforeTheTriggerOnScreenAndInTheCsv()
+        {
+            decimal preTrigger = Load_Settings.CW_PreTrigLength;
+            Load_Settings.CW_PreTrigLength = 10; // 10 samples at 1 kHz
+            try
+            {
+                var report = Report(1, false, false, true, true, false, false);
+                report.UseTimeForReport = false;
+                report.ComputeResults();
+                string csv = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+                report.SaveCsvReport(csv);
+                Assert.Contains(string.Format("{0,20}{1,20}{2,20}", -8, -6, 2), report.GetOnScreenReport(0, 100, false));
+                Assert.Contains(string.Format("{0,20},{1,20},{2,20}", -8, -6, 2), File.ReadAllText(csv));
+            }
+            finally
+            {
+                Load_Settings.CW_PreTrigLength = preTrigger;
+            }
+        }
+
+        [Fact]
         public void TheReportIsEmptyBeforeAnyResults()
         {
             Assert.Null(Report(1, false, true).GetOnScreenReport(0, 10));

@@ -366,10 +366,10 @@ namespace DFS_Report_Generation
             {
                 region.CalculatedAggregate = 0f;
                 region.CalculatedBursts = 0;
+                region.Passed = true;
             }
-            // This sets a fail while the lock is still in its old state. A pass-to-fail change is
-            // always allowed, so it does not throw.
-            TestPassed = false;
+            // A new test starts from a pass, as CalculatePassFail expects; only its fails are kept.
+            testPassed = true;
             //By default re-locked the aggregate on
             FailLocked = true;
         }
@@ -700,7 +700,9 @@ namespace DFS_Report_Generation
                 sw.WriteLine("{0,20},{1,20},{2,20}", "(sample)", "(sample)", "(samples)");
                 foreach (Pulses_t value in filteredPulses)
                 {
-                    sw.WriteLine("{0,20},{1,20},{2,20}", value.StartSample, value.StopSample, value.StopSample - value.StartSample);
+                    // Relative to the trigger as on screen: a pulse in the pre-trigger is negative.
+                    long preTriggerSamples = (long)((double)Misc.Load_Settings.CW_PreTrigLength * sampleRate / 1000.0);
+                    sw.WriteLine("{0,20},{1,20},{2,20}", value.StartSample - preTriggerSamples, value.StopSample - preTriggerSamples, value.StopSample - value.StartSample);
                 }
             }
         }
@@ -747,12 +749,10 @@ namespace DFS_Report_Generation
                 {
                     if (report.Count < report.Capacity)
                     {
-                        // This changes the stored pulses in place. Every later call shifts them
-                        // again, and the CSV output and aggregates then see the shifted values.
-                        // The shift is unsigned, so a sample below the pre-trigger wraps around.
-                        value.StartSample -= (uint)((double)Misc.Load_Settings.CW_PreTrigLength * sampleRate / 1000.0);
-                        value.StopSample -= (uint)((double)Misc.Load_Settings.CW_PreTrigLength * sampleRate / 1000.0);
-                        report.Add(string.Format("{0,20}{1,20}{2,20}", value.StartSample, value.StopSample, value.StopSample - value.StartSample));
+                        // The stored pulses stay as they are; a sample in the pre-trigger is shown
+                        // negative.
+                        long preTriggerSamples = (long)((double)Misc.Load_Settings.CW_PreTrigLength * sampleRate / 1000.0);
+                        report.Add(string.Format("{0,20}{1,20}{2,20}", value.StartSample - preTriggerSamples, value.StopSample - preTriggerSamples, value.StopSample - value.StartSample));
                     }
                     else
                     {
