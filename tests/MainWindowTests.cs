@@ -283,6 +283,28 @@ namespace Tests
         }
 
         [Fact]
+        public void SelectDfsWaveformSavesTheStandardShownMapsItsTypesAndTakesNoFolderWithoutPxs()
+        {
+            string library = Path.GetDirectoryName(Path.GetDirectoryName(Library()));
+            var select = Control<SelectDFSWaveform>("selectDFSWaveform");
+            var standard = Field<ComboBox>(select, "cboDFSStandard");
+            standard.SelectedIndex = 2;
+            Assert.Equal(2, Load_Settings.CW_DFSStandardIndex);
+
+            standard.SelectedIndex = 1; // FCC 905462, whose first type is FCC Type 0
+            Field<TextBox>(select, "txtSelectedFile").Text = Waveform(1000);
+            select.performOKBtnClick();
+            Assert.Equal(Constants.RadarType.FCCType1to4, MainForm.radarType);
+
+            standard.SelectedIndex = 0;
+            Field<ComboBox>(select, "cboDFSType").SelectedIndex = 4; // FCC Type 5 is a folder of one .pxs
+            Directory.CreateDirectory(Path.Combine(library, "FCC 0696", "Type 5"));
+            Call(select, "btnSelectDirectoryFile_Click");
+            Assert.Equal("PXS File Not Found...", Field<TextBox>(select, "txtSelectedFile").Text);
+            Assert.False(Field<Button>(select, "btnOK").Enabled);
+        }
+
+        [Fact]
         public void SignalGeneratorButtonOpensTheGeneratorWindowAtTheMainWindow()
         {
             form.Location = new System.Drawing.Point(60, 70);

@@ -689,7 +689,7 @@ namespace SeldaLia
 
                      // ************************************************
                      // save the setting
-                     Misc.Load_Settings.CW_DFSStandardIndex = 0;
+                     Misc.Load_Settings.CW_DFSStandardIndex = 1;
                      // ************************************************
 
                     break;
@@ -710,7 +710,7 @@ namespace SeldaLia
 
                      // ************************************************
                      // save the setting
-                     Misc.Load_Settings.CW_DFSStandardIndex = 1;
+                     Misc.Load_Settings.CW_DFSStandardIndex = 2;
                      // ************************************************
 
                     break;
@@ -730,7 +730,7 @@ namespace SeldaLia
 
                      // ************************************************
                      // save the setting
-                     Misc.Load_Settings.CW_DFSStandardIndex = 2;
+                     Misc.Load_Settings.CW_DFSStandardIndex = 3;
                      // ************************************************
 
                     break;
@@ -750,7 +750,7 @@ namespace SeldaLia
 
                      // ************************************************
                      // save the setting
-                     Misc.Load_Settings.CW_DFSStandardIndex = 3;
+                     Misc.Load_Settings.CW_DFSStandardIndex = 4;
 
                      // ************************************************
 
@@ -771,7 +771,7 @@ namespace SeldaLia
 
                      // ************************************************
                      // save the setting
-                     Misc.Load_Settings.CW_DFSStandardIndex = 4;
+                     Misc.Load_Settings.CW_DFSStandardIndex = 5;
 
                      // ************************************************
 
@@ -918,6 +918,8 @@ namespace SeldaLia
                     if (filePath.Length == 0)
                     {
                         txtSelectedFile.Text = "PXS File Not Found...";
+                        // The message is no selection: OK stays off until a folder with a PXS file.
+                        btnOK.Enabled = false;
                     }
                     else
                     {
@@ -1053,8 +1055,8 @@ namespace SeldaLia
         /// <summary>
         /// Maps the chosen type text to MainForm.radarType. FCC Types 1 to 4 share one value. Any
         /// text containing "ETSI", including both Hopper entries, maps to ETSIType1to6. Everything
-        /// not matched above falls to JapanW56Hopper, so a new type name needs its own branch
-        /// before the else.
+        /// not matched (FCC Types 0 and 7, the Japan fixed and variable types) falls to
+        /// FCCType1to4, as in MainForm's playback tab.
         /// </summary>
         private void UpdateRadarType()
         {
@@ -1069,8 +1071,10 @@ namespace SeldaLia
                 MainForm.radarType = Constants.RadarType.JapanW56Chirp;
             else if (cboDFSType.Text.Contains("ETSI"))
                 MainForm.radarType = Constants.RadarType.ETSIType1to6;
-            else
+            else if (cboDFSType.Text == "Hopper")
                 MainForm.radarType = Constants.RadarType.JapanW56Hopper;            
+            else
+                MainForm.radarType = Constants.RadarType.FCCType1to4;
            
         }
     }
