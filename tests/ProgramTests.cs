@@ -94,5 +94,32 @@ namespace Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void AGeneratorErrorWhileArmingAbortsTheCaptureAndTheWindowAnswers()
+        {
+            using (var dialogs = new DialogAnswerer())
+            {
+                MainForm form = Start("PXI1::13::INSTR-AF3050 PXI RF Signal Generator", "PXI1::14::INSTR-AF3070 PXI RF Digitizer", "PXI1::14::INSTR");
+                form.EnableFormControls(); // behind the licence check
+                Field<ComboBox>(form, "cboCACSelect").SelectedIndex = 0;
+                Field<TextBox>(form, "txtPlayCaptureFile").Text = GeneratorTests.Waveform(1000, 1e6);
+                // The generator cannot load the start pulse that arming plays: it reports an error.
+                string startPulse = Path.Combine(Load_Settings.ProgramFiles_Location, "Resources", "ARB", "Trigger3.aiq");
+                File.Move(startPulse, startPulse + ".away");
+                try { Call(form, "btnCCAStart_Click"); }
+                finally { File.Move(startPulse + ".away", startPulse); }
+                Assert.Contains(dialogs.Seen, text => text.StartsWith("Signal Generator Warning"));
+                Assert.Equal("Test Aborted", Field<TextBox>(form, "txtStatus").Text);
+                Assert.Equal("Prepare", Field<Button>(form, "btnCACStart").Text);
+
+                // The engine's thread goes on to arm after the error: its abort ends it.
+                var allTest = Field<All_Tests_Layer_1.AllTests>(form, "allTest");
+                var engine = Field<System.Threading.Thread>(Field<CacTest.SigGenAndDigitiser>(allTest, "testExecution"), "thrd");
+                Bench.WaitFor(() => { Application.DoEvents(); allTest.Abort = true; return !engine.IsAlive; });
+                Call(Field<ConfigHardware>(form, "configHardware"), "btnReset_Click");
+                form.Close();
+            }
+        }
     }
 }

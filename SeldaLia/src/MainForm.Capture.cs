@@ -823,10 +823,14 @@ namespace SeldaLia
                     return;
                 }
 
-                // This loop blocks the UI thread until Armed becomes true, with no timeout. If
-                // arming never completes, the form hangs.
+                // Waits until Armed becomes true, handling the window's messages meanwhile so that
+                // the abort button and the engine's TestAborted (an Invoke) get through. An abort
+                // re-enables this button and ends the wait.
                 while (allTest.Armed != true)
                 {
+                    Application.DoEvents();
+                    if (btnCACStart.Enabled)
+                        return;
                     System.Threading.Thread.Sleep(50);
                 }
 
