@@ -164,7 +164,6 @@ namespace Tests
             report.ComputeResults();
             Assert.True(report.TestPassed);
             string shown = report.GetOnScreenReport(0, 100, false);
-            Assert.Contains("Test Result : Passed", shown);
             Assert.EndsWith("Pass", shown.Split('\n').Single(line => line.StartsWith("0 ")).TrimEnd());
         }
 

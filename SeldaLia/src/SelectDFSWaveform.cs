@@ -918,7 +918,6 @@ namespace SeldaLia
                     if (filePath.Length == 0)
                     {
                         txtSelectedFile.Text = "PXS File Not Found...";
-                        // The message is no selection: OK stays off until a folder with a PXS file.
                         btnOK.Enabled = false;
                     }
                     else
